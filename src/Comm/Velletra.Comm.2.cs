@@ -1,0 +1,7 @@
+using System.Text.Json.Serialization;
+namespace Velletra.Comm.Comm
+{
+    internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
+    {
+    }
+}

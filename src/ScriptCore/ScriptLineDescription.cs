@@ -1,0 +1,20 @@
+using Esprima;
+
+namespace Velletra.Comm.ScriptCore
+{
+    public class ScriptLineDescription
+    {
+        public Location LineLoc { get; private set; }
+
+        public ScriptLineDescription(Location l)
+        {
+            LineLoc = l;
+        }
+
+        public override string ToString()
+        {
+            // Formats the span as "startLine:startColumn=>endLine:endColumn".
+            return $"{LineLoc.Start.Line}:{LineLoc.Start.Column}=>{LineLoc.End.Line}:{LineLoc.End.Column}";
+        }
+    }
+}
