@@ -1,6 +1,6 @@
 using Velletra.Comm.Prop.Gen;
-using Esprima;
-using Esprima.Ast;
+using Acornima;
+using Acornima.Ast;
 using Jint;
 using Jint.Native;
 using Jint.Runtime.Interop;
@@ -19,11 +19,11 @@ namespace Velletra.Comm.Prop.ExpressionEval
         protected ExpressionEvaluatorSystem EvalSys { get; private set; }
 
 
-        private readonly Script compiledScriptExpr;
+        private readonly Prepared<Script> compiledScriptExpr;
         protected readonly Exception compiledScriptFailureError;
         private List<PropertyId> dependencies;
         private List<PropertyId> dynamicSourceDependencies;
-        private List<Script> dynamicRefGeneratingSubScripts;
+        private List<Prepared<Script>> dynamicRefGeneratingSubScripts;
 
 
         public IEnumerable<PropertyId> FetchDependencies(IGeneratorContext context)
@@ -57,7 +57,7 @@ namespace Velletra.Comm.Prop.ExpressionEval
                 return null;
 
             List<PropertyId> ret = new();
-            foreach (Script dynRefGenScript in dynamicRefGeneratingSubScripts)
+            foreach (Prepared<Script> dynRefGenScript in dynamicRefGeneratingSubScripts)
             {
                 JsValue refGenV = EvalSys.Evaluate(dynRefGenScript, context);
                 if (refGenV.IsString())
@@ -81,7 +81,7 @@ namespace Velletra.Comm.Prop.ExpressionEval
         /// Strict on both ends, so a location sharing its start or end with the container is not
         /// counted as inside it.
         /// </summary>
-        public static bool LocationContains(this Location container, Location other)
+        public static bool LocationContains(this SourceLocation container, SourceLocation other)
         {
             return container.Start.PositionOrdinal() < other.Start.PositionOrdinal() &&
                 container.End.PositionOrdinal() > other.End.PositionOrdinal();
@@ -96,7 +96,7 @@ namespace Velletra.Comm.Prop.ExpressionEval
         /// Only single-line locations are supported. Columns are used as string offsets, so start 4
         /// and end 9 take 5 characters.
         /// </summary>
-        public static string Slice(string script, Location loc)
+        public static string Slice(string script, SourceLocation loc)
         {
             if (loc.Start.Line != 1 || loc.End.Line != 1)
             {
@@ -240,7 +240,7 @@ namespace Velletra.Comm.Prop.ExpressionEval
 
         }
 
-        public JsValue Evaluate(Script compiledScript, IGeneratorContext ctx)
+        public JsValue Evaluate(Prepared<Script> compiledScript, IGeneratorContext ctx)
         {
             try
             {

@@ -1,6 +1,5 @@
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.TransformProp;
-using Esprima;
 using Jint;
 using Jint.Native;
 using System;

@@ -1,5 +1,4 @@
 using Velletra.Comm.Prop.Gen;
-using Esprima;
 using Jint;
 using Jint.Native;
 using Velletra.Base.Math;

@@ -24,7 +24,7 @@ namespace Velletra.Comm.Prop.LinkProp
 
             try
             {
-                return s.FromJs();
+                return PropertyIdConverters.FromJs(s);
             }
             catch (FormatException e)
             {

@@ -1,7 +1,6 @@
 using System;
 using Velletra.Base.Math;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.QuatProp;
 
 namespace Velletra.Comm.Prop.TransformProp
 {

@@ -1,11 +1,8 @@
 using Google.Protobuf.Collections;
 using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.Prop.Base;
 using Velletra.Comm.Prop.BoolProp;
-using Velletra.Comm.Prop.BytesProp;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.QuantityProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.TransformProp;
 using Velletra.Comm.Prop.VectorProp;

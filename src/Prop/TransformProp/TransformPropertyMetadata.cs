@@ -1,10 +1,7 @@
 using Velletra.Base.Math;
 using Velletra.Base.Utils;
-using Velletra.Comm.Prop.Base;
 using Velletra.Comm.Prop.BoolProp;
-using Velletra.Comm.Prop.BytesProp;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.QuantityProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.VectorProp;
 

@@ -5,7 +5,6 @@ using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
-using Velletra.Comm.Prop.Media;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
 using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;

@@ -3,7 +3,6 @@ using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.ObjectStore.ObjProperty;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
@@ -11,6 +10,8 @@ using Velletra.Comm.Prop.VectorProp;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
+    // Repeats TransformSetGeneratorSqtInterpolator of TransformSetGenerator.cs, which is the one built.
+#if false
     /// <summary>
     /// Blends between two SQT generators over time. The time value comes from TSource, waits out a
     /// delay, then eases across a duration.
@@ -107,6 +108,7 @@ namespace Velletra.Comm.Prop.TransformProp
         /// </summary>
         public IGenerator InternalGenerator => To;
     }
+#endif
 
     public class TransformSetGeneratorSqtInterpolatorFactory : ICompositionGeneratorFactory<TransformComplete, TransformGeneratorMetadata>
     {

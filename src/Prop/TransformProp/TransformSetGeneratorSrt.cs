@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.ObjectStore.ObjProperty;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;

@@ -3,7 +3,6 @@ using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.ObjectStore.ObjProperty;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
