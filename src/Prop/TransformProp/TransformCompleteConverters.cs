@@ -2,6 +2,8 @@ using System.Linq;
 
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
+using Float3 = Velletra.Base.Math.Float3;
+using Float4 = Velletra.Base.Math.Float4;
 
 using Jint;
 using Jint.Native;

@@ -1,5 +1,7 @@
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
+using Float3 = Velletra.Base.Math.Float3;
+using Float4 = Velletra.Base.Math.Float4;
 using Jint;
 using Jint.Native;
 using Jint.Native.Object;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
+using Float4 = Velletra.Base.Math.Float4;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;

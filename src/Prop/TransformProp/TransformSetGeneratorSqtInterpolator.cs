@@ -3,10 +3,13 @@ using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm;
 using Velletra.Comm.Comm.LiveTypes;
+using Float4 = Velletra.Base.Math.Float4;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
+using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;
+using VectorEditingMetadata = Velletra.Comm.Prop.VectorProp.VectorEditingMetadata;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
@@ -201,7 +204,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.From.RotationQuat, new VectorGeneratorMetadata()
@@ -210,7 +213,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start Quaternion",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Quaternion
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Quaternion
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.From.Scale, new VectorGeneratorMetadata()
@@ -219,7 +222,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start Scale",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
 
@@ -229,7 +232,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.To.RotationQuat, new VectorGeneratorMetadata()
@@ -238,7 +241,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination Quaternion",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Quaternion
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Quaternion
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.To.Scale, new VectorGeneratorMetadata()
@@ -247,7 +250,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination Scale",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
         }

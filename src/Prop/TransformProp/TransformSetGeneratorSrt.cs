@@ -1,10 +1,13 @@
 using System.Collections.Generic;
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
+using Float4 = Velletra.Base.Math.Float4;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
+using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;
+using VectorEditingMetadata = Velletra.Comm.Prop.VectorProp.VectorEditingMetadata;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
@@ -129,7 +132,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.RotationEuler, new VectorGeneratorMetadata()
@@ -138,7 +141,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.Scale, new VectorGeneratorMetadata()
@@ -147,7 +150,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
         }

@@ -3,10 +3,13 @@ using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm;
 using Velletra.Comm.Comm.LiveTypes;
+using Float4 = Velletra.Base.Math.Float4;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
+using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;
+using VectorEditingMetadata = Velletra.Comm.Prop.VectorProp.VectorEditingMetadata;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
@@ -195,7 +198,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.From.RotationEuler, new VectorGeneratorMetadata()
@@ -204,7 +207,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start Euler Angles",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.From.Scale, new VectorGeneratorMetadata()
@@ -213,7 +216,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
 
@@ -223,7 +226,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.To.RotationEuler, new VectorGeneratorMetadata()
@@ -232,7 +235,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination Euler Angles",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.To.Scale, new VectorGeneratorMetadata()
@@ -241,7 +244,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination Scale",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
         }

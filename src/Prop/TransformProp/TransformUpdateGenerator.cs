@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Velletra.Comm.Comm.LiveTypes;
+using Float4 = Velletra.Base.Math.Float4;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ExpressionEval;
 using Velletra.Comm.Prop.ScalarProp;
@@ -196,14 +197,14 @@ namespace Velletra.Comm.Prop.TransformProp
             };
             if (g is TransformUpdateGeneratorScaleUniform m4) return new TransformUpdate()
             {
-                UniformScale = new TransformUpdateScaleUniform()
+                UniformScale = new Velletra.Comm.Comm.LiveTypes.TransformUpdateScaleUniform()
                 {
                     UniformScaleMultiplier = m4.Scale?.ToPb(mappingFn)
                 }
             };
             if (g is TransformUpdateGeneratorScaleNonuniform m5) return new TransformUpdate()
             {
-                NonuniformScale = new TransformUpdateScaleNonuniform()
+                NonuniformScale = new Velletra.Comm.Comm.LiveTypes.TransformUpdateScaleNonuniform()
                 {
                     NonuniformScaleMultiplier = m5.Scale?.ToPb(mappingFn)
                 }
