@@ -1,0 +1,9 @@
+namespace Velletra.Base.Networking
+{
+    /// <summary>
+    /// Proxy settings that an endpoint carries along.
+    /// </summary>
+    public class ProxyInfoWithBypasses
+    {
+    }
+}
