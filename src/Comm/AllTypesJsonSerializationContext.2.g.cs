@@ -14,7 +14,6 @@ namespace Velletra.Comm.Comm
     using Velletra.Comm.Comm.RestApi.RestUserCommunication;
     using Velletra.Comm.Comm.RestApi.RestWorkCommunication;
     using Velletra.Comm.Content;
-    using Velletra.Holo.Serialization.Velletra.Base.Holo;
     using System;
     using System.Diagnostics.CodeAnalysis;
     using System.Reflection;

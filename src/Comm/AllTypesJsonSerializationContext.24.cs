@@ -1,8 +1,6 @@
-using Velletra.Base.Telemetry;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
 using Velletra.Comm.Util;
-using Velletra.Modules;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 

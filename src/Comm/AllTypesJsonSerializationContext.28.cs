@@ -1,9 +1,7 @@
 using System.Text.Json.Serialization;
-using Velletra.Analytics;
 using Velletra.Comm.Comm.Data.Membership;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
-using Velletra.Security.Encrypt;
 using AvatarSelectionRestSourceEnum = Velletra.Comm.Comm.RestApi.AvatarSelectionRestSourceEnum;
 using GuestLoginRequest = Velletra.Comm.Comm.RestApi.RestUserCommunication.GuestLoginRequest;
 using InviteMemberRequest = Velletra.Comm.Comm.RestApi.RestRoomCommunication.InviteMemberRequest;

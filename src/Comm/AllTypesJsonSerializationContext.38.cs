@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using Velletra.Api.Shared;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
 

@@ -1,7 +1,6 @@
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Comm.RestApi.Admin;
-using Velletra.RoomModels.Base.Permissions;
 using System.Text.Json.Serialization;
 using static Velletra.Comm.Comm.RestApi.RestWorkCommunication;
 

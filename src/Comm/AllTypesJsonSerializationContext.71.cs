@@ -1,6 +1,5 @@
 using Velletra.Holo;
 using Velletra.Holo.ImportProxy;
-using Velletra.Base.VelletraExtensions;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
 using Velletra.Comm.OwnershipWork;

@@ -5,7 +5,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text.Json;
 using Velletra.Base.Net.WebsocketNet;
 using System.Net.WebSockets;
-using Velletra.Base.File;
 using System.Security;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Net.Security;

@@ -1,7 +1,6 @@
 using Velletra.Base.Core;
 using Velletra.Base.ProcessSys;
 using Velletra.Base.Serialization;
-using Velletra.Base.State;
 using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.RestApi;
 using System;

@@ -1,4 +1,3 @@
-using Velletra.Base.Extensions;
 using Velletra.Base.Math;
 using Jint;
 using Jint.Native;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Velletra.Base;
 using Velletra.Base.Math;
 using System.Text.Json;
-using Velletra.Base.IO;
 using Jint.Native.Object;
 using Jint.Runtime.Descriptors;
 using Jint.Native;

@@ -1,5 +1,4 @@
 using Velletra.Base.Core;
-using Velletra.Base.Events;
 using Velletra.Base.Scheduler;
 using Velletra.Comm.Comm.RestApi;
 using System;

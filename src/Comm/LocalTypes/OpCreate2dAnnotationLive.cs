@@ -5,7 +5,6 @@ using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using System.Collections.Generic;
 using System.Linq;
-using Velletra.Base.Utility;
 using Velletra.Comm.Prop.JournalInterop;
 using Operation = Velletra.Comm.Comm.LiveTypes.Operation;
 using TransientEvent = Velletra.Comm.Comm.LiveTypes.TransientEvent;

@@ -5,7 +5,6 @@ using Velletra.Comm.Prop;
 using Velletra.Comm.Prop.JournalInterop;
 using Operation = Velletra.Comm.Comm.LiveTypes.Operation;
 using System.Linq;
-using Velletra.Base.Utility;
 using Velletra.Comm.Comm.LiveTypes;
 using TransientEvent = Velletra.Comm.Comm.LiveTypes.TransientEvent;
 

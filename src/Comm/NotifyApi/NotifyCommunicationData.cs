@@ -9,7 +9,6 @@ using Velletra.Base.Math;
 using Google.Protobuf;
 using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Holo.Shared.AppInstance;
 
 
 namespace Velletra.Comm.Comm.NotifyApi

@@ -1,8 +1,4 @@
-using Velletra.Base.Bits;
-using Velletra.Base.Enumerable;
-using Velletra.Base.Logging;
 using Velletra.Base.Math;
-using Velletra.Base.Monitoring;
 using Velletra.Base.Networking;
 using Velletra.Base.ProcessSys;
 using Velletra.Comm.Comm.Internal;

@@ -1,9 +1,6 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
-using Velletra.ContentCommon;
-using Velletra.ContentCommon.Files;
-using Velletra.ContentCommon.SnapshotOperations;
 using Velletra.Base;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;

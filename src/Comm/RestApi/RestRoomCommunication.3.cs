@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Velletra.Base.Core;
-using Velletra.Base.GenericData;
 using Velletra.Base.ProcessSys;
-using Velletra.Utils;
 
 namespace Velletra.Comm.Comm.RestApi;
 

@@ -1,6 +1,4 @@
 using Velletra.Base.Math;
-using Velletra.Base.NamedWeightedValue;
-using Velletra.Base.Utilities;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.NamedWeighted;

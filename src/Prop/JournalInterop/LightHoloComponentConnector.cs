@@ -1,5 +1,4 @@
 using System;
-using Velletra.Base.Extensions;
 using Velletra.Base.Math;
 using Velletra.Comm.Prop;
 using System.Threading.Tasks;

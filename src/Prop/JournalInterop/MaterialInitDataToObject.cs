@@ -1,6 +1,5 @@
 using System;
 using Velletra.Base.Collections;
-using Velletra.Base.Extensions;
 using Velletra.Base.Math;
 using Velletra.Holo.HoloComponents;
 

@@ -6,7 +6,6 @@ using Velletra.Comm.Prop.ContainerContext;
 using Velletra.Holo;
 using Velletra.Holo.HoloComponents;
 using Velletra.Holo.HoloComponents.JournalInterop;
-using Velletra.Journal;
 using System.Threading.Tasks;
 
 namespace Velletra.Comm.Prop.JournalInterop

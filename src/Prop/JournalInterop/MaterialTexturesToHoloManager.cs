@@ -4,7 +4,6 @@ using Velletra.Comm.Prop.ContainerContext;
 using Velletra.Holo;
 using Velletra.Holo.HoloComponents;
 using Velletra.Holo.HoloComponents.JournalInterop;
-using Velletra.Journal;
 using System.Linq;
 
 namespace Velletra.Comm.Prop.JournalInterop

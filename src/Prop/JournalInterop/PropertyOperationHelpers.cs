@@ -2,7 +2,6 @@
 #pragma warning disable CS0612
 using System;
 using Velletra.Base.Core;
-using Velletra.Base.Static;
 using Velletra.Comm.Comm.DataTypes;
 using Velletra.Comm.Comm.Local;
 using Velletra.Comm.Comm.Local.Server;

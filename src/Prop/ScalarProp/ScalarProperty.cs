@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Velletra.Base.Logging;
 using Velletra.Base.Math;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;

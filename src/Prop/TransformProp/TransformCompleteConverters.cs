@@ -6,7 +6,6 @@ using Velletra.Comm.Comm.LiveTypes;
 using Jint;
 using Jint.Native;
 using Jint.Native.Object;
-using Velletra.Base.Utils;
 
 namespace Velletra.Comm.Prop.TransformProp
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Velletra.Base.Concurrency.Value;
 using Velletra.Base.Math;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.VectorProp;

@@ -1,4 +1,3 @@
-using Velletra.Base.Utils;
 using Velletra.Comm.Prop.Gen;
 
 namespace Velletra.Comm.Prop.TransformProp

@@ -1,5 +1,4 @@
 using Velletra.Base.Math;
-using Velletra.Base.Utils;
 using Velletra.Comm.Prop.Base;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.BytesProp;

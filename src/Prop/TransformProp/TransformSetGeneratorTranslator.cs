@@ -5,9 +5,7 @@ using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
 using Velletra.Comm.Prop.CustomGen;
 
-using Velletra.Base.LoggingUtils;
 using Velletra.Base.Math;
-using Velletra.Base.Threading;
 using System;
 using System.Linq;
 

@@ -9,10 +9,7 @@ using Velletra.Comm.Content;
 using Velletra.Comm.Journals;
 using Velletra.Comm.poll.sync_stream;
 using Velletra.Comm.Repo;
-using Velletra.EventStreaming;
 using Velletra.LiveState;
-using Velletra.PrimitiveUserSettings;
-using Velletra.SchemaValidations;
 using Velletra.Utility;
 using JetBrains.Annotations;
 
