@@ -8,7 +8,6 @@ using Float4 = Velletra.Base.Math.Float4;
 using Jint;
 using Jint.Native;
 using Jint.Native.Object;
-using Velletra.Base.Utils;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
