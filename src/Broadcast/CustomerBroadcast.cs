@@ -344,8 +344,8 @@ namespace Broadcast {
         /// <summary>Field number for the "profile_change" field.</summary>
         public const int ProfileChangeFieldNumber = 1;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::UserProfileChange ProfileChange {
-          get { return commCase_ == CommOneofCase.ProfileChange ? (global::UserProfileChange) comm_ : null; }
+        public global::Broadcast.UserProfileChange ProfileChange {
+          get { return commCase_ == CommOneofCase.ProfileChange ? (global::Broadcast.UserProfileChange) comm_ : null; }
           set {
             // Assigning null clears the whole oneof, not just this member. With RoomUpdate active,
             // setting ProfileChange to null also drops RoomUpdate and leaves CommCase at None.
@@ -362,8 +362,8 @@ namespace Broadcast {
         /// two apart, so a consumer must switch on the case, not on the payload type.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::UserProfileChange NewUser {
-          get { return commCase_ == CommOneofCase.NewUser ? (global::UserProfileChange) comm_ : null; }
+        public global::Broadcast.UserProfileChange NewUser {
+          get { return commCase_ == CommOneofCase.NewUser ? (global::Broadcast.UserProfileChange) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.NewUser;
@@ -373,8 +373,8 @@ namespace Broadcast {
         /// <summary>Field number for the "remove_user" field.</summary>
         public const int RemoveUserFieldNumber = 3;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::UserProfileRemove RemoveUser {
-          get { return commCase_ == CommOneofCase.RemoveUser ? (global::UserProfileRemove) comm_ : null; }
+        public global::Broadcast.UserProfileRemove RemoveUser {
+          get { return commCase_ == CommOneofCase.RemoveUser ? (global::Broadcast.UserProfileRemove) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RemoveUser;
@@ -395,8 +395,8 @@ namespace Broadcast {
         /// <summary>Field number for the "status_request" field.</summary>
         public const int StatusRequestFieldNumber = 10;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::UserConnectionStatusRequest StatusRequest {
-          get { return commCase_ == CommOneofCase.StatusRequest ? (global::UserConnectionStatusRequest) comm_ : null; }
+        public global::Broadcast.UserConnectionStatusRequest StatusRequest {
+          get { return commCase_ == CommOneofCase.StatusRequest ? (global::Broadcast.UserConnectionStatusRequest) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.StatusRequest;
@@ -406,8 +406,8 @@ namespace Broadcast {
         /// <summary>Field number for the "status_change" field.</summary>
         public const int StatusChangeFieldNumber = 11;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::UserConnectionStatusChange StatusChange {
-          get { return commCase_ == CommOneofCase.StatusChange ? (global::UserConnectionStatusChange) comm_ : null; }
+        public global::Broadcast.UserConnectionStatusChange StatusChange {
+          get { return commCase_ == CommOneofCase.StatusChange ? (global::Broadcast.UserConnectionStatusChange) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.StatusChange;
@@ -417,8 +417,8 @@ namespace Broadcast {
         /// <summary>Field number for the "room_update" field.</summary>
         public const int RoomUpdateFieldNumber = 20;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoomUpdate RoomUpdate {
-          get { return commCase_ == CommOneofCase.RoomUpdate ? (global::RoomUpdate) comm_ : null; }
+        public global::Broadcast.RoomUpdate RoomUpdate {
+          get { return commCase_ == CommOneofCase.RoomUpdate ? (global::Broadcast.RoomUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoomUpdate;
@@ -428,8 +428,8 @@ namespace Broadcast {
         /// <summary>Field number for the "room_deleted" field.</summary>
         public const int RoomDeletedFieldNumber = 21;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoomDeleted RoomDeleted {
-          get { return commCase_ == CommOneofCase.RoomDeleted ? (global::RoomDeleted) comm_ : null; }
+        public global::Broadcast.RoomDeleted RoomDeleted {
+          get { return commCase_ == CommOneofCase.RoomDeleted ? (global::Broadcast.RoomDeleted) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoomDeleted;
@@ -439,8 +439,8 @@ namespace Broadcast {
         /// <summary>Field number for the "room_member_update" field.</summary>
         public const int RoomMemberUpdateFieldNumber = 22;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoomMemberUpdate RoomMemberUpdate {
-          get { return commCase_ == CommOneofCase.RoomMemberUpdate ? (global::RoomMemberUpdate) comm_ : null; }
+        public global::Broadcast.RoomMemberUpdate RoomMemberUpdate {
+          get { return commCase_ == CommOneofCase.RoomMemberUpdate ? (global::Broadcast.RoomMemberUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoomMemberUpdate;
@@ -450,8 +450,8 @@ namespace Broadcast {
         /// <summary>Field number for the "room_member_removed" field.</summary>
         public const int RoomMemberRemovedFieldNumber = 23;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoomMemberRemoved RoomMemberRemoved {
-          get { return commCase_ == CommOneofCase.RoomMemberRemoved ? (global::RoomMemberRemoved) comm_ : null; }
+        public global::Broadcast.RoomMemberRemoved RoomMemberRemoved {
+          get { return commCase_ == CommOneofCase.RoomMemberRemoved ? (global::Broadcast.RoomMemberRemoved) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoomMemberRemoved;
@@ -465,8 +465,8 @@ namespace Broadcast {
         /// distinguishes a create from an update.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::ObjectUpdate ObjectCreate {
-          get { return commCase_ == CommOneofCase.ObjectCreate ? (global::ObjectUpdate) comm_ : null; }
+        public global::Broadcast.ObjectUpdate ObjectCreate {
+          get { return commCase_ == CommOneofCase.ObjectCreate ? (global::Broadcast.ObjectUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.ObjectCreate;
@@ -476,8 +476,8 @@ namespace Broadcast {
         /// <summary>Field number for the "object_update" field.</summary>
         public const int ObjectUpdateFieldNumber = 31;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::ObjectUpdate ObjectUpdate {
-          get { return commCase_ == CommOneofCase.ObjectUpdate ? (global::ObjectUpdate) comm_ : null; }
+        public global::Broadcast.ObjectUpdate ObjectUpdate {
+          get { return commCase_ == CommOneofCase.ObjectUpdate ? (global::Broadcast.ObjectUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.ObjectUpdate;
@@ -487,8 +487,8 @@ namespace Broadcast {
         /// <summary>Field number for the "object_delete" field.</summary>
         public const int ObjectDeleteFieldNumber = 32;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::ObjectDelete ObjectDelete {
-          get { return commCase_ == CommOneofCase.ObjectDelete ? (global::ObjectDelete) comm_ : null; }
+        public global::Broadcast.ObjectDelete ObjectDelete {
+          get { return commCase_ == CommOneofCase.ObjectDelete ? (global::Broadcast.ObjectDelete) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.ObjectDelete;
@@ -498,8 +498,8 @@ namespace Broadcast {
         /// <summary>Field number for the "object_member_update" field.</summary>
         public const int ObjectMemberUpdateFieldNumber = 33;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::ObjectMemberUpdate ObjectMemberUpdate {
-          get { return commCase_ == CommOneofCase.ObjectMemberUpdate ? (global::ObjectMemberUpdate) comm_ : null; }
+        public global::Broadcast.ObjectMemberUpdate ObjectMemberUpdate {
+          get { return commCase_ == CommOneofCase.ObjectMemberUpdate ? (global::Broadcast.ObjectMemberUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.ObjectMemberUpdate;
@@ -509,8 +509,8 @@ namespace Broadcast {
         /// <summary>Field number for the "object_member_delete" field.</summary>
         public const int ObjectMemberDeleteFieldNumber = 34;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::ObjectMemberDelete ObjectMemberDelete {
-          get { return commCase_ == CommOneofCase.ObjectMemberDelete ? (global::ObjectMemberDelete) comm_ : null; }
+        public global::Broadcast.ObjectMemberDelete ObjectMemberDelete {
+          get { return commCase_ == CommOneofCase.ObjectMemberDelete ? (global::Broadcast.ObjectMemberDelete) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.ObjectMemberDelete;
@@ -520,8 +520,8 @@ namespace Broadcast {
         /// <summary>Field number for the "customer_metadata_change" field.</summary>
         public const int CustomerMetadataChangeFieldNumber = 40;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::CustomerMetadataChange CustomerMetadataChange {
-          get { return commCase_ == CommOneofCase.CustomerMetadataChange ? (global::CustomerMetadataChange) comm_ : null; }
+        public global::Broadcast.CustomerMetadataChange CustomerMetadataChange {
+          get { return commCase_ == CommOneofCase.CustomerMetadataChange ? (global::Broadcast.CustomerMetadataChange) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.CustomerMetadataChange;
@@ -535,8 +535,8 @@ namespace Broadcast {
         /// way to tell them apart.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoleUpdate RoleCreate {
-          get { return commCase_ == CommOneofCase.RoleCreate ? (global::RoleUpdate) comm_ : null; }
+        public global::Broadcast.RoleUpdate RoleCreate {
+          get { return commCase_ == CommOneofCase.RoleCreate ? (global::Broadcast.RoleUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoleCreate;
@@ -546,8 +546,8 @@ namespace Broadcast {
         /// <summary>Field number for the "role_update" field.</summary>
         public const int RoleUpdateFieldNumber = 46;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoleUpdate RoleUpdate {
-          get { return commCase_ == CommOneofCase.RoleUpdate ? (global::RoleUpdate) comm_ : null; }
+        public global::Broadcast.RoleUpdate RoleUpdate {
+          get { return commCase_ == CommOneofCase.RoleUpdate ? (global::Broadcast.RoleUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoleUpdate;
@@ -557,8 +557,8 @@ namespace Broadcast {
         /// <summary>Field number for the "role_delete" field.</summary>
         public const int RoleDeleteFieldNumber = 47;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::RoleDelete RoleDelete {
-          get { return commCase_ == CommOneofCase.RoleDelete ? (global::RoleDelete) comm_ : null; }
+        public global::Broadcast.RoleDelete RoleDelete {
+          get { return commCase_ == CommOneofCase.RoleDelete ? (global::Broadcast.RoleDelete) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.RoleDelete;
@@ -572,8 +572,8 @@ namespace Broadcast {
         /// only way to tell them apart.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::PolicyUpdate PolicyCreate {
-          get { return commCase_ == CommOneofCase.PolicyCreate ? (global::PolicyUpdate) comm_ : null; }
+        public global::Broadcast.PolicyUpdate PolicyCreate {
+          get { return commCase_ == CommOneofCase.PolicyCreate ? (global::Broadcast.PolicyUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.PolicyCreate;
@@ -583,8 +583,8 @@ namespace Broadcast {
         /// <summary>Field number for the "policy_update" field.</summary>
         public const int PolicyUpdateFieldNumber = 51;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::PolicyUpdate PolicyUpdate {
-          get { return commCase_ == CommOneofCase.PolicyUpdate ? (global::PolicyUpdate) comm_ : null; }
+        public global::Broadcast.PolicyUpdate PolicyUpdate {
+          get { return commCase_ == CommOneofCase.PolicyUpdate ? (global::Broadcast.PolicyUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.PolicyUpdate;
@@ -594,8 +594,8 @@ namespace Broadcast {
         /// <summary>Field number for the "policy_delete" field.</summary>
         public const int PolicyDeleteFieldNumber = 52;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::PolicyDelete PolicyDelete {
-          get { return commCase_ == CommOneofCase.PolicyDelete ? (global::PolicyDelete) comm_ : null; }
+        public global::Broadcast.PolicyDelete PolicyDelete {
+          get { return commCase_ == CommOneofCase.PolicyDelete ? (global::Broadcast.PolicyDelete) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.PolicyDelete;
@@ -605,8 +605,8 @@ namespace Broadcast {
         /// <summary>Field number for the "product_update" field.</summary>
         public const int ProductUpdateFieldNumber = 71;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-        public global::ProductUpdate ProductUpdate {
-          get { return commCase_ == CommOneofCase.ProductUpdate ? (global::ProductUpdate) comm_ : null; }
+        public global::Broadcast.ProductUpdate ProductUpdate {
+          get { return commCase_ == CommOneofCase.ProductUpdate ? (global::Broadcast.ProductUpdate) comm_ : null; }
           set {
             comm_ = value;
             commCase_ = value == null ? CommOneofCase.None : CommOneofCase.ProductUpdate;
@@ -1048,19 +1048,19 @@ namespace Broadcast {
           switch (other.CommCase) {
             case CommOneofCase.ProfileChange:
               if (ProfileChange == null) {
-                ProfileChange = new global::UserProfileChange();
+                ProfileChange = new global::Broadcast.UserProfileChange();
               }
               ProfileChange.MergeFrom(other.ProfileChange);
               break;
             case CommOneofCase.NewUser:
               if (NewUser == null) {
-                NewUser = new global::UserProfileChange();
+                NewUser = new global::Broadcast.UserProfileChange();
               }
               NewUser.MergeFrom(other.NewUser);
               break;
             case CommOneofCase.RemoveUser:
               if (RemoveUser == null) {
-                RemoveUser = new global::UserProfileRemove();
+                RemoveUser = new global::Broadcast.UserProfileRemove();
               }
               RemoveUser.MergeFrom(other.RemoveUser);
               break;
@@ -1072,115 +1072,115 @@ namespace Broadcast {
               break;
             case CommOneofCase.StatusRequest:
               if (StatusRequest == null) {
-                StatusRequest = new global::UserConnectionStatusRequest();
+                StatusRequest = new global::Broadcast.UserConnectionStatusRequest();
               }
               StatusRequest.MergeFrom(other.StatusRequest);
               break;
             case CommOneofCase.StatusChange:
               if (StatusChange == null) {
-                StatusChange = new global::UserConnectionStatusChange();
+                StatusChange = new global::Broadcast.UserConnectionStatusChange();
               }
               StatusChange.MergeFrom(other.StatusChange);
               break;
             case CommOneofCase.RoomUpdate:
               if (RoomUpdate == null) {
-                RoomUpdate = new global::RoomUpdate();
+                RoomUpdate = new global::Broadcast.RoomUpdate();
               }
               RoomUpdate.MergeFrom(other.RoomUpdate);
               break;
             case CommOneofCase.RoomDeleted:
               if (RoomDeleted == null) {
-                RoomDeleted = new global::RoomDeleted();
+                RoomDeleted = new global::Broadcast.RoomDeleted();
               }
               RoomDeleted.MergeFrom(other.RoomDeleted);
               break;
             case CommOneofCase.RoomMemberUpdate:
               if (RoomMemberUpdate == null) {
-                RoomMemberUpdate = new global::RoomMemberUpdate();
+                RoomMemberUpdate = new global::Broadcast.RoomMemberUpdate();
               }
               RoomMemberUpdate.MergeFrom(other.RoomMemberUpdate);
               break;
             case CommOneofCase.RoomMemberRemoved:
               if (RoomMemberRemoved == null) {
-                RoomMemberRemoved = new global::RoomMemberRemoved();
+                RoomMemberRemoved = new global::Broadcast.RoomMemberRemoved();
               }
               RoomMemberRemoved.MergeFrom(other.RoomMemberRemoved);
               break;
             case CommOneofCase.ObjectCreate:
               if (ObjectCreate == null) {
-                ObjectCreate = new global::ObjectUpdate();
+                ObjectCreate = new global::Broadcast.ObjectUpdate();
               }
               ObjectCreate.MergeFrom(other.ObjectCreate);
               break;
             case CommOneofCase.ObjectUpdate:
               if (ObjectUpdate == null) {
-                ObjectUpdate = new global::ObjectUpdate();
+                ObjectUpdate = new global::Broadcast.ObjectUpdate();
               }
               ObjectUpdate.MergeFrom(other.ObjectUpdate);
               break;
             case CommOneofCase.ObjectDelete:
               if (ObjectDelete == null) {
-                ObjectDelete = new global::ObjectDelete();
+                ObjectDelete = new global::Broadcast.ObjectDelete();
               }
               ObjectDelete.MergeFrom(other.ObjectDelete);
               break;
             case CommOneofCase.ObjectMemberUpdate:
               if (ObjectMemberUpdate == null) {
-                ObjectMemberUpdate = new global::ObjectMemberUpdate();
+                ObjectMemberUpdate = new global::Broadcast.ObjectMemberUpdate();
               }
               ObjectMemberUpdate.MergeFrom(other.ObjectMemberUpdate);
               break;
             case CommOneofCase.ObjectMemberDelete:
               if (ObjectMemberDelete == null) {
-                ObjectMemberDelete = new global::ObjectMemberDelete();
+                ObjectMemberDelete = new global::Broadcast.ObjectMemberDelete();
               }
               ObjectMemberDelete.MergeFrom(other.ObjectMemberDelete);
               break;
             case CommOneofCase.CustomerMetadataChange:
               if (CustomerMetadataChange == null) {
-                CustomerMetadataChange = new global::CustomerMetadataChange();
+                CustomerMetadataChange = new global::Broadcast.CustomerMetadataChange();
               }
               CustomerMetadataChange.MergeFrom(other.CustomerMetadataChange);
               break;
             case CommOneofCase.RoleCreate:
               if (RoleCreate == null) {
-                RoleCreate = new global::RoleUpdate();
+                RoleCreate = new global::Broadcast.RoleUpdate();
               }
               RoleCreate.MergeFrom(other.RoleCreate);
               break;
             case CommOneofCase.RoleUpdate:
               if (RoleUpdate == null) {
-                RoleUpdate = new global::RoleUpdate();
+                RoleUpdate = new global::Broadcast.RoleUpdate();
               }
               RoleUpdate.MergeFrom(other.RoleUpdate);
               break;
             case CommOneofCase.RoleDelete:
               if (RoleDelete == null) {
-                RoleDelete = new global::RoleDelete();
+                RoleDelete = new global::Broadcast.RoleDelete();
               }
               RoleDelete.MergeFrom(other.RoleDelete);
               break;
             case CommOneofCase.PolicyCreate:
               if (PolicyCreate == null) {
-                PolicyCreate = new global::PolicyUpdate();
+                PolicyCreate = new global::Broadcast.PolicyUpdate();
               }
               PolicyCreate.MergeFrom(other.PolicyCreate);
               break;
             case CommOneofCase.PolicyUpdate:
               if (PolicyUpdate == null) {
-                PolicyUpdate = new global::PolicyUpdate();
+                PolicyUpdate = new global::Broadcast.PolicyUpdate();
               }
               PolicyUpdate.MergeFrom(other.PolicyUpdate);
               break;
             case CommOneofCase.PolicyDelete:
               if (PolicyDelete == null) {
-                PolicyDelete = new global::PolicyDelete();
+                PolicyDelete = new global::Broadcast.PolicyDelete();
               }
               PolicyDelete.MergeFrom(other.PolicyDelete);
               break;
             case CommOneofCase.ProductUpdate:
               if (ProductUpdate == null) {
-                ProductUpdate = new global::ProductUpdate();
+                ProductUpdate = new global::Broadcast.ProductUpdate();
               }
               ProductUpdate.MergeFrom(other.ProductUpdate);
               break;
@@ -1213,7 +1213,7 @@ namespace Broadcast {
             // of another case starts from an empty builder and replaces the current one, so the
             // last case on the wire wins.
             case 10: {
-              global::UserProfileChange subBuilder = new global::UserProfileChange();
+              global::Broadcast.UserProfileChange subBuilder = new global::Broadcast.UserProfileChange();
               if (commCase_ == CommOneofCase.ProfileChange) {
                 subBuilder.MergeFrom(ProfileChange);
               }
@@ -1222,7 +1222,7 @@ namespace Broadcast {
               break;
             }
             case 18: {
-              global::UserProfileChange subBuilder = new global::UserProfileChange();
+              global::Broadcast.UserProfileChange subBuilder = new global::Broadcast.UserProfileChange();
               if (commCase_ == CommOneofCase.NewUser) {
                 subBuilder.MergeFrom(NewUser);
               }
@@ -1231,7 +1231,7 @@ namespace Broadcast {
               break;
             }
             case 26: {
-              global::UserProfileRemove subBuilder = new global::UserProfileRemove();
+              global::Broadcast.UserProfileRemove subBuilder = new global::Broadcast.UserProfileRemove();
               if (commCase_ == CommOneofCase.RemoveUser) {
                 subBuilder.MergeFrom(RemoveUser);
               }
@@ -1249,7 +1249,7 @@ namespace Broadcast {
               break;
             }
             case 82: {
-              global::UserConnectionStatusRequest subBuilder = new global::UserConnectionStatusRequest();
+              global::Broadcast.UserConnectionStatusRequest subBuilder = new global::Broadcast.UserConnectionStatusRequest();
               if (commCase_ == CommOneofCase.StatusRequest) {
                 subBuilder.MergeFrom(StatusRequest);
               }
@@ -1258,7 +1258,7 @@ namespace Broadcast {
               break;
             }
             case 90: {
-              global::UserConnectionStatusChange subBuilder = new global::UserConnectionStatusChange();
+              global::Broadcast.UserConnectionStatusChange subBuilder = new global::Broadcast.UserConnectionStatusChange();
               if (commCase_ == CommOneofCase.StatusChange) {
                 subBuilder.MergeFrom(StatusChange);
               }
@@ -1269,7 +1269,7 @@ namespace Broadcast {
             // The switch matches the decoded tag value (162 for field 20), not the two raw bytes
             // that InternalWriteTo writes for it.
             case 162: {
-              global::RoomUpdate subBuilder = new global::RoomUpdate();
+              global::Broadcast.RoomUpdate subBuilder = new global::Broadcast.RoomUpdate();
               if (commCase_ == CommOneofCase.RoomUpdate) {
                 subBuilder.MergeFrom(RoomUpdate);
               }
@@ -1278,7 +1278,7 @@ namespace Broadcast {
               break;
             }
             case 170: {
-              global::RoomDeleted subBuilder = new global::RoomDeleted();
+              global::Broadcast.RoomDeleted subBuilder = new global::Broadcast.RoomDeleted();
               if (commCase_ == CommOneofCase.RoomDeleted) {
                 subBuilder.MergeFrom(RoomDeleted);
               }
@@ -1287,7 +1287,7 @@ namespace Broadcast {
               break;
             }
             case 178: {
-              global::RoomMemberUpdate subBuilder = new global::RoomMemberUpdate();
+              global::Broadcast.RoomMemberUpdate subBuilder = new global::Broadcast.RoomMemberUpdate();
               if (commCase_ == CommOneofCase.RoomMemberUpdate) {
                 subBuilder.MergeFrom(RoomMemberUpdate);
               }
@@ -1296,7 +1296,7 @@ namespace Broadcast {
               break;
             }
             case 186: {
-              global::RoomMemberRemoved subBuilder = new global::RoomMemberRemoved();
+              global::Broadcast.RoomMemberRemoved subBuilder = new global::Broadcast.RoomMemberRemoved();
               if (commCase_ == CommOneofCase.RoomMemberRemoved) {
                 subBuilder.MergeFrom(RoomMemberRemoved);
               }
@@ -1305,7 +1305,7 @@ namespace Broadcast {
               break;
             }
             case 242: {
-              global::ObjectUpdate subBuilder = new global::ObjectUpdate();
+              global::Broadcast.ObjectUpdate subBuilder = new global::Broadcast.ObjectUpdate();
               if (commCase_ == CommOneofCase.ObjectCreate) {
                 subBuilder.MergeFrom(ObjectCreate);
               }
@@ -1314,7 +1314,7 @@ namespace Broadcast {
               break;
             }
             case 250: {
-              global::ObjectUpdate subBuilder = new global::ObjectUpdate();
+              global::Broadcast.ObjectUpdate subBuilder = new global::Broadcast.ObjectUpdate();
               if (commCase_ == CommOneofCase.ObjectUpdate) {
                 subBuilder.MergeFrom(ObjectUpdate);
               }
@@ -1323,7 +1323,7 @@ namespace Broadcast {
               break;
             }
             case 258: {
-              global::ObjectDelete subBuilder = new global::ObjectDelete();
+              global::Broadcast.ObjectDelete subBuilder = new global::Broadcast.ObjectDelete();
               if (commCase_ == CommOneofCase.ObjectDelete) {
                 subBuilder.MergeFrom(ObjectDelete);
               }
@@ -1332,7 +1332,7 @@ namespace Broadcast {
               break;
             }
             case 266: {
-              global::ObjectMemberUpdate subBuilder = new global::ObjectMemberUpdate();
+              global::Broadcast.ObjectMemberUpdate subBuilder = new global::Broadcast.ObjectMemberUpdate();
               if (commCase_ == CommOneofCase.ObjectMemberUpdate) {
                 subBuilder.MergeFrom(ObjectMemberUpdate);
               }
@@ -1341,7 +1341,7 @@ namespace Broadcast {
               break;
             }
             case 274: {
-              global::ObjectMemberDelete subBuilder = new global::ObjectMemberDelete();
+              global::Broadcast.ObjectMemberDelete subBuilder = new global::Broadcast.ObjectMemberDelete();
               if (commCase_ == CommOneofCase.ObjectMemberDelete) {
                 subBuilder.MergeFrom(ObjectMemberDelete);
               }
@@ -1350,7 +1350,7 @@ namespace Broadcast {
               break;
             }
             case 322: {
-              global::CustomerMetadataChange subBuilder = new global::CustomerMetadataChange();
+              global::Broadcast.CustomerMetadataChange subBuilder = new global::Broadcast.CustomerMetadataChange();
               if (commCase_ == CommOneofCase.CustomerMetadataChange) {
                 subBuilder.MergeFrom(CustomerMetadataChange);
               }
@@ -1359,7 +1359,7 @@ namespace Broadcast {
               break;
             }
             case 362: {
-              global::RoleUpdate subBuilder = new global::RoleUpdate();
+              global::Broadcast.RoleUpdate subBuilder = new global::Broadcast.RoleUpdate();
               if (commCase_ == CommOneofCase.RoleCreate) {
                 subBuilder.MergeFrom(RoleCreate);
               }
@@ -1368,7 +1368,7 @@ namespace Broadcast {
               break;
             }
             case 370: {
-              global::RoleUpdate subBuilder = new global::RoleUpdate();
+              global::Broadcast.RoleUpdate subBuilder = new global::Broadcast.RoleUpdate();
               if (commCase_ == CommOneofCase.RoleUpdate) {
                 subBuilder.MergeFrom(RoleUpdate);
               }
@@ -1377,7 +1377,7 @@ namespace Broadcast {
               break;
             }
             case 378: {
-              global::RoleDelete subBuilder = new global::RoleDelete();
+              global::Broadcast.RoleDelete subBuilder = new global::Broadcast.RoleDelete();
               if (commCase_ == CommOneofCase.RoleDelete) {
                 subBuilder.MergeFrom(RoleDelete);
               }
@@ -1386,7 +1386,7 @@ namespace Broadcast {
               break;
             }
             case 402: {
-              global::PolicyUpdate subBuilder = new global::PolicyUpdate();
+              global::Broadcast.PolicyUpdate subBuilder = new global::Broadcast.PolicyUpdate();
               if (commCase_ == CommOneofCase.PolicyCreate) {
                 subBuilder.MergeFrom(PolicyCreate);
               }
@@ -1395,7 +1395,7 @@ namespace Broadcast {
               break;
             }
             case 410: {
-              global::PolicyUpdate subBuilder = new global::PolicyUpdate();
+              global::Broadcast.PolicyUpdate subBuilder = new global::Broadcast.PolicyUpdate();
               if (commCase_ == CommOneofCase.PolicyUpdate) {
                 subBuilder.MergeFrom(PolicyUpdate);
               }
@@ -1404,7 +1404,7 @@ namespace Broadcast {
               break;
             }
             case 418: {
-              global::PolicyDelete subBuilder = new global::PolicyDelete();
+              global::Broadcast.PolicyDelete subBuilder = new global::Broadcast.PolicyDelete();
               if (commCase_ == CommOneofCase.PolicyDelete) {
                 subBuilder.MergeFrom(PolicyDelete);
               }
@@ -1425,7 +1425,7 @@ namespace Broadcast {
             // Tag 570 is field 71. It sits after the connection ids because the cases follow
             // field-number order.
             case 570: {
-              global::ProductUpdate subBuilder = new global::ProductUpdate();
+              global::Broadcast.ProductUpdate subBuilder = new global::Broadcast.ProductUpdate();
               if (commCase_ == CommOneofCase.ProductUpdate) {
                 subBuilder.MergeFrom(ProductUpdate);
               }

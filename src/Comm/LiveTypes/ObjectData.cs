@@ -305,11 +305,11 @@ public sealed class ObjectData : pb::IMessage<ObjectData>
       /// <summary>Field number for the "category" field.</summary>
       public const int CategoryFieldNumber = 23;
       /// <summary>
-      /// OccMisc is the default. A category equal to it is not written, not hashed and not copied
-      /// by MergeFrom, so an explicit OccMisc reads back as never set. Usage behaves the same way
-      /// with OutUnknown.
+      /// Unknown is the default. A category equal to it is not written, not hashed and not copied
+      /// by MergeFrom, so an explicit Unknown reads back as never set. Usage behaves the same way
+      /// with Object.
       /// </summary>
-      private global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum category_ = global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.OccMisc;
+      private global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum category_ = global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.Unknown;
       [sys::Diagnostics.DebuggerNonUserCodeAttribute]
       public global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum Category {
         get { return category_; }
@@ -320,7 +320,7 @@ public sealed class ObjectData : pb::IMessage<ObjectData>
 
       /// <summary>Field number for the "usage" field.</summary>
       public const int UsageFieldNumber = 22;
-      private global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum usage_ = global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.OutUnknown;
+      private global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum usage_ = global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.Object;
       [sys::Diagnostics.DebuggerNonUserCodeAttribute]
       public global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum Usage {
         get { return usage_; }
@@ -569,8 +569,8 @@ public sealed class ObjectData : pb::IMessage<ObjectData>
         // InternalWriteTo writes it.
         if (Id.Length != 0) hash ^= Id.GetHashCode();
         if (HasCustomerId) hash ^= CustomerId.GetHashCode();
-        if (Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.OccMisc) hash ^= Category.GetHashCode();
-        if (Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.OutUnknown) hash ^= Usage.GetHashCode();
+        if (Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.Unknown) hash ^= Category.GetHashCode();
+        if (Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.Object) hash ^= Usage.GetHashCode();
         if (Filename.Length != 0) hash ^= Filename.GetHashCode();
         if (HasName) hash ^= Name.GetHashCode();
         if (creationTime_ != null) hash ^= CreationTime.GetHashCode();
@@ -658,11 +658,11 @@ public sealed class ObjectData : pb::IMessage<ObjectData>
           output.WriteRawTag(170, 1);
           output.WriteString(Name);
         }
-        if (Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.OutUnknown) {
+        if (Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.Object) {
           output.WriteRawTag(176, 1);
           output.WriteEnum((int) Usage);
         }
-        if (Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.OccMisc) {
+        if (Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.Unknown) {
           output.WriteRawTag(184, 1);
           output.WriteEnum((int) Category);
         }
@@ -685,12 +685,12 @@ public sealed class ObjectData : pb::IMessage<ObjectData>
         if (HasCustomerId) {
           size += 1 + pb::CodedOutputStream.ComputeStringSize(CustomerId);
         }
-        if (Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.OccMisc) {
+        if (Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.Unknown) {
           // Fields 23 and 22 have two-byte tags, 184 and 176. ComputeEnumSize covers the value
           // only, and a negative value takes ten bytes.
           size += 2 + pb::CodedOutputStream.ComputeEnumSize((int) Category);
         }
-        if (Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.OutUnknown) {
+        if (Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.Object) {
           size += 2 + pb::CodedOutputStream.ComputeEnumSize((int) Usage);
         }
         if (Filename.Length != 0) {
@@ -748,10 +748,10 @@ public sealed class ObjectData : pb::IMessage<ObjectData>
         if (other.HasCustomerId) {
           CustomerId = other.CustomerId;
         }
-        if (other.Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.OccMisc) {
+        if (other.Category != global::Velletra.Comm.Comm.LiveTypes.ObjectCategoryEnum.Unknown) {
           Category = other.Category;
         }
-        if (other.Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.OutUnknown) {
+        if (other.Usage != global::Velletra.Comm.Comm.LiveTypes.ObjectUsageEnum.Object) {
           Usage = other.Usage;
         }
         if (other.Filename.Length != 0) {

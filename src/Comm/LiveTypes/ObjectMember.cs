@@ -94,9 +94,9 @@ public sealed class ObjectMember : pb::IMessage<ObjectMember>
   /// <summary>Field number for the "entityType" field.</summary>
   public const int EntityTypeFieldNumber = 2;
   /// <summary>
-  /// Undefined is the default. It is never written and never overwrites another value in MergeFrom.
+  /// User is the default. It is never written and never overwrites another value in MergeFrom.
   /// </summary>
-  private ObjectMemberEntityType entityType_ = global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.Undefined;
+  private ObjectMemberEntityType entityType_ = global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.User;
   /// <summary>
   /// Entity type contained within
   /// </summary>
@@ -110,7 +110,7 @@ public sealed class ObjectMember : pb::IMessage<ObjectMember>
 
   /// <summary>Field number for the "access" field.</summary>
   public const int AccessFieldNumber = 3;
-  private ObjectMemberAccess access_ = global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Undefined;
+  private ObjectMemberAccess access_ = global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Owner;
   /// <summary>
   /// This users access to this object set member
   /// </summary>
@@ -264,9 +264,9 @@ public sealed class ObjectMember : pb::IMessage<ObjectMember>
   public override int GetHashCode() {
     int hash = 1;
     if (HasEntityId) hash ^= EntityId.GetHashCode();
-    // Undefined is skipped, matching what serialization writes.
-    if (EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.Undefined) hash ^= EntityType.GetHashCode();
-    if (Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Undefined) hash ^= Access.GetHashCode();
+    // User is skipped, matching what serialization writes.
+    if (EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.User) hash ^= EntityType.GetHashCode();
+    if (Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Owner) hash ^= Access.GetHashCode();
     if (lastUsage_ != null) hash ^= LastUsage.GetHashCode();
     if (HasUserSet) hash ^= UserSet.GetHashCode();
     if (HasUserCategory) hash ^= UserCategory.GetHashCode();
@@ -293,12 +293,12 @@ public sealed class ObjectMember : pb::IMessage<ObjectMember>
       output.WriteRawTag(10);
       output.WriteString(EntityId);
     }
-    if (EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.Undefined) {
+    if (EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.User) {
       // Tag 16 is 2*8 + 0. Enums travel as varints of their numeric value.
       output.WriteRawTag(16);
       output.WriteEnum((int) EntityType);
     }
-    if (Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Undefined) {
+    if (Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Owner) {
       output.WriteRawTag(24);
       output.WriteEnum((int) Access);
     }
@@ -335,11 +335,11 @@ public sealed class ObjectMember : pb::IMessage<ObjectMember>
     if (HasEntityId) {
       size += 1 + pb::CodedOutputStream.ComputeStringSize(EntityId);
     }
-    if (EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.Undefined) {
+    if (EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.User) {
       // Negative enum values cost 10 bytes, because int32 varints are sign-extended to 64 bits.
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) EntityType);
     }
-    if (Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Undefined) {
+    if (Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Owner) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Access);
     }
     if (lastUsage_ != null) {
@@ -373,10 +373,10 @@ public sealed class ObjectMember : pb::IMessage<ObjectMember>
     if (other.HasEntityId) {
       EntityId = other.EntityId;
     }
-    if (other.EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.Undefined) {
+    if (other.EntityType != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberEntityType.User) {
       EntityType = other.EntityType;
     }
-    if (other.Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Undefined) {
+    if (other.Access != global::Velletra.Comm.Comm.LiveTypes.ObjectMemberAccess.Owner) {
       Access = other.Access;
     }
     if (other.lastUsage_ != null) {

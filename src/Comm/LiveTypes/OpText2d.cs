@@ -266,9 +266,9 @@ public sealed class OpText2d : pb::IMessage<OpText2d>, pb::IBufferMessage
       /// Null means absent. An empty instance is present and is written as a zero-length message,
       /// so the two do not compare equal.
       /// </summary>
-      private global::ObjectId objectId_;
+      private global::Velletra.Comm.Comm.LiveTypes.ObjectId objectId_;
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-      public global::ObjectId ObjectId {
+      public global::Velletra.Comm.Comm.LiveTypes.ObjectId ObjectId {
         get { return objectId_; }
         set {
           objectId_ = value;
@@ -493,7 +493,7 @@ public sealed class OpText2d : pb::IMessage<OpText2d>, pb::IBufferMessage
         // values.
         if (other.objectId_ != null) {
           if (objectId_ == null) {
-            ObjectId = new global::ObjectId();
+            ObjectId = new global::Velletra.Comm.Comm.LiveTypes.ObjectId();
           }
           ObjectId.MergeFrom(other.ObjectId);
         }
@@ -544,7 +544,7 @@ public sealed class OpText2d : pb::IMessage<OpText2d>, pb::IBufferMessage
               // An existing ObjectId is read into rather than replaced, so a repeated field-1
               // occurrence merges.
               if (objectId_ == null) {
-                ObjectId = new global::ObjectId();
+                ObjectId = new global::Velletra.Comm.Comm.LiveTypes.ObjectId();
               }
               input.ReadMessage(ObjectId);
               break;

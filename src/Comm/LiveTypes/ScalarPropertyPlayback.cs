@@ -623,10 +623,10 @@ public sealed class ScalarPropertyKeyframed : pb::IMessage<ScalarPropertyKeyfram
   /// <summary>Field number for the "looping" field.</summary>
   public const int LoopingFieldNumber = 11;
   /// <summary>
-  /// KlNone is the default. It is never written, never copied by a merge and left out of the hash,
-  /// and TagFlat is handled the same way below.
+  /// Clamp is the default. It is never written, never copied by a merge and left out of the hash,
+  /// and Zero is handled the same way below.
   /// </summary>
-  private KeyframeLoopingEnum looping_ = KeyframeLoopingEnum.KlNone;
+  private KeyframeLoopingEnum looping_ = KeyframeLoopingEnum.Clamp;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public KeyframeLoopingEnum Looping {
     get { return looping_; }
@@ -637,7 +637,7 @@ public sealed class ScalarPropertyKeyframed : pb::IMessage<ScalarPropertyKeyfram
 
   /// <summary>Field number for the "tangent_gen" field.</summary>
   public const int TangentGenFieldNumber = 12;
-  private TangentsAutocomputeMethodEnum tangentGen_ = TangentsAutocomputeMethodEnum.TagFlat;
+  private TangentsAutocomputeMethodEnum tangentGen_ = TangentsAutocomputeMethodEnum.Zero;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public TangentsAutocomputeMethodEnum TangentGen {
     get { return tangentGen_; }
@@ -672,8 +672,8 @@ public sealed class ScalarPropertyKeyframed : pb::IMessage<ScalarPropertyKeyfram
     int hash = 1;
     if (tSrc_ != null) hash ^= TSrc.GetHashCode();
     hash ^= keys_.GetHashCode();
-    if (Looping != KeyframeLoopingEnum.KlNone) hash ^= Looping.GetHashCode();
-    if (TangentGen != TangentsAutocomputeMethodEnum.TagFlat) hash ^= TangentGen.GetHashCode();
+    if (Looping != KeyframeLoopingEnum.Clamp) hash ^= Looping.GetHashCode();
+    if (TangentGen != TangentsAutocomputeMethodEnum.Zero) hash ^= TangentGen.GetHashCode();
     if (_unknownFields != null) {
       hash ^= _unknownFields.GetHashCode();
     }
@@ -699,12 +699,12 @@ public sealed class ScalarPropertyKeyframed : pb::IMessage<ScalarPropertyKeyfram
     }
     // Each key is written as its own length-delimited record under tag 82, in list order.
     keys_.WriteTo(ref output, _repeated_keys_codec);
-    if (Looping != KeyframeLoopingEnum.KlNone) {
+    if (Looping != KeyframeLoopingEnum.Clamp) {
       // 88 is (11 << 3) | 0, meaning field 11 as a varint.
       output.WriteRawTag(88);
       output.WriteEnum((int) Looping);
     }
-    if (TangentGen != TangentsAutocomputeMethodEnum.TagFlat) {
+    if (TangentGen != TangentsAutocomputeMethodEnum.Zero) {
       // 96 is (12 << 3) | 0, meaning field 12 as a varint.
       output.WriteRawTag(96);
       output.WriteEnum((int) TangentGen);
@@ -721,10 +721,10 @@ public sealed class ScalarPropertyKeyframed : pb::IMessage<ScalarPropertyKeyfram
       size += 1 + pb::CodedOutputStream.ComputeMessageSize(TSrc);
     }
     size += keys_.CalculateSize(_repeated_keys_codec);
-    if (Looping != KeyframeLoopingEnum.KlNone) {
+    if (Looping != KeyframeLoopingEnum.Clamp) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Looping);
     }
-    if (TangentGen != TangentsAutocomputeMethodEnum.TagFlat) {
+    if (TangentGen != TangentsAutocomputeMethodEnum.Zero) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) TangentGen);
     }
     if (_unknownFields != null) {
@@ -747,10 +747,10 @@ public sealed class ScalarPropertyKeyframed : pb::IMessage<ScalarPropertyKeyfram
     // Appends the other message's keys after ours instead of replacing them. Merging the same
     // message twice duplicates every key.
     keys_.Add(other.keys_);
-    if (other.Looping != KeyframeLoopingEnum.KlNone) {
+    if (other.Looping != KeyframeLoopingEnum.Clamp) {
       Looping = other.Looping;
     }
-    if (other.TangentGen != TangentsAutocomputeMethodEnum.TagFlat) {
+    if (other.TangentGen != TangentsAutocomputeMethodEnum.Zero) {
       TangentGen = other.TangentGen;
     }
     _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);

@@ -8,7 +8,7 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace Velletra.Comm.Comm.LiveTypes {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class RequestLivePropertyCapabilities : pb::IMessage<RequestLivePropertyCapabilities> {
+  public sealed partial class RequestLivePropertyCapabilities : pb::IMessage<RequestLivePropertyCapabilities>, pb::IBufferMessage {
     /// <summary>
     /// The factory gives the parser a fresh, empty message for each parse.
     /// </summary>
@@ -214,7 +214,7 @@ namespace Velletra.Comm.Comm.LiveTypes {
     /// <summary>Container for nested types declared in the RequestLivePropertyCapabilities message type.</summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public static partial class Types {
-      public sealed partial class V1 : pb::IMessage<V1> {
+      public sealed partial class V1 : pb::IMessage<V1>, pb::IBufferMessage {
         private static readonly pb::MessageParser<V1> _parser = new pb::MessageParser<V1>(() => new V1());
         private pb::UnknownFieldSet _unknownFields;
 
@@ -333,7 +333,7 @@ namespace Velletra.Comm.Comm.LiveTypes {
   }
 
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class ResponseLivePropertyCapabilities : pb::IMessage<ResponseLivePropertyCapabilities> {
+  public sealed partial class ResponseLivePropertyCapabilities : pb::IMessage<ResponseLivePropertyCapabilities>, pb::IBufferMessage {
     private static readonly pb::MessageParser<ResponseLivePropertyCapabilities> _parser = new pb::MessageParser<ResponseLivePropertyCapabilities>(() => new ResponseLivePropertyCapabilities());
     private pb::UnknownFieldSet _unknownFields;
 
@@ -510,7 +510,7 @@ namespace Velletra.Comm.Comm.LiveTypes {
     /// <summary>Container for nested types declared in the ResponseLivePropertyCapabilities message type.</summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public static partial class Types {
-      public sealed partial class V1 : pb::IMessage<V1> {
+      public sealed partial class V1 : pb::IMessage<V1>, pb::IBufferMessage {
         private static readonly pb::MessageParser<V1> _parser = new pb::MessageParser<V1>(() => new V1());
         private pb::UnknownFieldSet _unknownFields;
 

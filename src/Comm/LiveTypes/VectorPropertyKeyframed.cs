@@ -77,10 +77,10 @@ public sealed class VectorPropertyKeyframed : pb::IMessage<VectorPropertyKeyfram
   /// <summary>Field number for the "looping" field.</summary>
   public const int LoopingFieldNumber = 11;
   /// <summary>
-  /// Once, Auto and Cartesian are the defaults. They are never written, and a message lacking field
+  /// Clamp, Zero and Cartesian are the defaults. They are never written, and a message lacking field
   /// 11, 12 or 13 reads back as them.
   /// </summary>
-  private KeyframeLoopingEnum looping_ = KeyframeLoopingEnum.Once;
+  private KeyframeLoopingEnum looping_ = KeyframeLoopingEnum.Clamp;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public KeyframeLoopingEnum Looping {
     get { return looping_; }
@@ -91,7 +91,7 @@ public sealed class VectorPropertyKeyframed : pb::IMessage<VectorPropertyKeyfram
 
   /// <summary>Field number for the "tangentGen" field.</summary>
   public const int TangentGenFieldNumber = 12;
-  private TangentsAutocomputeMethodEnum tangentGen_ = TangentsAutocomputeMethodEnum.Auto;
+  private TangentsAutocomputeMethodEnum tangentGen_ = TangentsAutocomputeMethodEnum.Zero;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   public TangentsAutocomputeMethodEnum TangentGen {
     get { return tangentGen_; }
@@ -141,8 +141,8 @@ public sealed class VectorPropertyKeyframed : pb::IMessage<VectorPropertyKeyfram
     // The list hash is always mixed in, even for an empty list.
     hash ^= keys_.GetHashCode();
     // Default enum values are left out of the hash, matching how they are left off the wire.
-    if (Looping != KeyframeLoopingEnum.Once) hash ^= Looping.GetHashCode();
-    if (TangentGen != TangentsAutocomputeMethodEnum.Auto) hash ^= TangentGen.GetHashCode();
+    if (Looping != KeyframeLoopingEnum.Clamp) hash ^= Looping.GetHashCode();
+    if (TangentGen != TangentsAutocomputeMethodEnum.Zero) hash ^= TangentGen.GetHashCode();
     if (InterpolationMethod != global::Velletra.Comm.Comm.LiveTypes.VectorPropertyKeyframed.Types.VectorInterpolationMethod.Cartesian) hash ^= InterpolationMethod.GetHashCode();
     if (_unknownFields != null) {
       hash ^= _unknownFields.GetHashCode();
@@ -168,13 +168,13 @@ public sealed class VectorPropertyKeyframed : pb::IMessage<VectorPropertyKeyfram
     }
     // Writes nothing for an empty list, and otherwise one tag-82 entry per keyframe in list order.
     keys_.WriteTo(ref output, _repeated_keys_codec);
-    if (Looping != KeyframeLoopingEnum.Once) {
+    if (Looping != KeyframeLoopingEnum.Clamp) {
       // Tags 88, 96 and 104 are fields 11, 12 and 13 with wire type 0 (varint). For example,
       // 11<<3|0 = 88.
       output.WriteRawTag(88);
       output.WriteEnum((int) Looping);
     }
-    if (TangentGen != TangentsAutocomputeMethodEnum.Auto) {
+    if (TangentGen != TangentsAutocomputeMethodEnum.Zero) {
       output.WriteRawTag(96);
       output.WriteEnum((int) TangentGen);
     }
@@ -195,10 +195,10 @@ public sealed class VectorPropertyKeyframed : pb::IMessage<VectorPropertyKeyfram
     }
     // Counts the tag byte and length prefix of every keyframe.
     size += keys_.CalculateSize(_repeated_keys_codec);
-    if (Looping != KeyframeLoopingEnum.Once) {
+    if (Looping != KeyframeLoopingEnum.Clamp) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Looping);
     }
-    if (TangentGen != TangentsAutocomputeMethodEnum.Auto) {
+    if (TangentGen != TangentsAutocomputeMethodEnum.Zero) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) TangentGen);
     }
     if (InterpolationMethod != global::Velletra.Comm.Comm.LiveTypes.VectorPropertyKeyframed.Types.VectorInterpolationMethod.Cartesian) {
@@ -225,10 +225,10 @@ public sealed class VectorPropertyKeyframed : pb::IMessage<VectorPropertyKeyfram
     keys_.Add(other.keys_);
     // Only a non-default value in other overwrites ours. Merging therefore cannot reset Looping,
     // TangentGen or InterpolationMethod to the default.
-    if (other.Looping != KeyframeLoopingEnum.Once) {
+    if (other.Looping != KeyframeLoopingEnum.Clamp) {
       Looping = other.Looping;
     }
-    if (other.TangentGen != TangentsAutocomputeMethodEnum.Auto) {
+    if (other.TangentGen != TangentsAutocomputeMethodEnum.Zero) {
       TangentGen = other.TangentGen;
     }
     if (other.InterpolationMethod != global::Velletra.Comm.Comm.LiveTypes.VectorPropertyKeyframed.Types.VectorInterpolationMethod.Cartesian) {
