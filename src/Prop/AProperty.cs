@@ -207,7 +207,7 @@ namespace Velletra.Comm.Prop
         /// A null stack marks the start of a new propagation. Exceptions from ComputeCurrentValue
         /// become the property's error state instead of reaching the caller.
         /// </summary>
-        protected void DoUpdateValue(Stack<IProperty> updateStack)
+        protected void DoUpdateValue(Stack<IProperty> updateStack = null)
         {
             try
             {

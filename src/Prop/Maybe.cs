@@ -12,7 +12,7 @@ namespace Velletra.Comm.Prop
         public Exception Error { get; }
         public T ValueOrThrow() { if (Error != null) throw Error; return Value; }
         
-        public Maybe(T value, Exception error)
+        public Maybe(T value = default, Exception error = null)
         {
             Value = value;
             Error = error;

@@ -3,7 +3,6 @@ using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.ColorProp;
 using Velletra.Comm.Prop.JsonProp;
 using Velletra.Comm.Prop.LinkProp;
-using Velletra.Comm.Prop.Prop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.TransformProp;
@@ -59,7 +58,7 @@ namespace Velletra.Comm.Prop
         /// from the nearest to the deepest. For example, if C fails, B wraps C and A wraps B, then
         /// A's chain is [B, C].
         /// </summary>
-        public DependencyErrorException(PropertyId erroredProperty, string message, Exception inner) : base(message, inner)
+        public DependencyErrorException(PropertyId erroredProperty, string message, Exception inner = null) : base(message, inner)
         {
             this.ErroredPropertyId = erroredProperty;
 

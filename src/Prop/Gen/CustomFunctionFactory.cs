@@ -19,7 +19,7 @@ namespace Velletra.Comm.Prop.Gen
     /// Custom function factory backed by a delegate; it hands itself out as the function, so
     /// per-instance state is shared.
     /// </summary>
-    public class DelegatedCustomGeneratorFunctionFactory<T, TMetadata> : ICustomGeneratorFunctionFactory<T, TMetadata>
+    public class DelegatedCustomGeneratorFunctionFactory<T, TMetadata> : ICustomGeneratorFunctionFactory<T, TMetadata>, ICustomFunction<T>
     {
         private Func<List<CustomGeneratorSubGenEntry>, IGeneratorContext, T> fn;
         private Func<TMetadata, bool> assignableFn;

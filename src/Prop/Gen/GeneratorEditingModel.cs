@@ -105,7 +105,7 @@ namespace Velletra.Comm.Prop.Gen
                 }
             }
         }
-        public static IEnumerable<IDependentGenerator> GetDescendentDependentGenerators(IGenerator rootGen, IGeneratorContext context)
+        public static IEnumerable<IDependentGenerator> GetDescendentDependentGenerators(this IGenerator rootGen, IGeneratorContext context)
         {
             // Only composite generators are descended into, so the inner generator of a wrapped
             // generator is not visited here. That differs from FlattenDependencyGenerators.
@@ -123,7 +123,7 @@ namespace Velletra.Comm.Prop.Gen
             }
         }
         
-        public static IEnumerable<IDynamicDependentGenerator> GetDescendentDynamicDependentGenerators(IGenerator rootGen, IGeneratorContext context)
+        public static IEnumerable<IDynamicDependentGenerator> GetDescendentDynamicDependentGenerators(this IGenerator rootGen, IGeneratorContext context)
         {
             var subs = rootGen.AsDepthFirstEnumerable(g =>
             {
@@ -138,7 +138,7 @@ namespace Velletra.Comm.Prop.Gen
                 if (sub is IDynamicDependentGenerator dg2) yield return dg2;
             }
         }
-        public static IEnumerable<IStatefulGenerator> GetDescendentStatefulGenerators(IGenerator rootGen, IGeneratorContext context)
+        public static IEnumerable<IStatefulGenerator> GetDescendentStatefulGenerators(this IGenerator rootGen, IGeneratorContext context)
         {
             var subs = rootGen.AsDepthFirstEnumerable(g =>
             {

@@ -23,7 +23,7 @@ namespace Velletra.Comm.Prop.Gen
             // The default for numbers. When rebuilt from a generator, a null generator or a null
             // Value falls back to 0. The other kinds' constant factories read c.Value directly and
             // do not guard against null.
-            f.Register(
+            f.Register<ScalarGeneratorConst>(
                 new DelegatedGeneratorFactory<double, ScalarGeneratorConst, ScalarGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Number", Description = "" },
                     v => new ScalarGeneratorConst(v),
@@ -34,7 +34,7 @@ namespace Velletra.Comm.Prop.Gen
             // Seeded from a plain value, this turns the value into an equivalent script so that
             // switching to an expression keeps the current number. Rebuilding from a generator
             // reuses its JsFunction text.
-            f.Register(
+            f.Register<ScalarGeneratorExpression>(
                 new DelegatedGeneratorFactory<double, ScalarGeneratorExpression, ScalarGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new ScalarGeneratorExpression(ScalarGeneratorExpression.ScalarToExpression(v)),
@@ -43,7 +43,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // A new reference starts with no target, and the current value is discarded.
             // Rebuilding from a generator keeps its Ref.
-            f.Register(
+            f.Register<ScalarGeneratorRef>(
                 new DelegatedGeneratorFactory<double, ScalarGeneratorRef, ScalarGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new ScalarGeneratorRef(null),
@@ -52,17 +52,17 @@ namespace Velletra.Comm.Prop.Gen
 
             // Factories with their own classes decide for themselves how they are seeded and
             // filtered.
-            f.Register(new ScalarGeneratorKeyframeFactory());
-            f.Register(new ScalarGeneratorPulseFactory());
-            f.Register(new ScalarGeneratorPlaybackBasicFactory());
-            f.Register(new ScalarGeneratorInterpolatorFactory());
-            f.Register(new ScalarGeneratorApproachFactory());
+            f.Register<ScalarGeneratorKeyframes>(new ScalarGeneratorKeyframeFactory());
+            f.Register<ScalarGeneratorPulse>(new ScalarGeneratorPulseFactory());
+            f.Register<ScalarGeneratorPlaybackBasic>(new ScalarGeneratorPlaybackBasicFactory());
+            f.Register<ScalarGeneratorInterpolator>(new ScalarGeneratorInterpolatorFactory());
+            f.Register<ScalarGeneratorApproach>(new ScalarGeneratorApproachFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<string, StringGeneratorMetadata> f)
         {
             // The default for text. The current string is kept as the constant's value.
-            f.Register(
+            f.Register<StringGeneratorConst>(
                 new DelegatedGeneratorFactory<string, StringGeneratorConst, StringGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Text", Description = "" },
                     v => new StringGeneratorConst(v),
@@ -72,7 +72,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // This turns the text into a script so that the value survives the switch to an
             // expression.
-            f.Register(
+            f.Register<StringGeneratorExpression>(
                 new DelegatedGeneratorFactory<string, StringGeneratorExpression, StringGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                 v => new StringGeneratorExpression(StringGeneratorExpression.StringToExpression(v)),
@@ -81,20 +81,20 @@ namespace Velletra.Comm.Prop.Gen
 
             // As with numbers, a new string reference starts unset and the current text is not
             // carried over.
-            f.Register(
+            f.Register<StringGeneratorRef>(
                 new DelegatedGeneratorFactory<string, StringGeneratorRef, StringGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new StringGeneratorRef(null),
                     c => new StringGeneratorRef(c.Ref),
                     meta => true));
 
-            f.Register(new StringGeneratorKeyframeFactory());
+            f.Register<StringGeneratorKeyframes>(new StringGeneratorKeyframeFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<PropertyId, LinkGeneratorMetadata> f)
         {
             // The default for links. It holds the property id directly.
-            f.Register(
+            f.Register<LinkGeneratorConst>(
                 new DelegatedGeneratorFactory<PropertyId, LinkGeneratorConst, LinkGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Link", Description = "" },
                     v => new LinkGeneratorConst(v),
@@ -104,7 +104,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // This turns the link id into a script so that the value survives the switch to an
             // expression.
-            f.Register(
+            f.Register<LinkGeneratorExpression>(
                 new DelegatedGeneratorFactory<PropertyId, LinkGeneratorExpression, LinkGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new LinkGeneratorExpression(LinkGeneratorExpression.PropertyIdToExpression(v)),
@@ -113,24 +113,24 @@ namespace Velletra.Comm.Prop.Gen
 
             // Unlike the other kinds' reference factories, this one passes the link value itself
             // as the reference, so the seed value is kept.
-            f.Register(
+            f.Register<LinkGeneratorRef>(
                 new DelegatedGeneratorFactory<PropertyId, LinkGeneratorRef, LinkGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "" },
                     v => new LinkGeneratorRef(v),
                     c => new LinkGeneratorRef(c.Ref),
                     meta => true));
 
-            f.Register(new LinkGeneratorKeyframeFactory());
+            f.Register<LinkGeneratorKeyframes>(new LinkGeneratorKeyframeFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<Float4, VectorGeneratorMetadata> f)
         {
             // The uniform factory is registered first, before the default constant factory. The
             // true flag, not the order, marks the default.
-            f.Register(new VectorGeneratorUniformFactory());
+            f.Register<VectorGeneratorUniform>(new VectorGeneratorUniformFactory());
 
             // The default for vectors, even though the uniform factory was registered before it.
-            f.Register(
+            f.Register<VectorGeneratorConst>(
                 new DelegatedGeneratorFactory<Float4, VectorGeneratorConst, VectorGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Vector", Description = "" },
                     v => new VectorGeneratorConst(v),
@@ -140,7 +140,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // This turns the vector into a script so that the value survives the switch to an
             // expression.
-            f.Register(
+            f.Register<VectorGeneratorExpression>(
                 new DelegatedGeneratorFactory<Float4, VectorGeneratorExpression, VectorGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new VectorGeneratorExpression(VectorGeneratorExpression.VectorToExpression(v)),
@@ -149,24 +149,24 @@ namespace Velletra.Comm.Prop.Gen
 
             // A new vector reference starts with no target. Rebuilding from a generator keeps its
             // Ref.
-            f.Register(
+            f.Register<VectorGeneratorRef>(
                 new DelegatedGeneratorFactory<Float4, VectorGeneratorRef, VectorGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new VectorGeneratorRef(null),
                     c => new VectorGeneratorRef(c.Ref),
                     meta => true));
 
-            f.Register(new VectorGeneratorByChannelFactory());
-            f.Register(new VectorGeneratorKeyframeFactory());
-            f.Register(new VectorGeneratorQuadraticFactory());
-            f.Register(new VectorGeneratorInterpolatorFactory());
-            f.Register(new VectorGeneratorApproachFactory());
+            f.Register<VectorGeneratorByChannel>(new VectorGeneratorByChannelFactory());
+            f.Register<VectorGeneratorKeyframes>(new VectorGeneratorKeyframeFactory());
+            f.Register<VectorGeneratorQuadratic>(new VectorGeneratorQuadraticFactory());
+            f.Register<VectorGeneratorInterpolator>(new VectorGeneratorInterpolatorFactory());
+            f.Register<VectorGeneratorApproach>(new VectorGeneratorApproachFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<Color4F, ColorGeneratorMetadata> f)
         {
             // The default for colors.
-            f.Register(
+            f.Register<ColorGeneratorConst>(
                 new DelegatedGeneratorFactory<Color4F, ColorGeneratorConst, ColorGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Color", Description = "" },
                     v => new ColorGeneratorConst(v),
@@ -176,7 +176,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // This turns the color into a script so that the value survives the switch to an
             // expression.
-            f.Register(
+            f.Register<ColorGeneratorExpression>(
                 new DelegatedGeneratorFactory<Color4F, ColorGeneratorExpression, ColorGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new ColorGeneratorExpression(ColorGeneratorExpression.ColorToExpression(v)),
@@ -185,23 +185,23 @@ namespace Velletra.Comm.Prop.Gen
 
             // A new color reference starts with no target. Rebuilding from a generator keeps its
             // Ref.
-            f.Register(
+            f.Register<ColorGeneratorRef>(
                 new DelegatedGeneratorFactory<Color4F, ColorGeneratorRef, ColorGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new ColorGeneratorRef(null),
                     c => new ColorGeneratorRef(c.Ref),
                     meta => true));
 
-            f.Register(new ColorGeneratorByChannelFactory());
-            f.Register(new ColorGeneratorKeyframeFactory());
-            f.Register(new ColorGeneratorInterpolatorFactory());
-            f.Register(new ColorGeneratorApproachFactory());
+            f.Register<ColorGeneratorByChannel>(new ColorGeneratorByChannelFactory());
+            f.Register<ColorGeneratorKeyframes>(new ColorGeneratorKeyframeFactory());
+            f.Register<ColorGeneratorInterpolator>(new ColorGeneratorInterpolatorFactory());
+            f.Register<ColorGeneratorApproach>(new ColorGeneratorApproachFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<bool, BooleanGeneratorMetadata> f)
         {
             // The default for checkboxes.
-            f.Register(
+            f.Register<BooleanGeneratorConst>(
                 new DelegatedGeneratorFactory<bool, BooleanGeneratorConst, BooleanGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Checkbox", Description = "" },
                     v => new BooleanGeneratorConst(v),
@@ -211,7 +211,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // This turns the checkbox value into a script so that the value survives the switch to
             // an expression.
-            f.Register(
+            f.Register<BooleanGeneratorExpression>(
                 new DelegatedGeneratorFactory<bool, BooleanGeneratorExpression, BooleanGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new BooleanGeneratorExpression(BooleanGeneratorExpression.BooleanToExpression(v)),
@@ -220,28 +220,28 @@ namespace Velletra.Comm.Prop.Gen
 
             // A new checkbox reference starts with no target. Rebuilding from a generator keeps
             // its Ref.
-            f.Register(
+            f.Register<BooleanGeneratorRef>(
                 new DelegatedGeneratorFactory<bool, BooleanGeneratorRef, BooleanGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new BooleanGeneratorRef(null),
                     c => new BooleanGeneratorRef(c.Ref),
                     meta => true));
 
-            f.Register(new BooleanGeneratorKeyframeFactory());
+            f.Register<BooleanGeneratorKeyframes>(new BooleanGeneratorKeyframeFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<TransformComplete, TransformGeneratorMetadata> f)
         {
             // The SRT factory is this kind's default. There is no constant delegated factory here,
             // unlike the other kinds.
-            f.Register(new TransformSetGeneratorSrtFactory(), true);
-            f.Register(new TransformSetGeneratorLookatFactory());
-            f.Register(new TransformSetGeneratorSqtFactory());
+            f.Register<TransformSetGeneratorSrt>(new TransformSetGeneratorSrtFactory(), true);
+            f.Register<TransformSetGeneratorLookat>(new TransformSetGeneratorLookatFactory());
+            f.Register<TransformSetGeneratorSqt>(new TransformSetGeneratorSqtFactory());
 
             // The filter always returns false, so this factory is registered but never offered
             // through metadata. It still builds a generator from a value or from an existing one,
             // and both ignore their input.
-            f.Register(
+            f.Register<TransformSetGeneratorUseSource>(
                 new DelegatedGeneratorFactory<TransformComplete, TransformSetGeneratorUseSource, TransformGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Use Animation", Description = "" },
                     v => new TransformSetGeneratorUseSource(),
@@ -250,7 +250,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // Only startData of the seed value becomes the expression. A null value passes null
             // through the ?. operator, and the result then depends on TransformDataToExpression.
-            f.Register(
+            f.Register<TransformSetGeneratorExpression>(
                 new DelegatedGeneratorFactory<TransformComplete, TransformSetGeneratorExpression, TransformGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new TransformSetGeneratorExpression(TransformSetGeneratorExpression.TransformDataToExpression(v?.startData)),
@@ -259,7 +259,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // A new transform reference starts with no target. Rebuilding from a generator keeps
             // its Ref.
-            f.Register(
+            f.Register<TransformSetGeneratorRef>(
                 new DelegatedGeneratorFactory<TransformComplete, TransformSetGeneratorRef, TransformGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new TransformSetGeneratorRef(null),
@@ -269,7 +269,7 @@ namespace Velletra.Comm.Prop.Gen
             // This factory is offered only when the property's edit metadata allows unset. A null
             // meta or null Edit gives false through the null-conditional chain, so the factory is
             // then hidden.
-            f.Register(
+            f.Register<TransformSetGeneratorUseDefault>(
                 new DelegatedGeneratorFactory<TransformComplete, TransformSetGeneratorUseDefault, TransformGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Use Default", Description = "Use Default Value" },
                     v => new TransformSetGeneratorUseDefault(),
@@ -278,17 +278,17 @@ namespace Velletra.Comm.Prop.Gen
 
             // Conditional and interpolating transform factories follow. Their seeding is defined
             // in their own classes.
-            f.Register(new TransformSetGeneratorConditionalFactory());
-            f.Register(new TransformSetGeneratorSrtInterpolatorFactory());
-            f.Register(new TransformSetGeneratorSqtInterpolatorFactory());
-            f.Register(new TransformSetGeneratorLookatInterpolatorFactory());
-            f.Register(new TransformSetGeneratorApproachFactory());
+            f.Register<TransformSetGeneratorConditional>(new TransformSetGeneratorConditionalFactory());
+            f.Register<TransformSetGeneratorSrtInterpolator>(new TransformSetGeneratorSrtInterpolatorFactory());
+            f.Register<TransformSetGeneratorSqtInterpolator>(new TransformSetGeneratorSqtInterpolatorFactory());
+            f.Register<TransformSetGeneratorLookatInterpolator>(new TransformSetGeneratorLookatInterpolatorFactory());
+            f.Register<TransformSetGeneratorApproach>(new TransformSetGeneratorApproachFactory());
         }
 
         public static void RegisterWellKnownGenerators(GeneratorFactories<System.Text.Json.Nodes.JsonObject, Velletra.Comm.Prop.JsonProp.JsonGeneratorMetadata> f)
         {
             // The default for JSON objects. Rebuilding from a generator reads its JsonValue.
-            f.Register(
+            f.Register<Velletra.Comm.Prop.JsonProp.JsonGeneratorConst>(
                 new DelegatedGeneratorFactory<System.Text.Json.Nodes.JsonObject, Velletra.Comm.Prop.JsonProp.JsonGeneratorConst, Velletra.Comm.Prop.JsonProp.JsonGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "JSON", Description = "" },
                     v => new Velletra.Comm.Prop.JsonProp.JsonGeneratorConst(v),
@@ -298,7 +298,7 @@ namespace Velletra.Comm.Prop.Gen
 
             // The expression generator type lives in the ExpressionEval namespace, while the
             // constant and reference types live in JsonProp.
-            f.Register(
+            f.Register<Velletra.Comm.Prop.ExpressionEval.JsonGeneratorExpression>(
                 new DelegatedGeneratorFactory<System.Text.Json.Nodes.JsonObject, Velletra.Comm.Prop.ExpressionEval.JsonGeneratorExpression, Velletra.Comm.Prop.JsonProp.JsonGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Expression", Description = "" },
                     v => new Velletra.Comm.Prop.ExpressionEval.JsonGeneratorExpression(Velletra.Comm.Prop.ExpressionEval.JsonGeneratorExpression.JsonToExpression(v)),
@@ -307,14 +307,14 @@ namespace Velletra.Comm.Prop.Gen
 
             // A new JSON reference starts with no target. Rebuilding from a generator keeps its
             // Ref.
-            f.Register(
+            f.Register<Velletra.Comm.Prop.JsonProp.JsonGeneratorRef>(
                 new DelegatedGeneratorFactory<System.Text.Json.Nodes.JsonObject, Velletra.Comm.Prop.JsonProp.JsonGeneratorRef, Velletra.Comm.Prop.JsonProp.JsonGeneratorMetadata>
                 (new GeneratorTypeMetadata { Name = "Reference", Description = "Copy the value from a different property" },
                     v => new Velletra.Comm.Prop.JsonProp.JsonGeneratorRef(null),
                     c => new Velletra.Comm.Prop.JsonProp.JsonGeneratorRef(c.Ref),
                     meta => true));
 
-            f.Register(new Velletra.Comm.Prop.JsonProp.JsonGeneratorKeyframeFactory());
+            f.Register<Velletra.Comm.Prop.JsonProp.JsonGeneratorKeyframes>(new Velletra.Comm.Prop.JsonProp.JsonGeneratorKeyframeFactory());
         }
     }
 }

@@ -12,7 +12,9 @@ using Jint.Native;
 namespace Velletra.Comm.Prop.JsonProp
 {
     //A sub-property represents a value in something. Could be a certain property in a json structure, a hash-table field, a NPC member value, or anything else that is some value under a root parent
-    public class JsonPropertySubValue : ISubPropertyOf<JsonObject>
+    public class JsonPropertySubValue : ISubPropertyOf<JsonObject>, IComputationCache, IQueryableTypePropertyValue,
+        IPropertyInternal<JsonObject>, IPropertyInternal<double>, IPropertyInternal<string>, IPropertyInternal<PropertyId>,
+        IPropertyInternal<Float4>, IPropertyInternal<Color4F>, IPropertyInternal<bool>
     {
         /// <summary>
         /// Dotted path split once at bind time, e.g. "a.items[2].x" gives ["a", "items[2]", "x"];

@@ -46,6 +46,10 @@ namespace Velletra.Comm.Prop.VectorProp
             Value = value;
         }
 
+        public VectorGeneratorConst(double x, double y, double z, double w) : this(new Float4(x, y, z, w))
+        {
+        }
+
         public Float4 Value { get; set; }
 
         public Float4 Generate(IGeneratorContext context) => Value;

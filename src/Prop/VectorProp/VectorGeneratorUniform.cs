@@ -70,7 +70,7 @@ namespace Velletra.Comm.Prop.VectorProp
 				// Missing usage is treated as Scale, so the value is edited as a scale factor.
 				Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum type = srcmeta?.Edit?.Usage ?? Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Scale;
 				bool scale = type == Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Scale || type == Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Scale2D;
-				var valueSet = new ScalarEditingMetadata { ScalarType = scale ? ScalarEditingMetadata.ScalarInterpretationEnum.Scale : ScalarEditingMetadata.ScalarInterpretationEnum.Simple };
+				var valueSet = new ScalarEditingMetadata { ScalarType = scale ? ScalarEditingMetadata.ScalarInterpretationEnum.Scaler : ScalarEditingMetadata.ScalarInterpretationEnum.Standard };
 				// One editable "Value" entry, marked primary; other generator types yield nothing.
 				yield return new GeneratorEditingModel<double, ScalarGeneratorMetadata>(vec.V, new ScalarGeneratorMetadata { Name = "Value", Description = "", Edit = valueSet }, ctx, genFactories) { Primary = true };
 			}

@@ -53,7 +53,7 @@ namespace Velletra.Comm.Prop.VectorProp
                     // By is passed through as it is on the wire. T, From and To may each be null
                     // when unset.
                     return new VectorGeneratorInterpolator(
-                        t: v.Interp.T?.ToGenerator(),
+                        tSource: v.Interp.T?.ToGenerator(),
                         from: v.Interp.From?.ToGenerator(),
                         to: v.Interp.To?.ToGenerator(),
                         by: v.Interp.By
