@@ -5,7 +5,6 @@ using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Base.Core;
 using Velletra.Base.Collections;
-using Velletra.Comm.Prop.Factories;
 
 namespace Velletra.Comm.Prop
 {

@@ -1,11 +1,7 @@
 using Velletra.Base.Math;
-using Velletra.Base.NamedWeightedValue;
-using Velletra.Base.Utilities;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.NamedWeighted;
 using Velletra.Comm.Prop.ScalarProp;
-using Velletra.Comm.Utilities;
 using System;
 using System.Collections;
 using System.Collections.Generic;

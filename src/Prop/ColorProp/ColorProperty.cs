@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Velletra.Base.Collections;
-using Velletra.Base.Logging;
 using Velletra.Base.Math;
-using Velletra.Base.Math.Holo;
-using Velletra.Base.Pools;
 using Velletra.Base.Settings;
 
 using Velletra.Comm.Prop;

@@ -5,7 +5,6 @@ using System.Text.Json.Nodes;
 using Velletra.Base.Core;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.TypeLite;
 using Jint;
 using Jint.Native;
 using Jint.Runtime;

@@ -1,5 +1,4 @@
 using System;
-using Velletra.Base.Exceptions;
 using Velletra.Base.Math;
 
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Velletra.Comm.MessageQueue.Helpers;
 using Velletra.Comm.Prop.Gen;
 
 namespace Velletra.Comm.Prop.PollGen

@@ -1,6 +1,4 @@
-using Velletra.Comm.MessageQueue.Helpers;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Base.Logging;
 using Velletra.Comm.Prop.ExpressionEval;
 
 namespace Velletra.Comm.Prop.ScalarProp

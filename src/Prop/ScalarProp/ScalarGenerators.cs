@@ -1,4 +1,3 @@
-using Velletra.Base.Cqrs.DependencyCycles;
 using Velletra.Base.Math;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;

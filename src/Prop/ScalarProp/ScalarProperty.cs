@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Velletra.Base.Logging;
 using Velletra.Base.Math;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.MessageQueue.Sync;
 
 namespace Velletra.Comm.Prop.ScalarProp
 {

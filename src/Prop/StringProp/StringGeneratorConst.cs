@@ -1,5 +1,4 @@
 using Velletra.Base.Core;
-using Velletra.Base.Errors;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Velletra.Base.Core;
-using Velletra.Base.Errors;
 using Velletra.Comm.Prop.Gen;
 
 namespace Velletra.Comm.Prop.StringProp

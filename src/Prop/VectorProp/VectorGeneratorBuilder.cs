@@ -2,7 +2,6 @@ using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
-using Velletra.Comm.Prop.Values;
 using Velletra.Comm.Prop.VectorProp;
 using System;
 using System.Collections.Generic;
