@@ -8,7 +8,6 @@ using Velletra.Base.Settings;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.ColorProp;
 using Velletra.Comm.Prop.DerivativeGeneration;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.JsonProp;
 using Velletra.Comm.Prop.LinkProp;
 using Velletra.Comm.Prop.ScalarProp;

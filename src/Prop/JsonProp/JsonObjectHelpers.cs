@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json.Nodes;
 using Velletra.Base.Math;
+using Velletra.Holo.HoloComponents;
 
 namespace Velletra.Comm.Prop.JsonProp
 {

@@ -10,6 +10,7 @@ using Velletra.Comm.Prop.CustomGen;
 using Velletra.Comm.Prop.ExpressionEval;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Prop.JsonProp
 {

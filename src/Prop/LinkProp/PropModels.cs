@@ -4,6 +4,7 @@ using Velletra.Comm.Content;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.StringProp;
+using GeneratorMetadata = Velletra.Comm.Prop.Gen.GeneratorMetadata;
 
 namespace Velletra.Comm.Prop.LinkProp
 {

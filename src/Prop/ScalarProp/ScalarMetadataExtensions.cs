@@ -1,8 +1,9 @@
 using Velletra.Comm.Prop.BoolProp;
-using Pb = Velletra.Comm.Comm.LiveTypes;
 
 namespace Velletra.Comm.Prop.ScalarProp
 {
+	using Pb = Velletra.Comm.Comm.LiveTypes;
+
 	public static class ScalarMetadataExtensions
 	{
 		public static ScalarPropertyMetadata FromPb(this Pb.ScalarPropertyMetadata pb)

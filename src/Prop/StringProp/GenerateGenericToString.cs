@@ -1,6 +1,5 @@
 using Velletra.Base.Math;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.TransformProp;
 

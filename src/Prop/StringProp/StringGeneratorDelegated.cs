@@ -4,7 +4,6 @@ using System.Linq;
 using Velletra.Base.Core;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 
 namespace Velletra.Comm.Prop.StringProp

@@ -2,7 +2,6 @@ using System;
 using Velletra.Base.Core;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.StringProp;
 using static Velletra.Comm.Prop.SystemProperties.DateTimeProperties;

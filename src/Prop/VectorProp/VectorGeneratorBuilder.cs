@@ -6,6 +6,7 @@ using Velletra.Comm.Prop.VectorProp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Prop.VectorProp
 {

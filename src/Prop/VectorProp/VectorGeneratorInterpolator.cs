@@ -4,6 +4,7 @@ using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Prop.VectorProp
 {

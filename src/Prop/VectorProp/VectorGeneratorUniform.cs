@@ -4,6 +4,7 @@ using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
 using System;
 using System.Collections.Generic;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Prop.VectorProp
 {

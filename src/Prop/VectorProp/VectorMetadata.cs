@@ -2,6 +2,7 @@ using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.Gen;
 using LiveTypes = Velletra.Comm.Comm.LiveTypes;
+using GeneratorMetadata = Velletra.Comm.Prop.Gen.GeneratorMetadata;
 
 namespace Velletra.Comm.Prop.VectorProp
 {
