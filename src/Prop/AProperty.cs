@@ -8,7 +8,7 @@ using Velletra.Base.Collections;
 
 namespace Velletra.Comm.Prop
 {
-    public abstract class AProperty<T, TMetadata> : IPropertyInternal<T> where TMetadata : PropertyMetadata
+    public abstract class AProperty<T, TMetadata> : IPropertyInternal<T>, IProperty<T> where TMetadata : PropertyMetadata
     {
         public string Identifier { get; }
         /// <summary>

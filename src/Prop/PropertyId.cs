@@ -394,5 +394,7 @@ namespace Velletra.Comm.Prop
 			// A non-string value becomes the current-path id ".".
 			return new PropertyId(PropertyId.PROPERTYID_CUR);
 		}
+		public static PropertyId FromPb(this PropertyIdentifier pb)
+			=> new PropertyId(pb);
 	}
 }

@@ -3,6 +3,8 @@ using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
 using System.Collections.Generic;
+using ScalarGeneratorMetadata = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorMetadata;
+using ScalarEditingMetadata = Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata;
 
 namespace Velletra.Comm.Prop.ColorProp
 {

@@ -10,6 +10,14 @@ using Velletra.Comm.Prop.TransformProp;
 using Velletra.Comm.Prop.VectorProp;
 using System;
 using System.Linq;
+using ScalarGeneratorMetadata = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorMetadata;
+using StringGeneratorMetadata = Velletra.Comm.Prop.StringProp.StringGeneratorMetadata;
+using LinkGeneratorMetadata = Velletra.Comm.Prop.LinkProp.LinkGeneratorMetadata;
+using VectorGeneratorMetadata = Velletra.Comm.Prop.VectorProp.VectorGeneratorMetadata;
+using ColorGeneratorMetadata = Velletra.Comm.Prop.ColorProp.ColorGeneratorMetadata;
+using BooleanGeneratorMetadata = Velletra.Comm.Prop.BoolProp.BooleanGeneratorMetadata;
+using JsonGeneratorMetadata = Velletra.Comm.Prop.JsonProp.JsonGeneratorMetadata;
+using TransformGeneratorMetadata = Velletra.Comm.Prop.TransformProp.TransformGeneratorMetadata;
 
 namespace Velletra.Comm.Prop.CustomGen
 {

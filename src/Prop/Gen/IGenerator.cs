@@ -76,7 +76,7 @@ namespace Velletra.Comm.Prop.Gen
     /// <summary>
     /// A generator that announces new values on its own.
     /// </summary>
-    public interface IUpdatingValueGenerator
+    public interface IUpdatingValueGenerator : IGenerator
     {
         event EventHandler ValueUpdatedEvent;
     }

@@ -23,7 +23,7 @@ namespace Velletra.Comm.Prop.LinkProp
                 Description = pb.Base.Description,
                 Name = pb.Base.Name,
                 Readonly = pb.Base.IsReadonly,
-                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : Comm.LiveTypes.PropertyMetadata.Types.PropertySync.DefaultSyncMethod,
+                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : Comm.LiveTypes.PropertyMetadata.Types.PropertySync.Full,
                 Advanced = pb.Base.HasIsAdvanced ? pb.Base.IsAdvanced : false,
                 Edit = pb.Edit.FromPb(),
                 UiVisibility = pb.Base?.UiVisibility?.ToGenerator() ?? new BooleanGeneratorConst(true),

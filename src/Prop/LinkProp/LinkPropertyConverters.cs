@@ -7,6 +7,8 @@ using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.CustomGen;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
+using ScalarGeneratorMetadata = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorMetadata;
+using ScalarEditingMetadata = Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata;
 
 namespace Velletra.Comm.Prop.LinkProp
 {

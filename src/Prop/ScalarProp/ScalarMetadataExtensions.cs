@@ -17,7 +17,7 @@ namespace Velletra.Comm.Prop.ScalarProp
 				Description = pb.Base?.Description ?? "",
 				Name = pb.Base?.Name ?? "",
 				Readonly = pb.Base?.IsReadonly ?? false,
-				SyncMethod = pb.Base?.HasSyncMethod ?? false ? pb.Base.SyncMethod : Pb.PropertyMetadata.Types.PropertySync.Never,
+				SyncMethod = pb.Base?.HasSyncMethod ?? false ? pb.Base.SyncMethod : Pb.PropertyMetadata.Types.PropertySync.Full,
 				Advanced = pb.Base?.HasIsAdvanced ?? false ? pb.Base.IsAdvanced : false,
 				Edit = pb.Edit?.FromPb(),
 				UiVisibility = pb.Base?.UiVisibility?.ToGenerator() ?? new BooleanGeneratorConst(true)

@@ -4,6 +4,7 @@ using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.Gen;
+using GeneratorMetadata = Velletra.Comm.Prop.Gen.GeneratorMetadata;
 
 namespace Velletra.Comm.Prop.StringProp
 {
@@ -47,7 +48,7 @@ namespace Velletra.Comm.Prop.StringProp
                 Description = pb.Base.Description,
                 Name = pb.Base.Name,
                 Readonly = pb.Base.IsReadonly,
-                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : Comm.LiveTypes.PropertyMetadata.Types.PropertySync.ServerAuthority,
+                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : Comm.LiveTypes.PropertyMetadata.Types.PropertySync.Full,
                 Advanced = pb.Base.HasIsAdvanced ? pb.Base.IsAdvanced : false,
 
                 Edit = pb.Edit.FromPb(),

@@ -8,6 +8,7 @@ using Velletra.Comm.Prop.SystemProperties;
 using System;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using JsonProperty = Velletra.Comm.Prop.JsonProp.JsonProperty;
 
 namespace Velletra.Comm.Prop.SystemProperties
 {

@@ -4,6 +4,8 @@ using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
 using System.Collections.Generic;
 using Float4 = Velletra.Base.Math.Float4;
+using ScalarGeneratorMetadata = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorMetadata;
+using ScalarEditingMetadata = Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata;
 
 namespace Velletra.Comm.Prop.VectorProp
 {
@@ -21,7 +23,7 @@ namespace Velletra.Comm.Prop.VectorProp
         /// <summary>
         /// This factory is assignable to vector usages that are interpreted as points
         /// </summary>
-        public bool IsAssignableTo(VectorGeneratorMetadata usageMeta) => usageMeta?.Edit?.Usage == VectorEditingMetadata.Types.VectorInterpretationEnum.Point;
+        public bool IsAssignableTo(VectorGeneratorMetadata usageMeta) => usageMeta?.Edit?.Usage == Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Point;
 
         /// <summary>
         /// Create a default quadratic generator that starts at the current value, with no velocity or acceleration, driven by the property "t"
@@ -64,7 +66,7 @@ namespace Velletra.Comm.Prop.VectorProp
             {
                 Name = "Start Position",
                 Description = "",
-                Edit = new VectorEditingMetadata() { Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point }
+                Edit = new VectorEditingMetadata() { Usage = Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Point }
             }, ctx, genFactories);
             // Velocity and acceleration are edited as directions, not points, so the point-only
             // quadratic factory is not offered for them, which stops the editor from nesting it
@@ -73,13 +75,13 @@ namespace Velletra.Comm.Prop.VectorProp
             {
                 Name = "Initial Velocity",
                 Description = "",
-                Edit = new VectorEditingMetadata() { Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Direction }
+                Edit = new VectorEditingMetadata() { Usage = Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Direction }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(qq.A, new VectorGeneratorMetadata()
             {
                 Name = "Acceleration",
                 Description = "",
-                Edit = new VectorEditingMetadata() { Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Direction }
+                Edit = new VectorEditingMetadata() { Usage = Comm.LiveTypes.VectorEditingMetadata.Types.VectorInterpretationEnum.Direction }
             }, ctx, genFactories);
             // Time is the one scalar part; the default ties it to the property "t", so at t = 2
             // with velocity (1,0,0) and no acceleration the point sits 2 units from its start.

@@ -5,6 +5,8 @@ using Velletra.Comm.Prop.ScalarProp;
 using System;
 using System.Collections.Generic;
 using Float4 = Velletra.Base.Math.Float4;
+using ScalarGeneratorMetadata = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorMetadata;
+using ScalarEditingMetadata = Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata;
 
 namespace Velletra.Comm.Prop.VectorProp
 {

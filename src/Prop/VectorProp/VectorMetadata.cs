@@ -47,7 +47,7 @@ namespace Velletra.Comm.Prop.VectorProp
 				Description = pb.Base.Description,
 				Name = pb.Base.Name,
 				Readonly = pb.Base.IsReadonly,
-				SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : LiveTypes.PropertyMetadata.Types.PropertySync.Server,
+				SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : LiveTypes.PropertyMetadata.Types.PropertySync.Full,
 				Advanced = pb.Base.HasIsAdvanced ? pb.Base.IsAdvanced : false,
 				Edit = pb.Edit.FromPb(),
 				UiVisibility = pb.Base?.UiVisibility?.ToGenerator() ?? new BooleanGeneratorConst(true)
