@@ -2,14 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm;
-using Velletra.Comm.Comm.LiveTypes;
-using Float4 = Velletra.Base.Math.Float4;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
 using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;
-using VectorEditingMetadata = Velletra.Comm.Prop.VectorProp.VectorEditingMetadata;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
