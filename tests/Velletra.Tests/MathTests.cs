@@ -1,0 +1,79 @@
+using System;
+using Jint;
+using Velletra.Base.Math;
+using Xunit;
+
+namespace Velletra.Tests
+{
+    public class MathTests
+    {
+        static float Rad(float deg) => Angle.DegreesToRadians(deg);
+
+        static void Near(Float3 expected, Float3 actual) =>
+            Assert.True(Float3.Matches(expected, actual, 0.0001f), $"expected {expected}, got {actual}");
+
+        [Fact]
+        public void ScaleRotateTranslateApplyLeftToRightAndInvertBack()
+        {
+            // As a transform's SRT start composes them: 90 degrees about Y turns +X to -Z.
+            var m = Matrix34.Scale(2f) * Matrix34.Rotation(RotationOrderEnum.EulerZXY, 0, Rad(90), 0) * Matrix34.Translation(new Float3(1, 2, 3));
+
+            Near(new Float3(1, 2, 1), m.Transform(new Float3(1, 0, 0)));
+            Near(new Float3(1, 0, 0), m.Invert().Transform(new Float3(1, 2, 1)));
+            Near(new Float3(2, 2, 2), Matrix34.FactorScale(m));
+        }
+
+        [Fact]
+        public void EulerSurvivesTheTripThroughQuaternionAndMatrix()
+        {
+            var euler = new Float3(Rad(30), Rad(-50), Rad(20));
+            var m = Matrix34.Scale(new Float3(1, 3, 2)) * Matrix34.Rotation(RotationOrderEnum.EulerZXY, euler.x, euler.y, euler.z);
+
+            var back = Matrix34.FromQuaternion(Quaternion.FromMatrix(m));
+
+            Near(euler, Matrix34.FactorXZY(back));
+            Near(euler, Matrix34.FactorXZY(m));
+        }
+
+        [Fact]
+        public void PolarAnglesOfADirectionTurnTheForwardAxisOntoIt()
+        {
+            // The euler a look-at resolves to (psi, -theta, 0) must face along -C like Matrix34.LookAt.
+            var eye = new Float3(1, 1, 1);
+            var target = new Float3(-2, 3, 5);
+            var dir = Float3.FromTo(eye, target);
+            var r = Matrix34.Rotation(RotationOrderEnum.EulerZXY, Float3.CalculatePsi(dir), -Float3.CalculateTheta(dir), 0);
+
+            Near(dir.Normalize(), -r.C);
+            Near(r.C, Matrix34.LookAt(eye, target, Float3.YAxis).C);
+            Near(dir, Float3.FromPolar(Float3.CalculateTheta(dir), Float3.CalculatePsi(dir), dir.Magnitude()));
+        }
+
+        [Fact]
+        public void InterpolationEasesAndTakesTheShortWayRound()
+        {
+            var a = new Float4(0, 0, 0, 0);
+            var b = new Float4(4, 8, 0, 0);
+
+            Assert.True(Float4.Matches(new Float4(1, 2, 0, 0), Interp.HermiteLerp(a, b, 1, 1, 0.25f)));
+            Assert.True(Interp.HermiteLerp(a, b, 1, 0, 0.9f).x < 4 && Interp.HermiteLerp(a, b, 1, 0, 0.9f).x > Interp.Lerp(a, b, 0.9f).x);
+            Assert.Equal(2.0, Interp.HermiteLerp(0.0, 4.0, 4, 4, 0.5f), 5);
+            Near(new Float3(360, 0, -10), Interp.LerpEulerClosest(new Float3(350, 0, 0), new Float3(10, 0, -20), 0.5f));
+            Assert.Equal(0.25, Interp.InvLerp(2, 1, 5));
+        }
+
+        [Fact]
+        public void VectorsAndColoursCrossIntoScriptsAndBack()
+        {
+            var engine = new Engine();
+            engine.SetValue("v", new Float3(1, 2, 3).ToJs(engine));
+            engine.SetValue("c", new Color4F(1, 0.5f, 0, 1).ToJs(engine));
+
+            var r = engine.Evaluate("({ x: v.x + 1, y: v.y * c.g, z: v.z, w: c.a })");
+
+            Assert.True(Float4.Matches(new Float4(2, 1, 3, 1), Float4_AutoJsConversions.FromJs(r, engine)));
+            Assert.False(Float3_AutoJsConversions.JsIs(engine.Evaluate("({ x: 1, y: 2 })")));
+            Assert.Throws<FormatException>(() => Color4F_AutoJsConversions.FromJs(engine.Evaluate("({ r: 1, g: 1, b: 1 })"), engine));
+        }
+    }
+}
