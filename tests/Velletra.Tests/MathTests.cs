@@ -1,4 +1,5 @@
 using System;
+using System.Text.Json;
 using Jint;
 using Velletra.Base.Math;
 using Xunit;
@@ -74,6 +75,18 @@ namespace Velletra.Tests
             Assert.True(Float4.Matches(new Float4(2, 1, 3, 1), Float4_AutoJsConversions.FromJs(r, engine)));
             Assert.False(Float3_AutoJsConversions.JsIs(engine.Evaluate("({ x: 1, y: 2 })")));
             Assert.Throws<FormatException>(() => Color4F_AutoJsConversions.FromJs(engine.Evaluate("({ r: 1, g: 1, b: 1 })"), engine));
+        }
+
+        [Fact]
+        public void BoundsSerializeThroughTheirLowercaseFields()
+        {
+            // The options the REST JSON context uses: fields included, names case-insensitive.
+            var o = new JsonSerializerOptions { IncludeFields = true, PropertyNameCaseInsensitive = true, IgnoreReadOnlyProperties = true };
+
+            var json = JsonSerializer.Serialize(new AxisAlignedBoundingBox(new Float3(1, 2, 3), new Float3(4, 5, 6)), o);
+
+            Assert.Equal("{\"min\":{\"x\":1,\"y\":2,\"z\":3},\"max\":{\"x\":4,\"y\":5,\"z\":6}}", json);
+            Near(new Float3(4, 5, 6), JsonSerializer.Deserialize<AxisAlignedBoundingBox>(json, o).max);
         }
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using System.Globalization;
+using System.Text.Json.Serialization;
 
 namespace Velletra.Base.Math
 {
@@ -19,9 +19,9 @@ namespace Velletra.Base.Math
             this.z = (float)z;
         }
 
-        public float X => x;
-        public float Y => y;
-        public float Z => z;
+        [JsonIgnore] public float X => x;
+        [JsonIgnore] public float Y => y;
+        [JsonIgnore] public float Z => z;
 
         /// <summary>The vector as a direction: w = 0.</summary>
         public Float4 XYZ0 => new Float4(this, 0);

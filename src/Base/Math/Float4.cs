@@ -1,5 +1,5 @@
 using System;
-using System.Globalization;
+using System.Text.Json.Serialization;
 
 namespace Velletra.Base.Math
 {
@@ -25,10 +25,10 @@ namespace Velletra.Base.Math
         {
         }
 
-        public float X => x;
-        public float Y => y;
-        public float Z => z;
-        public float W => w;
+        [JsonIgnore] public float X => x;
+        [JsonIgnore] public float Y => y;
+        [JsonIgnore] public float Z => z;
+        [JsonIgnore] public float W => w;
         public Float3 XYZ => new Float3(x, y, z);
 
         public static Float4 Origin => new Float4(0, 0, 0, 0);
