@@ -40,6 +40,7 @@ namespace Velletra.Base.Math
 
         public static Float4 operator +(Float4 a, Float4 b) => new Float4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w);
         public static Float4 operator -(Float4 a, Float4 b) => new Float4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w);
+        public static Float4 operator -(Float4 a) => new Float4(-a.x, -a.y, -a.z, -a.w);
         public static Float4 operator *(Float4 a, double s) => new Float4(a.x * s, a.y * s, a.z * s, a.w * s);
         public static Float4 operator /(Float4 a, double s) => new Float4(a.x / s, a.y / s, a.z / s, a.w / s);
 
