@@ -21,6 +21,7 @@ namespace Velletra.Base.Math
             this.d = d;
         }
 
+        public Float3 A => a;
         public Float3 B => b;
         /// <summary>The backward axis: objects and cameras face -C.</summary>
         public Float3 C => c;
