@@ -1,8 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
+using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using Xunit;
+using AxisAlignedBoundingBox = Velletra.Comm.Comm.LiveTypes.AxisAlignedBoundingBox;
+using Float2 = Velletra.Base.Math.Float2;
+using Float3 = Velletra.Base.Math.Float3;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Tests
 {
@@ -44,6 +51,19 @@ namespace Velletra.Tests
             Assert.Equal(entry, JournalEntryRaw.Parser.ParseFrom(entry.ToByteArray()).ToResolvedEntry());
             // Formatting needs the descriptors of the written protos to link with the embedded ones.
             Assert.Contains("\"journalEntry\"", JsonFormatter.Default.Format(down));
+        }
+
+        [Fact]
+        public void BaseMathTypesConvertToProtobufAndBack()
+        {
+            var points = new List<Float2> { new Float2(1, 2), new Float2(-3, 4.5) };
+            var box = new AxisAlignedBoundingBox { Min = new Float3(-1, -2, -3).ToPb(), Max = new Float3(4, 5, 6).ToPb() };
+
+            Assert.Equal(points, points.ToPb().FromPb().ToList());
+            Assert.Equal(new Float4(1, 2, 3, 4), new Float4(1, 2, 3, 4).ToPb().FromPb());
+            Assert.Equal(new Color4F(0.1f, 0.2f, 0.3f, 0.4f), new Color4F(0.1f, 0.2f, 0.3f, 0.4f).ToPb().FromPb());
+            Assert.Equal(new Float3(-1, -2, -3), box.FromPb().min);
+            Assert.Equal(new Float3(4, 5, 6), box.FromPb().max);
         }
     }
 }
