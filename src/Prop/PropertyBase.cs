@@ -135,7 +135,7 @@ namespace Velletra.Comm.Prop
         /// Sorts by Order first, then by Id, so categories with equal Order, such as Fog and
         /// Material at 30, still sort deterministically.
         /// </summary>
-        public static System.Comparison<PropertyCategory> Comparer = CollectionsExtensions.MultiComparison(
+        public static System.Comparison<PropertyCategory> Comparer = CollectionsExtensions.MultiComparison<PropertyCategory>(
             (a, b) => Comparer<float>.Default.Compare(a.Order, b.Order),
             (a, b) => Comparer<string>.Default.Compare(a.Id, b.Id));
     }

@@ -81,7 +81,7 @@ namespace Velletra.Comm.Prop
                 {
                     foreach (var dynDep in dynDeps)
                     {
-                        var sources = dynDep.FetchDynamicSourceDependencies(context).ToListAllowNull();
+                        var sources = dynDep.FetchDynamicSourceDependencies(context).EmptyIfNull().ToList();
 
                         var currentDynamicDependencies = new List<PropertyId>();
                         // Diffs the newly resolved set against the previous one. Properties that
@@ -89,7 +89,7 @@ namespace Velletra.Comm.Prop
                         // previous set is then replaced.
                         Action propertyDependeeFn = () =>
                         {
-                            List<PropertyId> resolvedDynamicDependencies = dynDep.GenerateResolvedDependencies(genContext).ToListAllowNull();
+                            List<PropertyId> resolvedDynamicDependencies = dynDep.GenerateResolvedDependencies(genContext).EmptyIfNull().ToList();
 
                             //Deregister for props that are no longer dependencies
                             foreach (var d in currentDynamicDependencies.Where(c => !resolvedDynamicDependencies.Contains(c)))
