@@ -1,4 +1,3 @@
-using Velletra.Base.Settings;
 using Velletra.Comm.Prop.ContainerContext;
 
 namespace Velletra.Comm.Prop
@@ -14,6 +13,5 @@ namespace Velletra.Comm.Prop
 
     public interface IContextTracker<T> : IContextTracker where T : class, IPropertyContainerContext
     {
-        IReadonlyNotifyDictionary<PropertyId, TrackerEntry<T>> Contexts { get; }
     }
 }
