@@ -53,7 +53,7 @@ namespace Velletra.Comm.Prop.TransformProp
         /// With a null parent, both the parent matrix and its inverse are identity, so the result
         /// is in the parent's space as given.
         /// </summary>
-        public static Matrix34 ResolveIntoBaseMatrix(this TransformComplete trans, Matrix34? parentPosition)
+        public static Matrix34 ResolveIntoBaseMatrix(this TransformComplete trans, Matrix34? parentPosition = null)
         {
             if (trans == null)
                 return Matrix34.Identity;

@@ -28,7 +28,7 @@ namespace Velletra.Comm.Prop.TransformProp
 				Description = pb.Base.Description,
 				Name = pb.Base.Name,
 				Readonly = pb.Base.IsReadonly,
-                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : LiveTypes.PropertyMetadata.Types.PropertySync.DefaultSync,
+                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : LiveTypes.PropertyMetadata.Types.PropertySync.Full,
                 Advanced = pb.Base.HasIsAdvanced ? pb.Base.IsAdvanced : false,
 
                 Edit = pb.Edit.FromPb(),
