@@ -645,6 +645,9 @@ namespace Velletra.Comm.Prop
             // We're circular
             if (updateStack.Contains(this))
             {
+                // Already reported: stop here, or the error would travel round the cycle forever.
+                if (current.Value.Error is CircularDependencyException)
+                    return;
                 var wid = updateStack.Select((p) => p.AbsoluteId).ToList();
                 var knid = $"Circular dependency chain: {string.Join(" -> ", wid)} -> {AbsoluteId}";
                 // Setting the error still notifies our own dependents, with this stack passed
