@@ -326,13 +326,12 @@ namespace Velletra.Comm.Prop.ColorProp
             double uu = u * u;
             double uuu = uu * u;
 
-            // Cubic Hermite basis. The tangents are multiplied by 2 rather than by the span
-            // length, so they are not scaled by the real span duration. The value offset from
+            // Cubic Hermite basis, the tangents scaled by the span length. The value offset from
             // LoopOffset is added to the result.
             return (fromV * (2f * uuu - 3f * uu + 1f) +
-                    outTan * 2 * (uuu - 2 * uu + u) +
+                    outTan * (keyframe1.t - keyframe0.t) * (uuu - 2 * uu + u) +
                     toV * (-2f * uuu + 3f * uu) +
-                    inTan * 2 * (uuu - uu) + valueOffset);
+                    inTan * (keyframe1.t - keyframe0.t) * (uuu - uu) + valueOffset);
         }
 
         /// <summary>

@@ -307,9 +307,9 @@ namespace Velletra.Comm.Prop.ScalarProp
             // Hermite cubic polynomial: P0.(2t^3-3t^2+1) + m0.(t^3-2t^2+t) + P1.(-2t^3+3t^2) + m1.(t^3-t^2)
             //   n.b. m* = tangents!  
             return start * (2 * i3 - 3 * i2 + 1) + 
-                   tangentOutvalue * 2 * (i3 - 2 * i2 + i) +
+                   tangentOutvalue * (spanEndT - spanStartT) * (i3 - 2 * i2 + i) +
                    end * (-2 * i3 + 3 * i2) + 
-                   tangentInValue * 2 * (i3 - i2) +
+                   tangentInValue * (spanEndT - spanStartT) * (i3 - i2) +
                    ofsV;
         }
 

@@ -370,12 +370,11 @@ namespace Velletra.Comm.Prop.VectorProp
 			double v = Interp.InvLerp(t, first.t, second.t);
 			double v2 = v * v;
 			double v3 = v2 * v;
-			// This is the cubic Hermite basis. The tangent terms are scaled by 2, not by the span
-			// length.
+			// This is the cubic Hermite basis, the tangent terms scaled by the span length.
 			return v0 * (2 * v3 - 3 * v2 + 1) +
-			       outTan * 2 * (v3 - 2 * v2 + v) + 
+			       outTan * (second.t - first.t) * (v3 - 2 * v2 + v) + 
 			       v1 * (-2 * v3 + 3 * v2) + 
-			       inTan * 2 * (v3 - v2) + timePeriodOffset;
+			       inTan * (second.t - first.t) * (v3 - v2) + timePeriodOffset;
 		}
 
 
