@@ -1,12 +1,12 @@
-using Esprima;
+using Acornima;
 
 namespace Velletra.Comm.ScriptCore
 {
     public class ScriptLineDescription
     {
-        public Location LineLoc { get; private set; }
+        public SourceLocation LineLoc { get; private set; }
 
-        public ScriptLineDescription(Location l)
+        public ScriptLineDescription(SourceLocation l)
         {
             LineLoc = l;
         }

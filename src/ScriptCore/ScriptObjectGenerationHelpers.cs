@@ -1,4 +1,3 @@
-using Esprima;
 using Jint;
 using Jint.Native;
 using Jint.Native.Function;
@@ -45,9 +44,7 @@ namespace Velletra.Comm.ScriptCore
 
             try
             {
-                // Parses in tolerant mode, so some input that strict parsing rejects can still
-                // yield a value.
-                return new JsonParser(engine).Parse(json, new ParserOptions { Tolerant = true });
+                return new JsonParser(engine).Parse(json);
             }
             catch (Exception)
             {
@@ -369,7 +366,7 @@ namespace Velletra.Comm.ScriptCore
             if (param is IScriptObjectCapable soc) //If the object provides a JS representation, kindly invoke it
                 oi = soc.Produce(loadedEngine);
             else //The object is just a vanilla wrapper
-                oi = new ObjectWrapper(loadedEngine, param);
+                oi = ObjectWrapper.Create(loadedEngine, param);
 
             return oi;
         }
