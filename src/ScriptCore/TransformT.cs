@@ -4,7 +4,7 @@ using Jint;
 using Jint.Native;
 using Jint.Native.Object;
 using Jint.Runtime.Modules;
-using static Velletra.Comm.Prop.TransformProp;
+using Velletra.Comm.Prop.TransformProp;
 
 namespace Velletra.Comm.ScriptCore
 {
