@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Velletra.Base.Math;
-using Velletra.Holo;
 using Jint;
 using Jint.Native;
 using Jint.Native.Function;
