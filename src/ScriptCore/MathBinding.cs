@@ -1,5 +1,4 @@
 using Velletra.Base.Math;
-using Velletra.Holo;
 using Jint;
 using Jint.Native;
 using Jint.Runtime.Interop;
