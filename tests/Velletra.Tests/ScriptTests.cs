@@ -16,11 +16,11 @@ namespace Velletra.Tests
             var host = ScriptObjectGenerationHelpers.New(ex.loadedEngine);
             host.Set("register", (IScriptNativeObject o) => got = o);
             ex.loadedEngine.SetValue("host", host);
-            ex.loadedEngine.Execute("var seen; host.register({ name: 'box', hit: function (v, j) { seen = this.name + v + j.n; } });");
+            ex.loadedEngine.Execute("var seen; host.register({ name: 'box', hit: function (v, j, w) { seen = this.name + v + j.n + w.Major; } });");
 
-            ex.InvokeJsProcedure(got, "hit", 5, new JsonScriptObject { json = "{\"n\": 7}" });
+            ex.InvokeJsProcedure(got, "hit", 5, new JsonScriptObject { json = "{\"n\": 7}" }, new Version(8, 0));
 
-            Assert.Equal("box57", ex.loadedEngine.GetValue("seen").AsString());
+            Assert.Equal("box578", ex.loadedEngine.GetValue("seen").AsString());
             Assert.Equal("box", got.GetAsString("name"));
             Assert.Throws<ArgumentException>(() => ex.InvokeJsProcedure(got, "name"));
         }
