@@ -9,9 +9,7 @@ using Velletra.Base.Core;
 using Velletra.Base.Exceptions;
 using Velletra.Base.ProcessSys;
 using Velletra.Base.Settings;
-using Velletra.Comm.Comm.Protobuf;
 using Google.Protobuf;
-using Velletra.Comm.Comm.RestApi.ConstellationAPI;
 
 namespace Velletra.Comm.Comm
 {

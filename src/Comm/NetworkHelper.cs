@@ -9,10 +9,8 @@ namespace Velletra.Comm.Comm
     using Velletra.Base.Settings;
     using Velletra.Base.Shared;
     using Velletra.Comm.Comm.RestApi;
-    using Velletra.Comm.Comm.RestApi.ConstellationAPI;
     using System.Net.Http;
     using System.Threading.Tasks;
-    using Velletra.Comm.Comm.RestApi.IngestionApi;
 
     /// <summary>
     /// Input for an import pipeline run: the source bucket and file, plus options naming the bucket

@@ -16,10 +16,10 @@ namespace Velletra.Comm.Comm.RestApi
     /// </summary>
     public class RestAdminCommunication
     {
-        public readonly RestApiEndpoint e;
+        public readonly Velletra.Comm.RestApiEndpoint e;
         readonly INetworkRequestImplementation nri;
 
-        public RestAdminCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri)
+        public RestAdminCommunication(Velletra.Comm.RestApiEndpoint endpoint, INetworkRequestImplementation nri)
         {
             e = endpoint;
             this.nri = nri;

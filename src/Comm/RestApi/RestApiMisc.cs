@@ -1,11 +1,6 @@
-using Velletra.Base.Bits;
-using Velletra.Base.Enumerable;
-using Velletra.Base.Logging;
 using Velletra.Base.Math;
-using Velletra.Base.Monitoring;
 using Velletra.Base.Networking;
 using Velletra.Base.ProcessSys;
-using Velletra.Comm.Comm.Internal;
 using Velletra.Holo;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 using System;
@@ -44,15 +39,6 @@ namespace Velletra.Comm.Comm.RestApi
     }
     
     #region work queries
-    
-    /// <summary>
-    /// Used for uploads that take no query fields; it returns an empty string, so nothing is
-    /// appended.
-    /// </summary>
-    public class NilQueryString : IToQueryString
-    {
-        public string ToQueryString() => "";
-    }
     
     /// <summary>
     /// Implementations in this file return text where each field begins with '&amp;'.

@@ -1,13 +1,9 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
-using Velletra.ContentCommon;
-using Velletra.ContentCommon.Files;
-using Velletra.ContentCommon.SnapshotOperations;
 using Velletra.Base;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
-using Velletra.Comm.Metadata;
 using Velletra.RtcCommon;
 using Google.Protobuf.WellKnownTypes;
 using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
@@ -109,7 +105,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(NilQueryString))]
     [JsonSerializable(typeof(UploadObjectCanonicalRequest))]
     [JsonSerializable(typeof(UploadObjectAssetRequest))]
-    [JsonSerializable(typeof(UploadRoomThumbnailRequest))]
+    [JsonSerializable(typeof(RestRoomCommunication.UploadRoomThumbnailRequest))]
     [JsonSerializable(typeof(UserPasswordChangeRequest))]
     [JsonSerializable(typeof(ExceptionData))]
     [JsonSerializable(typeof(InviteGuestsToJoinCodeRequest))]

@@ -226,10 +226,10 @@ namespace Velletra.Comm.Comm.RestApi
             public ImportSettings importSettings;
         }
 
-        readonly RestApiEndpoint e;
+        readonly Velletra.Comm.RestApiEndpoint e;
         readonly INetworkRequestImplementation nri;
-        public RestContentCommunication(RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation()) { }
-        public RestContentCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri)
+        public RestContentCommunication(Velletra.Comm.RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation()) { }
+        public RestContentCommunication(Velletra.Comm.RestApiEndpoint endpoint, INetworkRequestImplementation nri)
         {
             e = endpoint;
             this.nri = nri;
@@ -401,7 +401,7 @@ namespace Velletra.Comm.Comm.RestApi
                 throw new ArgumentException("GetObject: contentId cannot be null or empty.");
             }
 
-            return RestQueryCommon.DoJsonGet<UploadObjectInfo>(nri, e, $"/{e.ApiPath()}/objects/{contentId}", timeoutMs: 5000);
+            return RestQueryCommon.DoJsonGet<UploadObjectInfo>(nri, e, $"/{e.ApiPath()}/objects/{contentId}", timeOutMs: 5000);
         }
 
         /// <summary>
@@ -586,16 +586,16 @@ namespace Velletra.Comm.Comm.RestApi
         [Obsolete("Move to GetObjectsViewableAsync or GetObjectsOwnedAsync, for clarity")]
         public Task<ObjectsListResponseKeysetPaginated> GetObjectsAsync(GetObjectsRequest req)
         {
-            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects?{req.ToQueryString()}", timeoutMs: 5000);
+            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects?{req.ToQueryString()}", timeOutMs: 5000);
         }
 
         public Task<ObjectsListResponseKeysetPaginated> GetObjectsViewableAsync(GetObjectsRequest req)
         {
-            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects?{req.ToQueryString()}", timeoutMs: 5000);
+            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects?{req.ToQueryString()}", timeOutMs: 5000);
         }
         public Task<ObjectsListResponseKeysetPaginated> GetObjectsOwnedAsync(GetObjectsRequest req)
         {
-            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects/owned?{req.ToQueryString()}", timeoutMs: 5000);
+            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects/owned?{req.ToQueryString()}", timeOutMs: 5000);
         }
 
         [Obsolete("Move to GetAllObjectsViewableAsync or GetAllObjectsOwnedAsync, for clarity")]
@@ -655,7 +655,7 @@ namespace Velletra.Comm.Comm.RestApi
 
         public Task<ObjectsListResponseKeysetPaginated> GetSystemBrowsableObjectsAsync(KeysetPaginatedRequest req)
         {
-            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects/browsable/system?{req.ToQueryString()}", timeoutMs: 5000);
+            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects/browsable/system?{req.ToQueryString()}", timeOutMs: 5000);
         }
 
         // Recursive helper function to fetch paginated responses until we get all data
@@ -684,7 +684,7 @@ namespace Velletra.Comm.Comm.RestApi
 
         public Task<ObjectsListResponseKeysetPaginated> GetBrowsableObjectsAsync(KeysetPaginatedRequest req)
         {
-            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects/browsable?{req.ToQueryString()}", timeoutMs: 5000);
+            return RestQueryCommon.DoJsonGet<ObjectsListResponseKeysetPaginated>(nri, e, $"/{e.ApiPath()}/objects/browsable?{req.ToQueryString()}", timeOutMs: 5000);
         }
 
         // Recursive helper function to fetch paginated responses until we get all data
@@ -712,7 +712,7 @@ namespace Velletra.Comm.Comm.RestApi
                 throw new ArgumentException("DeleteObject: contentId cannot be null or empty.");
             }
 
-            return RestQueryCommon.DoJsonDelete(nri, e, $"/api/objects/{contentId}", null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonDelete(nri, e, $"/api/objects/{contentId}", null, timeOutMs: 5000);
         }
 
         public class ObjectsListResponseKeysetPaginated : KeysetPaginatedResponse
@@ -766,7 +766,7 @@ namespace Velletra.Comm.Comm.RestApi
 
         public Task<UploadObjectInfo> PatchObjectMetadataAsync(string id, PatchObjectMetadataRequest r)
         {
-            return RestQueryCommon.DoJsonPatch<PatchObjectMetadataRequest, UploadObjectInfo>(nri, e, $"/api/objects/{id}", r, null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonPatch<PatchObjectMetadataRequest, UploadObjectInfo>(nri, e, $"/api/objects/{id}", r, null, timeOutMs: 5000);
         }
 
         public class UpdateObjectMemberRequestJson
@@ -849,22 +849,22 @@ namespace Velletra.Comm.Comm.RestApi
 
         public Task<UploadObjectInfo> PostObjectMemberAsync(string objectId, string entityId, ObjectMemberEntityType entityType, UpdateObjectMemberRequest r)
         {
-            return RestQueryCommon.DoJsonPost<UpdateObjectMemberRequestJson, UploadObjectInfo>(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership/{entityType.ToString().ToLowerInvariant()}/{entityId}", r.ToJsonOb(), null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonPost<UpdateObjectMemberRequestJson, UploadObjectInfo>(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership/{entityType.ToString().ToLowerInvariant()}/{entityId}", r.ToJsonOb(), null, timeOutMs: 5000);
         }
 
         public Task DeleteObjectMemberAsync(string objectId, string entityId, ObjectMemberEntityType entityType, Action successCb, Action<ErrorInfo> errorCb)
         {
-            return RestQueryCommon.DoJsonDelete(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership/{entityType.ToString().ToLowerInvariant()}/{entityId}", null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonDelete(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership/{entityType.ToString().ToLowerInvariant()}/{entityId}", null, timeOutMs: 5000);
         }
 
         public Task<UploadObjectInfo> PostObjectMemberSelfAsync(string objectId, UpdateObjectMemberRequest r)
         {
-            return RestQueryCommon.DoJsonPost<UpdateObjectMemberRequestJson, UploadObjectInfo>(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership", r.ToJsonOb(), null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonPost<UpdateObjectMemberRequestJson, UploadObjectInfo>(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership", r.ToJsonOb(), null, timeOutMs: 5000);
         }
 
         public Task DeleteObjectMemberSelfAsync(string objectId)
         {
-            return RestQueryCommon.DoJsonDelete(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership", null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonDelete(nri, e, $"/{e.ApiPath()}/objects/{objectId}/membership", null, timeOutMs: 5000);
         }
 
         public Task<UploadObjectInfo> PostObjectInstantiation(string objectIdToClone, ObjectInstantiationRequest req, IProcessFeedback pf = null)
@@ -874,12 +874,12 @@ namespace Velletra.Comm.Comm.RestApi
 
         public Task PostObjectRequestWorkThumbnail(string objectId)
         {
-            return RestQueryCommon.DoJsonPost(nri, e, $"/{e.ApiPath()}/objects/{objectId}/request/thumbnail", null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonPost(nri, e, $"/{e.ApiPath()}/objects/{objectId}/request/thumbnail", null, timeOutMs: 5000);
         }
 
         public Task PostObjectRequestWorkLOD(string objectId)
         {
-            return RestQueryCommon.DoJsonPost(nri, e, $"/{e.ApiPath()}/objects/{objectId}/request/lod", null, timeoutMs: 5000);
+            return RestQueryCommon.DoJsonPost(nri, e, $"/{e.ApiPath()}/objects/{objectId}/request/lod", null, timeOutMs: 5000);
         }
 
 

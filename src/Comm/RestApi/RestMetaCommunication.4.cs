@@ -1,5 +1,4 @@
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.Comm.RestApi.Types;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -12,17 +11,17 @@ namespace Velletra.Comm.Comm.RestApi
     /// <summary>
     /// Class that exposes API calls that are considered 'system level' and not the responsibility of velletra-comm's higher level abstractions (see RestUserServerCommunication)
     /// </summary>
-    public class RestMetaCommunication
+    public partial class RestMetaCommunication
     {
-        readonly RestApiEndpoint e;
+        readonly Velletra.Comm.RestApiEndpoint e;
         readonly INetworkRequestImplementation nri;
 
         /// <summary>
         /// Uses the framework network implementation by default; the second constructor lets tests
         /// or other transports supply their own.
         /// </summary>
-        public RestMetaCommunication(RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation()) { }
-        public RestMetaCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri)
+        public RestMetaCommunication(Velletra.Comm.RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation()) { }
+        public RestMetaCommunication(Velletra.Comm.RestApiEndpoint endpoint, INetworkRequestImplementation nri)
         {
             e = endpoint;
             this.nri = nri;

@@ -1,7 +1,6 @@
 using Velletra.Base.Core;
 using Velletra.Base.ProcessSys;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.Comm.RestApi.Types;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -86,7 +85,7 @@ namespace Velletra.Comm.Comm.RestApi
 
     public static class RestQueryCommon
     {
-        public static async Task<R> DoJsonPost<T, R>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class where R : class
+        public static async Task<R> DoJsonPost<T, R>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class where R : class
         {
             var uri = ParseUri(server, apiPath);
             // A MemoryStream is sent as raw bytes, any other non-null body as serialized JSON, and
@@ -94,7 +93,7 @@ namespace Velletra.Comm.Comm.RestApi
             var request = body switch
             {
                 MemoryStream ms => ni.Post(uri, ms),
-                not null => ni.Post(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body)),
+                not null => ni.Post(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body), null),
                 _ => ni.Post(uri),
             };
 
@@ -104,13 +103,13 @@ namespace Velletra.Comm.Comm.RestApi
             return await DoRequestForYieldR<R>(apiPath, request, pf);
         }
 
-        public static async Task DoJsonPost<T>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class
+        public static async Task DoJsonPost<T>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class
         {
             var uri = ParseUri(server, apiPath);
             var request = body switch
             {
                 MemoryStream ms => ni.Post(uri, ms),
-                not null => ni.Post(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body)),
+                not null => ni.Post(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body), null),
                 _ => ni.Post(uri),
             };
 
@@ -119,13 +118,13 @@ namespace Velletra.Comm.Comm.RestApi
             await DoRequestWithNoYield(apiPath, request, pf);
         }
 
-        public static async Task DoJsonPost(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath,  IProcessFeedback pf = null, int timeOutMs = 5000)
+        public static async Task DoJsonPost(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath,  IProcessFeedback pf = null, int timeOutMs = 5000)
         {
             // Passing null selects the body-less branch of the switch.
             await DoJsonPost<object>(ni, server, apiPath, null, pf, timeOutMs);
         }
 
-        public static async Task<R> DoJsonPost<R>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000) where R : class
+        public static async Task<R> DoJsonPost<R>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000) where R : class
         {
             var uri = ParseUri(server, apiPath);
             var request = ni.Post(uri);
@@ -135,7 +134,7 @@ namespace Velletra.Comm.Comm.RestApi
             return await DoRequestForYieldR<R>(apiPath, request, pf);
         }
 
-        public static async Task<R> DoJsonGet<R>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000) where R : class
+        public static async Task<R> DoJsonGet<R>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000) where R : class
         {
             var uri = ParseUri(server, apiPath);
 
@@ -145,7 +144,7 @@ namespace Velletra.Comm.Comm.RestApi
             return await DoRequestForYieldR<R>(apiPath, request, pf);
         }
 
-        public static async Task DoJsonPut(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000)
+        public static async Task DoJsonPut(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000)
         {
             var uri = ParseUri(server, apiPath);
             var request = ni.Put(uri);
@@ -155,13 +154,13 @@ namespace Velletra.Comm.Comm.RestApi
             await DoRequestWithNoYield(apiPath, request, pf);
         }
 
-        public static async Task DoJsonPut<T>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000)
+        public static async Task DoJsonPut<T>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000)
         {
             var uri = ParseUri(server, apiPath);
             var request = body switch
             {
                 MemoryStream ms => ni.Put(uri, ms),
-                not null => ni.Put(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body)),
+                not null => ni.Put(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body), null),
                 _ => ni.Put(uri),
             };
 
@@ -169,13 +168,13 @@ namespace Velletra.Comm.Comm.RestApi
             await DoRequestWithNoYield(apiPath, request, pf);
         }
 
-        public static async Task<R> DoJsonPatch<T, R>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000) where R : class
+        public static async Task<R> DoJsonPatch<T, R>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000) where R : class
         {
             var uri = ParseUri(server, apiPath);
             var request = body switch
             {
                 MemoryStream ms => ni.Patch(uri, ms),
-                not null => ni.Patch(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body)),
+                not null => ni.Patch(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body), null),
                 _ => ni.Patch(uri),
             };
 
@@ -184,13 +183,13 @@ namespace Velletra.Comm.Comm.RestApi
             return await DoRequestForYieldR<R>(apiPath, request, pf);
         }
 
-        public static async Task DoJsonPatch<T>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000)
+        public static async Task DoJsonPatch<T>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T body, IProcessFeedback pf = null, int timeOutMs = 5000)
         {
             var uri = ParseUri(server, apiPath);
             var request = body switch
             {
                 MemoryStream ms => ni.Patch(uri, ms),
-                not null => ni.Patch(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body)),
+                not null => ni.Patch(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body), null),
                 _ => ni.Patch(uri),
             };
 
@@ -198,7 +197,7 @@ namespace Velletra.Comm.Comm.RestApi
             await DoRequestWithNoYield(apiPath, request, pf);
         }
 
-        public static async Task DoJsonDelete(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000)
+        public static async Task DoJsonDelete(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, IProcessFeedback pf = null, int timeOutMs = 5000)
         {
             var uri = ParseUri(server, apiPath);
             var request = ni.Delete(uri);
@@ -207,13 +206,13 @@ namespace Velletra.Comm.Comm.RestApi
             await DoRequestWithNoYield(apiPath, request, pf);
         }
 
-        public static async Task DoJsonDelete<T>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath,T body, IProcessFeedback pf = null, int timeOutMs = 5000) where T :class
+        public static async Task DoJsonDelete<T>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath,T body, IProcessFeedback pf = null, int timeOutMs = 5000) where T :class
         {
             var uri = ParseUri(server, apiPath);
             var request = body switch
             {
                 MemoryStream ms => ni.Delete(uri, ms),
-                not null => ni.Delete(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body)),
+                not null => ni.Delete(uri, JsonSerializerHelperVelletraCommTypes.Serialize(body), null),
                 _ => ni.Delete(uri),
             };
 
@@ -225,7 +224,7 @@ namespace Velletra.Comm.Comm.RestApi
         /// When closeStream is true the body stream is closed even if building the URI or the
         /// request throws.
         /// </summary>
-        public static async Task<R> DoQueryAndDataPost<T, R>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T queryOb, Stream bodyContent, bool closeStream, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class, IToQueryString where R : class
+        public static async Task<R> DoQueryAndDataPost<T, R>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T queryOb, Stream bodyContent, bool closeStream, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class, IToQueryString where R : class
         {
             try
             {
@@ -244,7 +243,7 @@ namespace Velletra.Comm.Comm.RestApi
             }
         }
 
-        public static async Task DoQueryAndDataPost<T>(INetworkRequestImplementation ni, RestApiEndpoint server, string apiPath, T queryOb, Stream bodyContent, bool closeStream, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class, IToQueryString
+        public static async Task DoQueryAndDataPost<T>(INetworkRequestImplementation ni, Velletra.Comm.RestApiEndpoint server, string apiPath, T queryOb, Stream bodyContent, bool closeStream, IProcessFeedback pf = null, int timeOutMs = 5000) where T : class, IToQueryString
         {
             try
             {
@@ -261,7 +260,7 @@ namespace Velletra.Comm.Comm.RestApi
             }
         }
 
-        static Uri ParseUri(RestApiEndpoint server, string apiPath)
+        static Uri ParseUri(Velletra.Comm.RestApiEndpoint server, string apiPath)
         {
             try
             {
@@ -274,7 +273,7 @@ namespace Velletra.Comm.Comm.RestApi
             }
         }
 
-        static Uri ParseQueryUri(RestApiEndpoint server, string apiPath, IToQueryString q)
+        static Uri ParseQueryUri(Velletra.Comm.RestApiEndpoint server, string apiPath, IToQueryString q)
         {
             try
             {
@@ -287,7 +286,7 @@ namespace Velletra.Comm.Comm.RestApi
             }
         }
 
-        static void SetHeaders(RestApiEndpoint server, int timeOutMs, INetworkRequest req)
+        static void SetHeaders(Velletra.Comm.RestApiEndpoint server, int timeOutMs, INetworkRequest req)
         {
             //HTTP Headers go here.
             req.Timeout = timeOutMs;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Velletra.Base.Core;
 using Velletra.Base.GenericData;
 using Velletra.Base.ProcessSys;
-using Velletra.Utils;
 
 namespace Velletra.Comm.Comm.RestApi;
 
@@ -14,6 +13,8 @@ namespace Velletra.Comm.Comm.RestApi;
 /// </summary>
 public class RestRoomCommunication
 {
+    public static string PathRoom => "room/";
+
     public class CreateRoomRequest
     {
         public string name;
@@ -174,18 +175,18 @@ public class RestRoomCommunication
         public string room;
     }
 
-    private readonly RestApiEndpoint e;
+    private readonly Velletra.Comm.RestApiEndpoint e;
     private readonly INetworkRequestImplementation nri;
 
     /// <summary>
     /// Uses the framework network implementation by default. The second constructor lets a
     /// different implementation be passed in.
     /// </summary>
-    public RestRoomCommunication(RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation())
+    public RestRoomCommunication(Velletra.Comm.RestApiEndpoint endpoint) : this(endpoint, new FrameworkNetworkRequestImplementation())
     {
     }
 
-    public RestRoomCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri)
+    public RestRoomCommunication(Velletra.Comm.RestApiEndpoint endpoint, INetworkRequestImplementation nri)
     {
         e = endpoint;
         this.nri = nri;

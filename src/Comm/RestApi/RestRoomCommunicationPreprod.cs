@@ -1,4 +1,3 @@
-using Velletra.Comm.Comm.Config;
 using System;
 using System.Net.Http;
 using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;

@@ -2,12 +2,9 @@ using Velletra.Comm.Comm.LiveTypes;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Velletra.Comm.Comm.TransferTypes;
-using Velletra.Comm.Comm.RestApi.EventComm.MessageTypes;
 using System.IO;
 using System.Net;
 using Google.Protobuf;
-using Velletra.Comm.Comm.MyRtcImplementation;
 
 namespace Velletra.Comm.Comm.RestApi
 {
@@ -17,12 +14,14 @@ namespace Velletra.Comm.Comm.RestApi
 	/// </summary>
 	public class RestRoomDataCommunicationV2
 	{
+		public static string PathDataV2 => "data/";
+
 		/// <summary>
 		/// 
 		/// </summary>
 		/// <param name="endpoint">Requires a RestApiEndpoint object, primarily to determine which server to point the request to and to include a token in headers (and maybe other needed behavior)</param>
 		/// <param name="nri">Controlls how the actual HTTP request is made. The default uses .NET WebClient. Custom implementations can be passed in to change that behavior.</param>
-		public RestRoomDataCommunicationV2(RestApiEndpoint endpoint, INetworkRequestImplementation nri = null)
+		public RestRoomDataCommunicationV2(Velletra.Comm.RestApiEndpoint endpoint, INetworkRequestImplementation nri = null)
 		{
 			e = endpoint;
 			// When no implementation is passed, requests fall back to
@@ -30,7 +29,7 @@ namespace Velletra.Comm.Comm.RestApi
 			this.nri = nri ?? new FrameworkNetworkRequestImplementation();
 		}
 
-		private readonly RestApiEndpoint e;
+		private readonly Velletra.Comm.RestApiEndpoint e;
 		private readonly INetworkRequestImplementation nri;
 
 		/// <summary>

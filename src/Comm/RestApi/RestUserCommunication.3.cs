@@ -8,8 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.IO;
-using Velletra.Comm.Comm.TransferTypes;
-using Velletra.Comm.Comm.MyRtcImplementation;
 using Velletra.Base.ProcessSys;
 
 namespace Velletra.Comm.Comm.RestApi
@@ -142,7 +140,7 @@ namespace Velletra.Comm.Comm.RestApi
 		/// <summary>
 		/// Uses the default framework network implementation.
 		/// </summary>
-		public RestUserCommunication(RestApiEndpoint endpoint)
+		public RestUserCommunication(Velletra.Comm.RestApiEndpoint endpoint)
         {
             e = endpoint;
 			nri = new FrameworkNetworkRequestImplementation();
@@ -151,13 +149,13 @@ namespace Velletra.Comm.Comm.RestApi
 		/// <summary>
 		/// The implementation is stored as given.
 		/// </summary>
-		public RestUserCommunication(RestApiEndpoint endpoint, INetworkRequestImplementation nri)
+		public RestUserCommunication(Velletra.Comm.RestApiEndpoint endpoint, INetworkRequestImplementation nri)
 		{
 			e = endpoint;
 			this.nri = nri;
 		}
 
-		private readonly RestApiEndpoint e;
+		private readonly Velletra.Comm.RestApiEndpoint e;
 		private readonly INetworkRequestImplementation nri;
 
 		public Task<CommIdResult> PostLocalAccountSignupAsync(SignupRequest signup)

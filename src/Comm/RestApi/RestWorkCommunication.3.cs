@@ -13,13 +13,13 @@ namespace Velletra.Comm.Comm.RestApi
 {
     public class RestWorkCommunication
     {
-        readonly RestApiEndpoint e;
+        readonly Velletra.Comm.RestApiEndpoint e;
         readonly INetworkRequestImplementation nri;
 
         public string Server => e.Server;
         public string ServerToken => e.AuthorizationToken;
 
-        public RestWorkCommunication(RestApiEndpoint endpoint)
+        public RestWorkCommunication(Velletra.Comm.RestApiEndpoint endpoint)
         {
             e = endpoint;
             // Every request from this instance goes through this framework implementation; it

@@ -3,12 +3,11 @@ using Velletra.Base.Math;
 using Velletra.Base.Settings;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.NotifyApi;
-using Velletra.Comm.Content.SupportedFileTypes;
+using static Velletra.Comm.Content.SupportedFileTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using static Velletra.Comm.Comm.SessionP.Types;
 
 namespace Velletra.Comm.Comm.RestApi
 {

@@ -1,4 +1,3 @@
-using Velletra.Comm.Comm.RestApi.Types;
 using System;
 
 namespace Velletra.Comm.Comm.RestApi
