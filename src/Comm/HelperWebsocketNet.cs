@@ -43,7 +43,7 @@ namespace Velletra.Comm.Comm
         private CancellationTokenSource socketCancelToken = new CancellationTokenSource();
 
 
-        public void Initialize(Comm.RestApi.RestApiEndpoint ep, string uripath)
+        public void Initialize(Velletra.Comm.RestApiEndpoint ep, string uripath)
         {
             localStatus.Value = LiveApi.ConnectionStatusEnum.Connecting;
             string wshead = "ws" + (ep.UseSsl ? "s" : "") + "://";

@@ -104,7 +104,6 @@ namespace Velletra.Comm.Comm
 		{
 			enableCertBypassery = true;
 			ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)MyRemoteCertificateValidationCallback;
-			ServicePointManager.CertificatePolicy = new NullCertificatePolicy();
 		}
 
 		public static void ApplyToSocket(ClientWebSocket socket)
