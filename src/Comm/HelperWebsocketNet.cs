@@ -6,7 +6,6 @@ using System.Net.WebSockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Velletra.Base.Core;
-using Velletra.Base.Exceptions;
 using Velletra.Base.ProcessSys;
 using Velletra.Base.Settings;
 using Google.Protobuf;

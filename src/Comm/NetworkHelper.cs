@@ -3,11 +3,8 @@ namespace Velletra.Comm.Comm
     using System;
     using System.IO;
     using Velletra.Base.Core;
-    using Velletra.Base.Events;
-    using Velletra.Base.Exceptions;
     using Velletra.Base.ProcessSys;
     using Velletra.Base.Settings;
-    using Velletra.Base.Shared;
     using Velletra.Comm.Comm.RestApi;
     using System.Net.Http;
     using System.Threading.Tasks;

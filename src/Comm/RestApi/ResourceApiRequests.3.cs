@@ -1,4 +1,5 @@
 using Velletra.Base;
+using Velletra.SyncDataStructures;
 using System.Text.Json;
 using static Velletra.Comm.Comm.RoomApiRequester;
 

@@ -7,7 +7,6 @@ using Velletra.Base.Collections;
 using Velletra.Base.Math;
 using Velletra.Base.ProcessSys;
 using Velletra.Base.Serialization;
-using Velletra.Base.Threading;
 using Velletra.Comm.Content;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Holo.HoloComponents;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Velletra.Base.Core;
-using Velletra.Base.GenericData;
 using Velletra.Base.ProcessSys;
 
 namespace Velletra.Comm.Comm.RestApi;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using System.Threading.Tasks;
 using Velletra.Base.Collections;
-using Velletra.Base.Logging;
 using Velletra.Base.ProcessSys;
 using ICSharpCode.SharpZipLib.Zip.Compression;
 
