@@ -92,6 +92,8 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(InstantLinkInfo))]
     [JsonSerializable(typeof(PaginatedResponse<UserProfileInfoRest>))]
     [JsonSerializable(typeof(UserProfileInfoRest))]
+    [JsonSerializable(typeof(PaginatedResponse<UploadObjectInfo>))]
+    [JsonSerializable(typeof(PaginatedResponse<RoomMetadataRestAdmin>))]
     [JsonSerializable(typeof(ListRolesResponse))]
     [JsonSerializable(typeof(UpdateMemberRolesRequest))]
     [JsonSerializable(typeof(UpdateUserMetadataRequest))]
