@@ -9,6 +9,7 @@ using Velletra.Base.ProcessSys;
 using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.RestApi;
+using Product = Velletra.Comm.Comm.LiveTypes.Product;
 
 namespace Velletra.Comm.Content;
 

@@ -4,6 +4,7 @@ using Velletra.Base.Settings;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
+using Product = Velletra.Comm.Comm.LiveTypes.Product;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -98,7 +99,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
             var connections = new NotifyCommComponentConnections();
             connections.Initialize(this, ContextualRoles, up => serverConnection?.SendUpstream(up));
-            connections.StartListening();
+            connections.StartListening(() => { }, err => { });
             ConnectionsSystem = connections;
             allCommComponents.Add(connections);
 
