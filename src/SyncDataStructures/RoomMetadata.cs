@@ -1,0 +1,6 @@
+namespace Velletra.SyncDataStructures
+{
+    public class RoomMetadata { }
+
+    public class LoginUserData { }
+}
