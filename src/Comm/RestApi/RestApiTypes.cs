@@ -122,6 +122,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(KeysetPaginatedRequest))]
     [JsonSerializable(typeof(KeysetPaginatedResponse))]
     [JsonSerializable(typeof(ObjectsListResponseKeysetPaginated))]
+    [JsonSerializable(typeof(LiveTypes.Float3), TypeInfoPropertyName = "LiveTypesFloat3")]
     internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
     {
     }

@@ -16,6 +16,8 @@ using Velletra.Comm;
 using System.Text.Json;
 using System.Linq;
 using System.Security.Cryptography;
+using AxisAlignedBoundingBox = Velletra.Base.Math.AxisAlignedBoundingBox;
+using Float3 = Velletra.Base.Math.Float3;
 
 namespace Velletra.Comm.Comm.RestApi
 {

@@ -8,6 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using AxisAlignedBoundingBox = Velletra.Base.Math.AxisAlignedBoundingBox;
+using Float3 = Velletra.Base.Math.Float3;
 
 namespace Velletra.Comm.Comm.RestApi
 {
