@@ -4,7 +4,6 @@ using System.Text.Json.Serialization.Metadata;
 using Velletra.Base;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
-using Velletra.RtcCommon;
 using Google.Protobuf.WellKnownTypes;
 using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
 using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
