@@ -8,9 +8,7 @@ using System.Threading.Tasks;
 using Velletra.Base.Core;
 using Velletra.Base.ProcessSys;
 using Velletra.Base.Settings;
-using Velletra.Comm.Comm.Protobuf;
 using Google.Protobuf;
-using Velletra.Comm.Comm.RestApi.ConstellationAPI;
 
 namespace Velletra.Comm.Comm
 {
@@ -44,7 +42,7 @@ namespace Velletra.Comm.Comm
         private CancellationTokenSource socketCancelToken = new CancellationTokenSource();
 
 
-        public void Initialize(Comm.RestApi.RestApiEndpoint ep, string uripath)
+        public void Initialize(Velletra.Comm.RestApiEndpoint ep, string uripath)
         {
             localStatus.Value = LiveApi.ConnectionStatusEnum.Connecting;
             string wshead = "ws" + (ep.UseSsl ? "s" : "") + "://";
