@@ -1,5 +1,6 @@
 using Velletra.Base.Collections;
 using Velletra.Comm.Comm.LiveTypes;
+using Velletra.Comm.Comm.LocalTypes;
 using Velletra.Comm.Prop;
 using Velletra.Comm.Prop.JournalInterop;
 using System;
