@@ -12,6 +12,7 @@ using Velletra.Comm.Prop.TransformProp;
 using Velletra.Comm.Prop.VectorProp;
 using System;
 using System.Text.Json.Nodes;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Comm.LocalTypes
 {

@@ -1,5 +1,6 @@
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
+using Float3 = Velletra.Base.Math.Float3;
 
 namespace Velletra.Comm.Comm.LocalTypes
 {

@@ -1,6 +1,7 @@
 using Velletra.Base.Math;
 using System;
 using Velletra.Comm.Comm.LiveTypes;
+using Float3 = Velletra.Base.Math.Float3;
 
 namespace Velletra.Comm.Comm.LocalTypes
 {

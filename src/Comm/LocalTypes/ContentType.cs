@@ -3,6 +3,7 @@ using Velletra.Comm.Comm.LiveTypes;
 using Google.Protobuf.WellKnownTypes;
 using System;
 using System.Collections.Generic;
+using Float2 = Velletra.Base.Math.Float2;
 
 namespace Velletra.Comm.Comm.LocalTypes
 {

@@ -8,6 +8,7 @@ using System.Linq;
 using Velletra.Comm.Prop.JournalInterop;
 using Operation = Velletra.Comm.Comm.LiveTypes.Operation;
 using TransientEvent = Velletra.Comm.Comm.LiveTypes.TransientEvent;
+using Float2 = Velletra.Base.Math.Float2;
 
 namespace Velletra.Comm.Comm.LocalTypes
 {

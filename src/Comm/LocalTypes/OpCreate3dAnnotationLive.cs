@@ -7,6 +7,7 @@ using Operation = Velletra.Comm.Comm.LiveTypes.Operation;
 using System.Linq;
 using Velletra.Comm.Comm.LiveTypes;
 using TransientEvent = Velletra.Comm.Comm.LiveTypes.TransientEvent;
+using Float3 = Velletra.Base.Math.Float3;
 
 namespace Velletra.Comm.Comm.LocalTypes
 {
