@@ -3,7 +3,7 @@ using Velletra.Base.Settings;
 
 namespace Velletra.Comm
 {
-    public class EvaluatedPolicyHandle : IEvaluatedPolicyHandle
+    public class EvaluatedPolicyHandle : IEvaluatedPolicyHandle, IDisposedElement
     {
         public IReadonlySetting<bool> LiveValue => liveValue;
 

@@ -84,7 +84,7 @@ namespace Velletra.Comm
             // A RemoveOps marked Undo or Redo is the echo of an undo or redo and must not clear
             // the redo stack like a fresh op.
             if (entry.Op.OpCase == Operation.OpOneofCase.RemoveOps
-                && entry.Op.RemoveOps.V2.RemovalType != OpRemoveOps.Types.V2.Types.UndoRedoType.Ignore)
+                && entry.Op.RemoveOps.V2.RemovalType != OpRemoveOps.Types.V2.Types.UndoRedoType.None)
             {
                 if (entry.Op.RemoveOps.V2.RemovalType == OpRemoveOps.Types.V2.Types.UndoRedoType.Undo)
                 {

@@ -2,6 +2,7 @@ using Velletra.Base.Settings;
 using Velletra.Comm.Comm.LocalTypes;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop;
+using PropertyMetadata = Velletra.Comm.Comm.LiveTypes.PropertyMetadata;
 
 namespace Velletra.Comm.LiveJournal
 {
