@@ -603,6 +603,7 @@ namespace Velletra.Comm.LiveJournal
 
         public void SaveOutRecord(string dest)
         {
+            debugRecordRecorder?.SaveTo(dest);
         }
     }
 }
