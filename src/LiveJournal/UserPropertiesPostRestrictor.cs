@@ -12,8 +12,8 @@ namespace Velletra.Comm.LiveJournal
         public bool IsOpPostAllowed(OpLive op, out string reason)
         {
             reason = "";
-            // Only the first path segment is checked; an empty stack gives null and is allowed.
-            if (op is OpPropertyUpdateLive opp && opp.Property.IdStack.FirstOrDefault() == "users")
+            // Only the first named segment is checked, so "/users/x" and "users/x" are both refused.
+            if (op is OpPropertyUpdateLive opp && opp.Property.IdStack.FirstOrDefault(s => s != "") == "users")
             {
                 reason = "Property Updates cannot be posted to paths under \"/users\".  Only Transients are allowed.";
                 return false;
