@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Google.Protobuf;
+using Velletra.Comm.Prop;
+using Velletra.Comm.Prop.CustomGen;
+using Velletra.Comm.Prop.Gen;
+using Velletra.Comm.Prop.Logger;
+using Velletra.Comm.Prop.ScalarProp;
+using Velletra.Comm.Prop.SystemProperties;
+using Xunit;
+using Keyframes = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorKeyframes;
+
+namespace Velletra.Tests
+{
+    public class PropertyTests
+    {
+        /// <summary>
+        /// The tree as the SDK builds it for a room: system factories and the /time property.
+        /// </summary>
+        static PropertySetManager NewTree(out DateTimeProperties clock)
+        {
+            var factories = new GeneratorFactorySet();
+            factories.InitializeSystemGeneratorFactories();
+            var root = PropertySetManager.CreateRoot(factories);
+            clock = new DateTimeProperties();
+            clock.Setup(root);
+            return root;
+        }
+
+        static IScalarProperty Scalar(PropertySetManager root, string id, double def = 0)
+        {
+            root.DefineScalarProperty(id, def, new ScalarPropertyMetadata { Name = id });
+            return root.GetScalarProperty(id);
+        }
+
+        /// <summary>
+        /// 0 at t=0 to 100 at t=10, driven by /time.
+        /// </summary>
+        static Keyframes Ramp() => new Keyframes(new ScalarGeneratorRef(WellKnownGeneratorVariables.TimeId),
+            new[] { new Keyframes.ScalarGeneratorKeyframe { t = 0, val = new ScalarGeneratorConst(0) }, new Keyframes.ScalarGeneratorKeyframe { t = 10, val = new ScalarGeneratorConst(100) } },
+            Keyframes.KeyframeLoopingEnum.Clamp, Keyframes.TangentsAutocomputeMethodEnum.Linear);
+
+        [Fact]
+        public void KeyframedScalarFollowsTime()
+        {
+            var root = NewTree(out var clock);
+            var a = Scalar(root, "a");
+            a.UpdateValue(WellKnownAssignmentIds.User, WellKnownAssignmentIds.UserPriority, Ramp());
+
+            clock.Update(2.5);
+            Assert.Equal(25, a.Current.Value.Value, 3);
+            clock.Update(20);
+            Assert.Equal(100, a.Current.Value.Value, 3);
+        }
+
+        [Fact]
+        public void CircularReferenceBecomesCircularDependencyError()
+        {
+            var root = NewTree(out _);
+            var a = (ScalarProperty)Scalar(root, "a");
+            var b = Scalar(root, "b");
+            a.UpdateValue("-", 0, new ScalarGeneratorRef(new PropertyId("/b")));
+            a.UpdateValueAdd("one", new ScalarGeneratorConst(1));
+
+            b.UpdateValue("-", 0, new ScalarGeneratorRef(new PropertyId("/a")));
+
+            Assert.IsType<CircularDependencyException>(b.Current.Value.Error);
+        }
+
+        [Fact]
+        public void HigherPriorityAssignmentWinsUntilCleared()
+        {
+            var p = Scalar(NewTree(out _), "p");
+            p.UpdateValue("high", 5, new ScalarGeneratorConst(2));
+            p.UpdateValue("low", 1, new ScalarGeneratorConst(1));
+            Assert.Equal(2, p.Current.Value.Value);
+
+            p.ClearValue("high");
+            Assert.Equal(1, p.Current.Value.Value);
+        }
+
+        [Fact]
+        public void CustomFunctionEvaluatesItsSubGenerators()
+        {
+            var root = NewTree(out _);
+            root.FactorySet.Scalar.DefineCustomFunction("twice", new DelegatedCustomGeneratorFunctionFactory<double, ScalarGeneratorMetadata>(
+                (subs, ctx) => 2 * ((IGenerator<double>)subs[0].generator).Generate(ctx), m => true,
+                new List<CustomGeneratorSubGenEntry>(), new GeneratorTypeMetadata { Name = "twice" }));
+            var p = Scalar(root, "p");
+
+            p.UpdateValue("-", 0, new CustomCompositeGenerator<double, ScalarGeneratorMetadata>("twice",
+                new[] { new CustomGeneratorSubGenEntry { generator = new ScalarGeneratorConst(21) } }));
+
+            Assert.Equal(42, p.Current.Value.Value);
+        }
+
+        [Fact]
+        public void EditingModelRebuildsFromEditedConstituent()
+        {
+            var root = NewTree(out _);
+            var ctx = new GeneratorContext(root);
+            var model = new GeneratorEditingModel<double, ScalarGeneratorMetadata>(Ramp(), new ScalarGeneratorMetadata(), ctx, root.FactorySet);
+
+            var time = (GeneratorEditingModel<double, ScalarGeneratorMetadata>)model.ChildGenerators.Single();
+            time.UpdateGenerator(new ScalarGeneratorConst(5));
+
+            Assert.Equal(50, model.Construct().Generate(ctx), 3);
+        }
+
+        [Fact]
+        public void ScalarGeneratorSurvivesProtobufRoundTrip()
+        {
+            var bytes = Ramp().ToPb().ToByteArray();
+
+            var back = Velletra.Comm.Comm.LiveTypes.ScalarPropertyValue.Parser.ParseFrom(bytes).ToGenerator();
+
+            Assert.Equal(Ramp().ToString(), back.ToString());
+        }
+
+        [Fact]
+        public void StreamLoggerWritesValuesThatTheReaderLoadsBack()
+        {
+            var path = Path.GetTempFileName();
+            var root = NewTree(out _);
+            var logger = new PropertyStreamLogger(path);
+            logger.HookAllProperties(root);
+            Scalar(root, "a").UpdateValue("-", 0, new ScalarGeneratorConst(7));
+            logger.Shutdown();
+
+            var reader = new PropertyStreamLogReader();
+            reader.LoadCompleteFile(path);
+            File.Delete(path);
+
+            var a = reader.root.properties.Single(p => p.propId.ToString() == "/a");
+            Assert.Equal("a", a.decls.Single().decl.name);
+            Assert.Equal("7", a.valueUpdates.Last().serializedValue);
+        }
+    }
+}
