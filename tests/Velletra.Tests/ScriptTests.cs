@@ -9,6 +9,27 @@ namespace Velletra.Tests
     public class ScriptTests
     {
         [Fact]
+        public void ScriptsUseTheMathBindingsAndReturnTheirValues()
+        {
+            var ex = new ScriptSystem().BuildScriptExecutor();
+            MathBinding.SetupGlobal(ex.loadedEngine);
+            ex.loadedEngine.Execute(@"function f(n) {
+                var a = Float3.add(Float3.new(1, 2, 3), Float3.new(n, 0, 0));
+                var q = Float4.subtract(Float4.new(1, 2, 3, 4), Float4.new(1, 1, 1, 1));
+                var c = Color.scale(Color.parse('#ff8000'), 0.5);
+                var b = AABB.new(Float3.new(0, 0, 0), a);
+                var l = Transform.lookat(a, Float3.new(3, 2, 9));
+                var s = Transform.transformToSrt({ data: l });
+                return JSON.stringify([a, q.w, c.r, c.a, Geometry.distance(b, Sphere.new(Float3.new(3, 2, 7), 1)), Rand.randomi(5, 5),
+                    l.nominalUp.y, Transform.isLookAt(l), Transform.isSrt(l), s.translation.z, s.scale.x]);
+            }");
+
+            var json = ex.InvokeFunction("f", 2.0, v => v.AsString());
+
+            Assert.Equal("[{\"x\":3,\"y\":2,\"z\":3},3,0.5,0.5,3,5,1,true,false,3,1]", json);
+        }
+
+        [Fact]
         public void InvokeJsProcedureCallsAScriptObjectHandedToTheHostWithItAsThis()
         {
             var ex = new ScriptSystem().BuildScriptExecutor();
