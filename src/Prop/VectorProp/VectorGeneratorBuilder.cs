@@ -2,11 +2,11 @@ using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ScalarProp;
-using Velletra.Comm.Prop.Values;
 using Velletra.Comm.Prop.VectorProp;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Prop.VectorProp
 {
@@ -44,6 +44,10 @@ namespace Velletra.Comm.Prop.VectorProp
         public VectorGeneratorConst(Float4 value)
         {
             Value = value;
+        }
+
+        public VectorGeneratorConst(double x, double y, double z, double w) : this(new Float4(x, y, z, w))
+        {
         }
 
         public Float4 Value { get; set; }
