@@ -5,15 +5,9 @@ using System.Threading.Tasks;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.ColorProp;
 using Velletra.Comm.Prop.ContainerContext;
-using Velletra.Comm.Prop.FloatProp;
-using Velletra.Comm.Prop.IntProp;
-using Velletra.Comm.Prop.PropContainers;
-using Velletra.Comm.Prop.PropValues;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.VectorProp;
-using Velletra.Comm.Shared;
-using Velletra.Comm.Shared.BaseOptions;
 using Velletra.Holo;
 using Velletra.Holo.HoloComponents;
 

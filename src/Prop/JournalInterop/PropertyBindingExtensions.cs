@@ -3,7 +3,6 @@ using Velletra.Base.Core;
 using Velletra.Base.Math;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.QueryParse.NotSystemBased;
 using Velletra.Holo.HoloComponents;
 using System;
 using System.Collections.Generic;

@@ -5,13 +5,26 @@ using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Content;
 using Velletra.Comm.Prop.BoolProp;
 using Velletra.Comm.Prop.ColorProp;
-using Velletra.Comm.Prop.IntProp;
 using Velletra.Comm.Prop.JsonProp;
 using Velletra.Comm.Prop.LinkProp;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.TransformProp;
 using Velletra.Comm.Prop.VectorProp;
+using BooleanPropertyMetadata = Velletra.Comm.Prop.BoolProp.BooleanPropertyMetadata;
+using ColorPropertyMetadata = Velletra.Comm.Prop.ColorProp.ColorPropertyMetadata;
+using JsonPropertyMetadata = Velletra.Comm.Prop.JsonProp.JsonPropertyMetadata;
+using LinkPropertyMetadata = Velletra.Comm.Prop.LinkProp.LinkPropertyMetadata;
+using ScalarPropertyMetadata = Velletra.Comm.Prop.ScalarProp.ScalarPropertyMetadata;
+using StringPropertyMetadata = Velletra.Comm.Prop.StringProp.StringPropertyMetadata;
+using TransformPropertyMetadata = Velletra.Comm.Prop.TransformProp.TransformPropertyMetadata;
+using VectorPropertyMetadata = Velletra.Comm.Prop.VectorProp.VectorPropertyMetadata;
+using ColorEditingMetadata = Velletra.Comm.Prop.ColorProp.ColorEditingMetadata;
+using LinkEditingMetadata = Velletra.Comm.Prop.LinkProp.LinkEditingMetadata;
+using ScalarEditingMetadata = Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata;
+using StringEditingEnumerationOption = Velletra.Comm.Prop.StringProp.StringEditingEnumerationOption;
+using StringEditingMetadata = Velletra.Comm.Prop.StringProp.StringEditingMetadata;
+using TransformEditingMetadata = Velletra.Comm.Prop.TransformProp.TransformEditingMetadata;
 
 
 namespace Velletra.Comm.Prop.JournalInterop
@@ -663,7 +676,7 @@ namespace Velletra.Comm.Prop.JournalInterop
         /// The sync mode is SyncedOnly here. It is also set on geometry, but not on the other
         /// properties.
         /// </summary>
-        public static StringPropertyMetadata Objects_Script_Meta = new StringPropertyMetadata { Category = WellKnownPropertyCategories.Behavior, Name = "HoloScript", Description = "HoloScript custom behavior", Advanced = true, Order = 10, Edit = new StringEditingMetadata { IsMultiLine = true, IsScript = true }, SyncMethod = PropertyMetadata.Types.PropertySync.SyncedOnly };
+        public static StringPropertyMetadata Objects_Script_Meta = new StringPropertyMetadata { Category = WellKnownPropertyCategories.Behavior, Name = "HoloScript", Description = "HoloScript custom behavior", Advanced = true, Order = 10, Edit = new StringEditingMetadata { IsMultiLine = true, IsScript = true }, SyncMethod = Comm.LiveTypes.PropertyMetadata.Types.PropertySync.SyncedOnly };
 
         /// <summary>
         /// Particle material link with Order 1000, placing it after every other particle entry.
@@ -702,7 +715,7 @@ namespace Velletra.Comm.Prop.JournalInterop
         /// Order 1001 sorts geometry after the particle material's 1000. It is read-only in the
         /// editor.
         /// </summary>
-        public static LinkPropertyMetadata Objects_Geometry_Meta = new LinkPropertyMetadata { Category = WellKnownPropertyCategories.Hidden, Name = "Geometry", Description = "Geometry asset link", Order = 1001, SyncMethod=PropertyMetadata.Types.PropertySync.SyncedOnly, Edit=new LinkEditingMetadata { ContentType = new GeometryContentType() }, Readonly = true };
+        public static LinkPropertyMetadata Objects_Geometry_Meta = new LinkPropertyMetadata { Category = WellKnownPropertyCategories.Hidden, Name = "Geometry", Description = "Geometry asset link", Order = 1001, SyncMethod=Comm.LiveTypes.PropertyMetadata.Types.PropertySync.SyncedOnly, Edit=new LinkEditingMetadata { ContentType = new GeometryContentType() }, Readonly = true };
 
 
         public const string Objects_Transform = "transform";

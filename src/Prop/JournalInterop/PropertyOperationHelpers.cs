@@ -2,23 +2,9 @@
 #pragma warning disable CS0612
 using System;
 using Velletra.Base.Core;
-using Velletra.Comm.Comm.DataTypes;
-using Velletra.Comm.Comm.Local;
-using Velletra.Comm.Comm.Local.Server;
 using Velletra.Comm.Comm.LocalTypes;
-using Velletra.Comm.Comm.LocalTypes.Api;
-using Velletra.Comm.Comm.LocalTypes.Api.Journal;
-using Velletra.Comm.Comm.LocalTypes.Api.Properties;
-using Velletra.Comm.Comm.LocalTypes.UpdatesRequestsEnums;
-using Velletra.Comm.Comm.LocalTypes.UpdatesRequestsEnums.LibCommon;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.Observables.PropLive;
-using Velletra.Comm.Prop.CoreProp;
-using Velletra.Comm.Prop.Generator;
-using Velletra.Comm.Prop.PropertyComponent;
-using Velletra.Comm.Prop.StructProperties;
 using Velletra.Comm.Prop.VectorProp;
-using Velletra.Comm.Types;
 using Google.Protobuf;
 
 

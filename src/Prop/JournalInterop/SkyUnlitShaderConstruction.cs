@@ -1,7 +1,6 @@
 using Velletra.Base.Math;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.JournalInterop;
-using Velletra.Comm.Prop.MaterialProperty;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
 using Velletra.Holo;
