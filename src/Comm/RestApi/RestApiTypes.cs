@@ -4,8 +4,6 @@ using System.Text.Json.Serialization.Metadata;
 using Velletra.Base;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
-using Velletra.Comm.Metadata;
-using Velletra.RtcCommon;
 using Google.Protobuf.WellKnownTypes;
 using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
 using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
@@ -93,6 +91,8 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(InstantLinkInfo))]
     [JsonSerializable(typeof(PaginatedResponse<UserProfileInfoRest>))]
     [JsonSerializable(typeof(UserProfileInfoRest))]
+    [JsonSerializable(typeof(PaginatedResponse<UploadObjectInfo>))]
+    [JsonSerializable(typeof(PaginatedResponse<RoomMetadataRestAdmin>))]
     [JsonSerializable(typeof(ListRolesResponse))]
     [JsonSerializable(typeof(UpdateMemberRolesRequest))]
     [JsonSerializable(typeof(UpdateUserMetadataRequest))]
@@ -106,7 +106,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(NilQueryString))]
     [JsonSerializable(typeof(UploadObjectCanonicalRequest))]
     [JsonSerializable(typeof(UploadObjectAssetRequest))]
-    [JsonSerializable(typeof(UploadRoomThumbnailRequest))]
+    [JsonSerializable(typeof(RestRoomCommunication.UploadRoomThumbnailRequest))]
     [JsonSerializable(typeof(UserPasswordChangeRequest))]
     [JsonSerializable(typeof(ExceptionData))]
     [JsonSerializable(typeof(InviteGuestsToJoinCodeRequest))]
@@ -121,6 +121,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(KeysetPaginatedRequest))]
     [JsonSerializable(typeof(KeysetPaginatedResponse))]
     [JsonSerializable(typeof(ObjectsListResponseKeysetPaginated))]
+    [JsonSerializable(typeof(LiveTypes.Float3), TypeInfoPropertyName = "LiveTypesFloat3")]
     internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
     {
     }
