@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Velletra.Comm.Comm.RestApi;
+using Velletra.LiveState;
 using VelletraCommon.ExternalAccess;
 using JetBrains.Annotations;
 

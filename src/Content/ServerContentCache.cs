@@ -171,7 +171,7 @@ public class ServerContentCache
             //   icon-<size>, application icons in a few sizes
             //   material-<materialName>, this is the first time that we have materials, some applications may care, at least POTT definitely will
             //   number-<0..>, typically gleaned from LOD (level-of-detail) and can be useful for how applications decide to display the asset (also, just multiple full objects for other uses)
-            case ObjectAssetCategoryEnum.Root:
+            case ObjectAssetCategoryEnum.Canonical:
                 // Special case: root is the entry point and has an empty category which causes it to always exist regardless of other factors
                 break;
             case ObjectAssetCategoryEnum.Lod:

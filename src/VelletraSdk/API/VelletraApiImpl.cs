@@ -6,11 +6,7 @@ using Velletra.Comm.Auth;
 using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
-using Velletra.Comm.Journals;
-using Velletra.Comm.poll.sync_stream;
-using Velletra.Comm.Repo;
 using Velletra.LiveState;
-using Velletra.Utility;
 using JetBrains.Annotations;
 
 namespace VelletraSdk.API

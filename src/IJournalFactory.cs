@@ -1,0 +1,9 @@
+namespace Velletra.Comm
+{
+    /// <summary>
+    /// Makes a room's journal: its property tree, LiveJournal and LiveOpsSystem.
+    /// </summary>
+    public interface IJournalFactory
+    {
+    }
+}

@@ -1,0 +1,137 @@
+// Stand-in for the cloud service's storage: the tokens it issued, rooms, join codes and join links,
+// objects (their assets encrypted as the service stores them) and room journals, all in memory.
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.Json;
+using Velletra.Base.Serialization;
+using Velletra.Comm.Comm.LiveTypes;
+using Velletra.Comm.Comm.RestApi;
+using Velletra.Comm.Content;
+using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
+
+namespace Velletra.Server
+{
+    /// <summary>
+    /// Who a token was issued to: Kind is "admin", "work", "user" or "guest".
+    /// </summary>
+    public record Principal(string Kind, string UserId);
+
+    public class StoredObject
+    {
+        public UploadObjectInfo Info;
+        public byte[] Data;
+    }
+
+    /// <summary>
+    /// The seed file: rooms, join links (with their room's id) and text objects.
+    /// </summary>
+    public class Seed
+    {
+        public RoomMetadataRest[] rooms;
+        public JoinConfigCreationRequest[] joinConfigs;
+        public SeedObject[] objects;
+    }
+
+    public class SeedObject
+    {
+        public string _id;
+        public string name;
+        public string filename;
+        public string text;
+    }
+
+    public class Store
+    {
+        public readonly string OrgId, ApiKey, ApiSecret;
+
+        public readonly ConcurrentDictionary<string, Principal> Tokens = new();
+        public readonly ConcurrentDictionary<string, RoomMetadataRest> Rooms = new();
+        public readonly ConcurrentDictionary<string, JoinCodeData> JoinCodes = new();
+        public readonly ConcurrentDictionary<string, JoinConfigResponseData> JoinConfigs = new();
+        public readonly ConcurrentDictionary<string, StoredObject> Objects = new();
+        public readonly ConcurrentDictionary<string, JournalRaw> Journals = new();
+
+        public Store(string orgId, string apiKey, string apiSecret)
+        {
+            OrgId = orgId;
+            ApiKey = apiKey;
+            ApiSecret = apiSecret;
+        }
+
+        public void LoadSeed(string path)
+        {
+            if (!File.Exists(path))
+                return;
+            var seed = JsonSerializer.Deserialize<Seed>(File.ReadAllText(path), new JsonSerializerOptions { IncludeFields = true });
+            foreach (var r in seed.rooms ?? [])
+                AddRoom(r);
+            foreach (var c in seed.joinConfigs ?? [])
+                AddJoinConfig(c);
+            foreach (var o in seed.objects ?? [])
+                AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text));
+        }
+
+        public static string NewId() => Convert.ToHexString(RandomNumberGenerator.GetBytes(12)).ToLowerInvariant();
+
+        public string IssueToken(string kind, string userId)
+        {
+            var token = NewId() + NewId();
+            Tokens[token] = new Principal(kind, userId);
+            return token;
+        }
+
+        public RoomMetadataRest AddRoom(RoomMetadataRest room)
+        {
+            room._id ??= NewId();
+            room.createdAt = room.modifiedAt = DateTime.UtcNow;
+            room.members ??= [];
+            Rooms[room._id] = room;
+            Journals[room._id] = new JournalRaw();
+            return room;
+        }
+
+        public JoinConfigResponseData AddJoinConfig(JoinConfigCreationRequest req)
+        {
+            var jc = new JoinConfigResponseData
+            {
+                id = NewId(), active = true, customSlug = req.customSlug ?? NewId(), expiresAt = DateTime.UtcNow.AddYears(1),
+                guestOptions = req.guestOptions ?? new JoinConfigGuestOptions(), instanceOptions = req.instanceOptions, name = req.name, room = req.roomId,
+            };
+            JoinConfigs[jc.id] = jc;
+            return jc;
+        }
+
+        public JoinConfigResponseData FindJoinConfig(string slug) => JoinConfigs.Values.FirstOrDefault(c => c.customSlug == slug);
+
+        /// <summary>
+        /// Stores the bytes as the service does: AES-256-CBC without padding (the data zero-filled
+        /// to whole blocks), key and IV from EVP_BytesToKey (MD5) over the object's password; the
+        /// asset's MD5 is that of the encrypted bytes, its length that of the plain ones. The
+        /// password comes from the id and bytes, so a restarted server matches clients' caches.
+        /// </summary>
+        public UploadObjectInfo AddObject(string id, string name, string filename, byte[] plain)
+        {
+            id ??= NewId();
+            var password = Convert.ToHexString(SHA256.HashData([.. Encoding.UTF8.GetBytes(id), .. plain]))[..24].ToLowerInvariant();
+            var keyIv = new OpenSslCompatDeriveBytes(password, null, "MD5", 1).GetBytes(48);
+            using var aes = Aes.Create();
+            aes.Key = keyIv[..32];
+            var padded = new byte[(plain.Length + 15) / 16 * 16];
+            plain.CopyTo(padded, 0);
+            var data = aes.EncryptCbc(padded, keyIv[32..], PaddingMode.None);
+
+            var info = new UploadObjectInfo
+            {
+                _id = id, createdAt = DateTime.UtcNow, filename = filename, name = name, category = UploadObjectInfoCategory.PageContent,
+                algorithm = "aes-256-cbc", password = password, type = "owner", metadata = new(), keywords = [], members = [],
+                assets = [new ObjectAssetDataInfo(ObjectAssetCategoryEnum.Canonical, $"/content/{id}/canonical", plain.Length, ContentHash.Md5BytesToString(MD5.HashData(data)), null, null)],
+            };
+            Objects[id] = new StoredObject { Info = info, Data = data };
+            return info;
+        }
+    }
+}
