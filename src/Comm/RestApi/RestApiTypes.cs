@@ -4,7 +4,6 @@ using System.Text.Json.Serialization.Metadata;
 using Velletra.Base;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
-using Velletra.RtcCommon;
 using Google.Protobuf.WellKnownTypes;
 using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
 using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
@@ -122,6 +121,7 @@ namespace Velletra.Comm.Comm
     [JsonSerializable(typeof(KeysetPaginatedRequest))]
     [JsonSerializable(typeof(KeysetPaginatedResponse))]
     [JsonSerializable(typeof(ObjectsListResponseKeysetPaginated))]
+    [JsonSerializable(typeof(LiveTypes.Float3), TypeInfoPropertyName = "LiveTypesFloat3")]
     internal partial class AllTypesJsonSerializationContext : JsonSerializerContext
     {
     }
