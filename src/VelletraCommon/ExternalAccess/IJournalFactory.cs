@@ -1,4 +1,4 @@
-namespace Velletra.Comm
+namespace VelletraCommon.ExternalAccess
 {
     /// <summary>
     /// Makes a room's journal: its property tree, LiveJournal and LiveOpsSystem.
