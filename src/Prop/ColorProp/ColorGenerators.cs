@@ -1,13 +1,14 @@
 using Velletra.Base.Math;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.NamedWeighted;
 using Velletra.Comm.Prop.ScalarProp;
-using Velletra.Comm.Utilities;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using ScalarGeneratorMetadata = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorMetadata;
+using ScalarEditingMetadata = Velletra.Comm.Prop.ScalarProp.ScalarEditingMetadata;
+using Float4 = Velletra.Base.Math.Float4;
 
 namespace Velletra.Comm.Prop.ColorProp
 {

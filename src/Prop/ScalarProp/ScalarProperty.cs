@@ -3,7 +3,6 @@ using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.MessageQueue.Sync;
 
 namespace Velletra.Comm.Prop.ScalarProp
 {

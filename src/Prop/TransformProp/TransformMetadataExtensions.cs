@@ -1,11 +1,8 @@
 using Google.Protobuf.Collections;
 using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.Prop.Base;
 using Velletra.Comm.Prop.BoolProp;
-using Velletra.Comm.Prop.BytesProp;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.QuantityProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.TransformProp;
 using Velletra.Comm.Prop.VectorProp;
@@ -31,7 +28,7 @@ namespace Velletra.Comm.Prop.TransformProp
 				Description = pb.Base.Description,
 				Name = pb.Base.Name,
 				Readonly = pb.Base.IsReadonly,
-                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : LiveTypes.PropertyMetadata.Types.PropertySync.DefaultSync,
+                SyncMethod = pb.Base.HasSyncMethod ? pb.Base.SyncMethod : LiveTypes.PropertyMetadata.Types.PropertySync.Full,
                 Advanced = pb.Base.HasIsAdvanced ? pb.Base.IsAdvanced : false,
 
                 Edit = pb.Edit.FromPb(),

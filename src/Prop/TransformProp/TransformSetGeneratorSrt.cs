@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using Velletra.Base.Math;
-using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.ObjectStore.ObjProperty;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
+using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
@@ -130,7 +128,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.RotationEuler, new VectorGeneratorMetadata()
@@ -139,7 +137,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.Scale, new VectorGeneratorMetadata()
@@ -148,7 +146,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
         }
