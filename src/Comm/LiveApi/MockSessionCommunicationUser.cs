@@ -2,7 +2,6 @@ using System;
 using Velletra.Base.Settings;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.LocalTypes;
-using Velletra.Comm.LiveTypes;
 using Velletra.Comm.Prop;
 using Velletra.RtcCommon;
 

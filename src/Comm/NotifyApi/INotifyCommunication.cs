@@ -5,6 +5,7 @@ using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.LocalTypes;
 using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
+using Product = Velletra.Comm.Comm.LiveTypes.Product;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {

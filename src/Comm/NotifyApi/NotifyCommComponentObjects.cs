@@ -10,6 +10,10 @@ using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Base.ProcessSys;
 using Google.Protobuf;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
+using HoloObjectMetadata = Velletra.Comm.Comm.LiveTypes.HoloObjectMetadata;
+using ScriptObjectMetadata = Velletra.Comm.Comm.LiveTypes.ScriptObjectMetadata;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {
@@ -130,7 +134,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         public Task<INotifyDataObject> StartListeningSpecificAsync(string objectId)
         {
-            return Taskify<ErrorInfo>.ToTask(StartListeningSpecific, objectId);
+            return Taskify<ErrorInfo>.ToTask<string, INotifyDataObject>(StartListeningSpecific, objectId);
         }
 
         /// <summary>
@@ -331,12 +335,12 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         private static void UpdateNotifyObjectFromPb(INotifyDataObject nu, ObjectData.Types.V1 o)
         {
-            nu.HoloMetadata.Value = TranslateHoloMetadata(o.HoloMetadata);
-            nu.ScriptMetadata.Value = TranslateScriptMetadata(o.ScriptMetadata);
+            (nu.HoloMetadata as Setting<NotifyHoloMetadata>).Value = TranslateHoloMetadata(o.HoloMetadata);
+            (nu.ScriptMetadata as Setting<NotifyScriptMetadata>).Value = TranslateScriptMetadata(o.ScriptMetadata);
 
-            nu.Thumbnail.Value = ContentDataToContentInfo(o.Thumbnail);
-            nu.Name.Value = o.Name;
-            nu.Usage.Value = o.Usage;
+            (nu.Thumbnail as Setting<ObjectContentInfo>).Value = ContentDataToContentInfo(o.Thumbnail);
+            (nu.Name as Setting<string>).Value = o.Name;
+            (nu.Usage as Setting<ObjectUsageEnum>).Value = o.Usage;
 
             // A missing metadata message leaves current entries alone; a present one replaces them
             // by key, writing only changed values to limit notifications.
@@ -384,7 +388,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
                 // NaN or infinite progress from the server is stored as 0 so observers see a
                 // finite value.
-                ic.Progress.Value = (float.IsNaN(o.ImportSource.LastProgress) || float.IsInfinity(o.ImportSource.LastProgress)) ? 0.0f : o.ImportSource.LastProgress;
+                (ic.Progress as Setting<float>).Value = (float.IsNaN(o.ImportSource.LastProgress) || float.IsInfinity(o.ImportSource.LastProgress)) ? 0.0f : o.ImportSource.LastProgress;
 
                 // The message text is split into trimmed, non-blank lines. Example: "a\r\n  b
                 // \n\n" gives ["a", "b"].
@@ -417,20 +421,20 @@ namespace Velletra.Comm.Comm.NotifyApi
 
                     // Shows the last stored line, which may be an older line when the new list is
                     // shorter.
-                    ic.LastProgressMessage.Value = ic.ProgressMessages.Count > 0 ? ic.ProgressMessages[ic.ProgressMessages.Count - 1] : "";
+                    (ic.LastProgressMessage as Setting<string>).Value = ic.ProgressMessages.Count > 0 ? ic.ProgressMessages[ic.ProgressMessages.Count - 1] : "";
                 }
 
                 // A new record is published only after its progress is filled in.
                 if (nu.ImportSource.Value == null)
                 {
-                    nu.ImportSource.Value = ic;
+                    (nu.ImportSource as Setting<NotifyImportContentInfo>).Value = ic;
                 }
             }
             else
             {
                 if (nu.ImportSource.Value != null)
                 {
-                    nu.ImportSource.Value = null;
+                    (nu.ImportSource as Setting<NotifyImportContentInfo>).Value = null;
                 }
             }
 
@@ -463,7 +467,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             }
 
             // Category is set last, after assets and members are in place.
-            nu.Category.Value = o.Category;
+            (nu.Category as Setting<ObjectCategoryEnum>).Value = o.Category;
         }
 
         private static ObjectContentInfo ContentDataToContentInfo(ObjectContentData cd)
@@ -520,7 +524,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             {
                 if (mAsset.length != a.Length || mAsset.url != a.Url || mAsset.md5Hash != a.Md5Hash || mAsset.assetParameter != a.AssetParameter || mAsset.assetCategoryParameter != a.AssetCategoryParameter)
                 {
-                    ndo.Assets.Remove(nasset);
+                    ((NotifyDictionary<ObjectAssetIdentifier, ObjectAssetDataInfo>)ndo.Assets).Remove(nasset);
                 }
                 else
                 {
@@ -528,7 +532,7 @@ namespace Velletra.Comm.Comm.NotifyApi
                     return;
                 }
             }
-            ndo.Assets.Add(nasset, nasset);
+            ((NotifyDictionary<ObjectAssetIdentifier, ObjectAssetDataInfo>)ndo.Assets).Add(nasset, nasset);
         }
 
         private static void UpdateNotifyObjectMember(INotifyDataObject ndo, LiveTypes.ObjectMember m)
@@ -538,17 +542,17 @@ namespace Velletra.Comm.Comm.NotifyApi
                 mem = new NotifyDataObjectMember(m.EntityId, m.EntityType);
             }
 
-            mem.UserSet.Value = m.UserSet;
-            mem.UserCategory.Value = m.UserCategory;
-            mem.UserSort.Value = m.UserSort;
-            mem.QuickAccess.Value = m.Quickaccess;
-            mem.Access.Value = m.Access;
+            (mem.UserSet as Setting<string>).Value = m.UserSet;
+            (mem.UserCategory as Setting<string>).Value = m.UserCategory;
+            (mem.UserSort as Setting<int>).Value = m.UserSort;
+            (mem.QuickAccess as Setting<bool>).Value = m.Quickaccess;
+            (mem.Access as Setting<ObjectMemberAccess>).Value = m.Access;
             // A missing last-usage time is stored as null.
-            mem.LastUsage.Value = m.LastUsage?.ToDateTime();
+            (mem.LastUsage as Setting<DateTime?>).Value = m.LastUsage?.ToDateTime();
 
             if (!ndo.Members.ContainsKey(m.EntityId))
             {
-                ndo.Members.Add(m.EntityId, mem);
+                ((NotifyDictionary<string, INotifyDataObjectMember>)ndo.Members).Add(m.EntityId, mem);
             }
         }
 

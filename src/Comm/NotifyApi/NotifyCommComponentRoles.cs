@@ -6,6 +6,8 @@ using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
 using System;
 using System.Threading.Tasks;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {

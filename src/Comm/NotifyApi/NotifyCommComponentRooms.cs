@@ -9,6 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {
@@ -438,6 +440,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
 
                 // Tags
+                var tags = (NotifyDictionary<string, string>)c.Tags;
                 var keysToDelete = new Set<string>(c.Tags.Keys);
                 foreach (var tag in r.V1.Tags)
                 {
@@ -445,17 +448,18 @@ namespace Velletra.Comm.Comm.NotifyApi
                     {
                         if (oldVal != tag.Value)
                         {
-                            c.Tags[tag.Key] = tag.Value;
+                            tags[tag.Key] = tag.Value;
                         }
                         keysToDelete.Remove(tag.Key);
                     }
-
-                    // This Add also runs for keys that already existed.
-                    c.Tags.Add(tag.Key, tag.Value);
+                    else
+                    {
+                        tags.Add(tag.Key, tag.Value);
+                    }
                 }
                 foreach (var x in keysToDelete)
                 {
-                    c.Tags.Remove(x);
+                    tags.Remove(x);
                 }
             }
         }

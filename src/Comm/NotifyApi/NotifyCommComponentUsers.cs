@@ -1,7 +1,6 @@
 using Velletra.Base;
 using Velletra.Base.Collections;
 using Velletra.Base.Settings;
-using Velletra.Comm.Comm.LiveState;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.LocalTypes;
@@ -10,13 +9,15 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {
     public class NotifyCommComponentUsers : ANotifyCommComponent, INotifyCommComponentUsers
     {
         public Velletra.Base.Settings.IReadonlySetting<Velletra.Comm.Comm.NotifyApi.INotifyDataUser> ConnectedUser { get; private set; }
-        internal override void Initialize(Velletra.Comm.Comm.NotifyApi.INotifyCommunicationDataRequestSys notifyData, Velletra.Comm.Comm.NotifyApi.LiveContextualRolesMaintainer contextualRoles, System.Action<Velletra.Comm.Comm.NotifyTypes.CommUpstream> sendFn)
+        internal override void Initialize(Velletra.Comm.Comm.NotifyApi.INotifyCommunicationDataRequestSys notifyData, LiveContextualRolesMaintainer contextualRoles, System.Action<Velletra.Comm.Comm.NotifyTypes.CommUpstream> sendFn)
         {
             base.Initialize(notifyData, contextualRoles, sendFn);
             // The connected user is read live from the users dictionary under the local id; the
@@ -229,15 +230,15 @@ namespace Velletra.Comm.Comm.NotifyApi
             }
         }
 
-        static void UpdateNotifyUserFromPb(INotifyDataUser nu, UserProfileInfo p, Comm.RestApi.RestApiEndpoint ep)
+        static void UpdateNotifyUserFromPb(INotifyDataUser nu, UserProfileInfo p, RestApiEndpoint ep)
         {
-            nu.FirstName.Value = p.FirstName;
-            nu.LastName.Value = p.LastName;
-            nu.Location.Value = p.UserLocation;
+            (nu.FirstName as Setting<string>).Value = p.FirstName;
+            (nu.LastName as Setting<string>).Value = p.LastName;
+            (nu.Location as Setting<string>).Value = p.UserLocation;
             // An empty picture URL means the endpoint returned no URI for the remote content.
-            nu.PictureUrl.Value = ep.GetUriForRemoteContent(p.PictureUrl)?.AbsoluteUri ?? "";
-            nu.ScreenName.Value = p.ScreenName;
-            nu.AvatarData.Value = Comm.LocalTypes.AvatarDataLive.FromPb(p.AvatarData);
+            (nu.PictureUrl as Setting<string>).Value = ep.GetUriForRemoteContent(p.PictureUrl)?.AbsoluteUri ?? "";
+            (nu.ScreenName as Setting<string>).Value = p.ScreenName;
+            (nu.AvatarData as Setting<AvatarDataLive>).Value = Comm.LocalTypes.AvatarDataLive.FromPb(p.AvatarData);
 
             // The collections are aligned with the incoming lists rather than replaced, so
             // existing observers stay attached and see only the differences.

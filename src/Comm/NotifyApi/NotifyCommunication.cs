@@ -4,9 +4,12 @@ using Velletra.Base.Settings;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
+using Product = Velletra.Comm.Comm.LiveTypes.Product;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {
@@ -98,7 +101,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
             var connections = new NotifyCommComponentConnections();
             connections.Initialize(this, ContextualRoles, up => serverConnection?.SendUpstream(up));
-            connections.StartListening();
+            connections.StartListening(null, null);
             ConnectionsSystem = connections;
             allCommComponents.Add(connections);
 

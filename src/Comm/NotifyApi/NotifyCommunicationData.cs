@@ -9,6 +9,8 @@ using Velletra.Base.Math;
 using Google.Protobuf;
 using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.LiveTypes;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 
 namespace Velletra.Comm.Comm.NotifyApi
@@ -218,12 +220,12 @@ namespace Velletra.Comm.Comm.NotifyApi
         /// </summary>
         private static void UpdateNotifyConnFromPb(INotifyDataConnection c, UserConnectionStatus s)
         {
-            c.Application.Value = s.StatusInfo?.Application ?? ClientStatus.Types.ConnectionApplication.Unknown;
-            c.StatusCategory.Value = s.StatusInfo?.StatusCategory ?? ClientStatus.Types.ClientStatusCategory.Idle;
-            c.Device.Value = s.StatusInfo?.DeviceMode ?? ClientStatus.Types.DeviceMode.Unset;
-            c.OperatingSystem.Value = s.StatusInfo?.OperatingSystem ?? "Unknown";
-            c.UnityDeviceCategory.Value = s.StatusInfo?.UnityDeviceCategory ?? "";
-            c.LastChangeTime.Value = s.LastChangeTime?.ToDateTime();
+            (c.Application as Setting<ClientStatus.Types.ConnectionApplication>).Value = s.StatusInfo?.Application ?? ClientStatus.Types.ConnectionApplication.Unknown;
+            (c.StatusCategory as Setting<ClientStatus.Types.ClientStatusCategory>).Value = s.StatusInfo?.StatusCategory ?? ClientStatus.Types.ClientStatusCategory.Idle;
+            (c.Device as Setting<ClientStatus.Types.DeviceMode>).Value = s.StatusInfo?.DeviceMode ?? ClientStatus.Types.DeviceMode.Unset;
+            (c.OperatingSystem as Setting<string>).Value = s.StatusInfo?.OperatingSystem ?? "Unknown";
+            (c.UnityDeviceCategory as Setting<string>).Value = s.StatusInfo?.UnityDeviceCategory ?? "";
+            (c.LastChangeTime as Setting<DateTime?>).Value = s.LastChangeTime?.ToDateTime();
         }
     }
 

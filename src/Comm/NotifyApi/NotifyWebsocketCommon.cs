@@ -8,6 +8,8 @@ using Velletra.Comm.Comm.LiveApi;
 using Velletra.Comm.Comm.LiveTypes;
 using Google.Protobuf.WellKnownTypes;
 using Velletra.Comm.Comm.RestApi;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {
