@@ -17,7 +17,7 @@ namespace Velletra.Comm.Comm.NotifyApi
     public class NotifyCommComponentUsers : ANotifyCommComponent, INotifyCommComponentUsers
     {
         public Velletra.Base.Settings.IReadonlySetting<Velletra.Comm.Comm.NotifyApi.INotifyDataUser> ConnectedUser { get; private set; }
-        internal override void Initialize(Velletra.Comm.Comm.NotifyApi.INotifyCommunicationDataRequestSys notifyData, LiveContextualRolesMaintainer contextualRoles, System.Action<Velletra.Comm.Comm.NotifyTypes.CommUpstream> sendFn)
+        internal override void Initialize(Velletra.Comm.Comm.NotifyApi.INotifyCommunicationDataRequestSys notifyData, Velletra.Comm.LiveContextualRolesMaintainer contextualRoles, System.Action<Velletra.Comm.Comm.NotifyTypes.CommUpstream> sendFn)
         {
             base.Initialize(notifyData, contextualRoles, sendFn);
             // The connected user is read live from the users dictionary under the local id; the
@@ -230,7 +230,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             }
         }
 
-        static void UpdateNotifyUserFromPb(INotifyDataUser nu, UserProfileInfo p, RestApiEndpoint ep)
+        static void UpdateNotifyUserFromPb(INotifyDataUser nu, UserProfileInfo p, Velletra.Comm.RestApiEndpoint ep)
         {
             (nu.FirstName as Setting<string>).Value = p.FirstName;
             (nu.LastName as Setting<string>).Value = p.LastName;

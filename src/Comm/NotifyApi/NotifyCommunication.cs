@@ -101,7 +101,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
             var connections = new NotifyCommComponentConnections();
             connections.Initialize(this, ContextualRoles, up => serverConnection?.SendUpstream(up));
-            connections.StartListening(null, null);
+            connections.StartListening(() => { }, err => { });
             ConnectionsSystem = connections;
             allCommComponents.Add(connections);
 
