@@ -20,9 +20,12 @@ namespace Velletra.Server
             var store = new Store(config["OrgId"] ?? "localhost", config["ApiKey"] ?? "demo-key", config["ApiSecret"] ?? "demo-secret");
             store.LoadSeed(config["Seed"] ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
             builder.Services.AddSingleton(store);
+            builder.Services.AddSingleton<LiveEndpoint>();
 
             var app = builder.Build();
             RestEndpoints.Map(app, store);
+            app.Services.GetRequiredService<LiveEndpoint>().Map(app, store);
+            NotifyEndpoint.Map(app, store);
             return app;
         }
     }

@@ -55,6 +55,8 @@ namespace Velletra.Server
         public readonly ConcurrentDictionary<string, StoredObject> Objects = new();
         public readonly ConcurrentDictionary<string, JournalRaw> Journals = new();
 
+        public event Action<RoomMetadataRest> RoomAdded;
+
         public Store(string orgId, string apiKey, string apiSecret)
         {
             OrgId = orgId;
@@ -91,6 +93,7 @@ namespace Velletra.Server
             room.members ??= [];
             Rooms[room._id] = room;
             Journals[room._id] = new JournalRaw();
+            RoomAdded?.Invoke(room);
             return room;
         }
 
