@@ -5,11 +5,10 @@ using Velletra.Base.Settings;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Base.Core;
 using Velletra.Base.Collections;
-using Velletra.Comm.Prop.Factories;
 
 namespace Velletra.Comm.Prop
 {
-    public abstract class AProperty<T, TMetadata> : IPropertyInternal<T> where TMetadata : PropertyMetadata
+    public abstract class AProperty<T, TMetadata> : IPropertyInternal<T>, IProperty<T> where TMetadata : PropertyMetadata
     {
         public string Identifier { get; }
         /// <summary>
@@ -207,7 +206,7 @@ namespace Velletra.Comm.Prop
         /// A null stack marks the start of a new propagation. Exceptions from ComputeCurrentValue
         /// become the property's error state instead of reaching the caller.
         /// </summary>
-        protected void DoUpdateValue(Stack<IProperty> updateStack)
+        protected void DoUpdateValue(Stack<IProperty> updateStack = null)
         {
             try
             {
@@ -646,6 +645,9 @@ namespace Velletra.Comm.Prop
             // We're circular
             if (updateStack.Contains(this))
             {
+                // Already reported: stop here, or the error would travel round the cycle forever.
+                if (current.Value.Error is CircularDependencyException)
+                    return;
                 var wid = updateStack.Select((p) => p.AbsoluteId).ToList();
                 var knid = $"Circular dependency chain: {string.Join(" -> ", wid)} -> {AbsoluteId}";
                 // Setting the error still notifies our own dependents, with this stack passed

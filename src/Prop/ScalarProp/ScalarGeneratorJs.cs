@@ -1,4 +1,3 @@
-using Velletra.Comm.MessageQueue.Helpers;
 using Velletra.Comm.Prop.Gen;
 using Velletra.Comm.Prop.ExpressionEval;
 

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Velletra.Base.Math;
 using Velletra.Comm;
-using Velletra.Comm.Comm.LiveTypes;
-using Velletra.Comm.ObjectStore.ObjProperty;
 using Velletra.Comm.Prop.Gen;
-using Velletra.Comm.Prop.JournalInterop;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.VectorProp;
+using LiveVectorEditingMetadata = Velletra.Comm.Comm.LiveTypes.VectorEditingMetadata;
 
 namespace Velletra.Comm.Prop.TransformProp
 {
@@ -196,7 +194,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.From.RotationEuler, new VectorGeneratorMetadata()
@@ -205,7 +203,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start Euler Angles",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.From.Scale, new VectorGeneratorMetadata()
@@ -214,7 +212,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Start",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
 
@@ -224,7 +222,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Point
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Point
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.To.RotationEuler, new VectorGeneratorMetadata()
@@ -233,7 +231,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination Euler Angles",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Eulers
                 }
             }, ctx, genFactories);
             yield return new GeneratorEditingModel<Float4, VectorGeneratorMetadata>(set.To.Scale, new VectorGeneratorMetadata()
@@ -242,7 +240,7 @@ namespace Velletra.Comm.Prop.TransformProp
                 Description = "Destination Scale",
                 Edit = new VectorEditingMetadata()
                 {
-                    Usage = VectorEditingMetadata.Types.VectorInterpretationEnum.Scale
+                    Usage = LiveVectorEditingMetadata.Types.VectorInterpretationEnum.Scale
                 }
             }, ctx, genFactories);
         }
