@@ -8,6 +8,8 @@ using Product = Velletra.Comm.Comm.LiveTypes.Product;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 
 namespace Velletra.Comm.Comm.NotifyApi
 {
