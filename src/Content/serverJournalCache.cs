@@ -41,10 +41,9 @@ namespace Velletra.Comm.Content
             if (req.Unfiltered)
                 return roomId + "-unfilt";
 
-            // Both hash parts are built from PropertyPathsIncluded. string.GetHashCode is not
-            // guaranteed stable across processes or runtimes, so a key may not match a file
-            // written earlier.
-            return $"{roomId}-{string.Join(",", req.PropertyPathsIncluded?.ToArray() ?? Array.Empty<string>()).GetHashCode()}-{string.Join(",", req.PropertyPathsIncluded?.ToArray() ?? Array.Empty<string>()).GetHashCode()}";
+            // string.GetHashCode is not guaranteed stable across processes or runtimes, so a key
+            // may not match a file written earlier.
+            return $"{roomId}-{string.Join(",", req.PropertyPathsIncluded?.ToArray() ?? Array.Empty<string>()).GetHashCode()}-{string.Join(",", req.PropertyPathsExcluded?.ToArray() ?? Array.Empty<string>()).GetHashCode()}";
         }
 
         // First return value is journal version ident, second is journal timestamp.
