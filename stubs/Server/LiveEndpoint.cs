@@ -134,7 +134,7 @@ namespace Velletra.Server
                     {
                         var journal = store.Journals[c.RoomId];
                         lock (journal)
-                            journal.Entries.Add(JournalEntryRaw.Parser.ParseFrom(entry.ToByteString()));
+                            journal.RawEntries.Add(JournalEntryRaw.Parser.ParseFrom(entry.ToByteString()));
                         await SendToRoom(c, true, new CommDownstream { JournalEntry = entry });
                     }
                     finally
@@ -168,7 +168,7 @@ namespace Velletra.Server
                 var journal = new ContinueReceiveFullJournal.Types.V1 { Complete = true };
                 var stored = store.Journals[c.RoomId];
                 lock (stored)
-                    journal.Entries.AddRange(stored.Entries);
+                    journal.Entries.AddRange(stored.RawEntries);
                 batch.Comms.Add(new CommDownstream { ContinueReceiveJournal = new ContinueReceiveFullJournal { V1 = journal } });
                 foreach (var other in Connections.Values.Where(o => o.RoomId == c.RoomId))
                     batch.Comms.Add(Transient(other, Entered(other)));

@@ -14,6 +14,7 @@ using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
 using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
 using CommUpstream = Velletra.Comm.Comm.NotifyTypes.CommUpstream;
+using ConnectionInfo = Velletra.Comm.Comm.NotifyTypes.ConnectionInfo;
 
 namespace Velletra.Server
 {

@@ -14,6 +14,8 @@ using Velletra.Comm.LiveJournal;
 using Velletra.Comm.Prop;
 using Xunit;
 using PropertyMetadata = Velletra.Comm.Comm.LiveTypes.PropertyMetadata;
+using RestApiEndpoint = Velletra.Comm.RestApiEndpoint;
+using ConnectionStatusEnum = Velletra.Comm.Comm.LiveApi.ConnectionStatusEnum;
 
 namespace Velletra.Tests
 {

@@ -326,11 +326,11 @@ namespace Velletra.Comm.Comm.LiveApi
 
 		private void HandleInternalTransients(TransientEntry ev)
 		{
-			if (ev.Ev.EvCase == TransientEvent.EvOneofCase.UserEnter)
+			if (ev.Ev.EvCase == LiveTypes.TransientEvent.EvOneofCase.UserEnter)
 			{
 				HandleUserEnter(ev.ConnectionId, ev.Ev.UserEnter.V1.UserId, ev.Ev.UserEnter.V1.Profile);
 			}
-			else if (ev.Ev.EvCase == TransientEvent.EvOneofCase.UserExit)
+			else if (ev.Ev.EvCase == LiveTypes.TransientEvent.EvOneofCase.UserExit)
 			{
 				HandleUserExit(ev.ConnectionId);
 			}

@@ -448,7 +448,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             // dropped before the rest are merged; ToList lets removal happen during the loop.
             foreach (var asset in nuass.ToList())
             {
-                if (!o.Assets.Any(ex => ex.AssetCategory.FromPb() == asset.Key.assetCategory && ex.AssetParameter == asset.Key.assetParameter && ex.AssetCategoryParameter == asset.Key.assetCategoryParameter))
+                if (!o.Assets.Any(ex => AssetCategoryPbConvert.FromPb(ex.AssetCategory) == asset.Key.assetCategory && ex.AssetParameter == asset.Key.assetParameter && ex.AssetCategoryParameter == asset.Key.assetCategoryParameter))
                 {
                     nuass.Remove(asset.Value);
                 }
@@ -516,7 +516,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         private static void UpdateNotifyObjectAsset(INotifyDataObject ndo, ObjectAssetData a)
         {
-            var nasset = new ObjectAssetDataInfo(a.AssetCategory.FromPb(), a.Url, a.Length, a.Md5Hash, a.AssetParameter, a.AssetCategoryParameter);
+            var nasset = new ObjectAssetDataInfo(AssetCategoryPbConvert.FromPb(a.AssetCategory), a.Url, a.Length, a.Md5Hash, a.AssetParameter, a.AssetCategoryParameter);
 
             // Lookup uses the asset as its own key; an equal key with changed url, length, hash or
             // parameters is replaced so observers see a remove and an add.

@@ -22,7 +22,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             base.Initialize(notifyData, contextualRoles, sendFn);
             // The connected user is read live from the users dictionary under the local id; the
             // placeholder profile stands in until that id arrives from the server.
-            this.ConnectedUser = new Velletra.Base.Settings.NotifyDictionaryValueSettingDynamic<string, Velletra.Comm.Comm.NotifyApi.INotifyDataUser>(this.UsersInfo, notifyData.LocalUserId, new Velletra.Comm.Comm.NotifyApi.NotifyDataUser("...", "...", true, Velletra.Comm.Comm.LocalTypes.UserTypes.User_User));
+            this.ConnectedUser = new Velletra.Base.Settings.NotifyDictionaryValueSettingDynamic<string, Velletra.Comm.Comm.NotifyApi.INotifyDataUser>(this.UsersInfo, notifyData.LocalUserId, new Velletra.Comm.Comm.NotifyApi.NotifyDataUser("...", "...", true, Velletra.Comm.Comm.NotifyApi.UserTypes.User_User));
         }
 
         public override void Shutdown()

@@ -187,9 +187,9 @@ namespace Velletra.Comm.Comm.NotifyApi
                 if (us.VCase == NsUserConnectionStatus.VOneofCase.V1)
                 {
                     var st = us.V1.Status;
-                    // A status whose category is Unset means the connection ended; removing an
+                    // A status whose category is NotConnected means the connection ended; removing an
                     // unknown id is a no-op.
-                    if (st.ConnectionCategory == UserConnectionStatus.Types.ConnectionCategory.Unset)
+                    if (st.ConnectionCategory == UserConnectionStatus.Types.UserConnectionStatusCategory.NotConnected)
                     {
                         if (ConnectionsInfo.ContainsKey(st.ConnectionId))
                         {

@@ -131,7 +131,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             return IsObjectBrowsable(ndo.ConnectedMember.Value?.UserSet?.Value);
         }
 
-        public static bool IsObjectBrowsable(string userSet)
+        public static bool IsObjectBrowsable(this string userSet)
         {
             // Only these two user-set values hide an item; any other value, including null or
             // empty, keeps it browsable.

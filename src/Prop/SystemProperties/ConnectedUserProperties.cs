@@ -17,6 +17,7 @@ using Velletra.Comm.Prop.ContainerContext;
 using Velletra.Comm.Prop.JournalInterop;
 using System.Collections.Generic;
 using System.Linq;
+using Float3 = Velletra.Base.Math.Float3;
 
 namespace Velletra.Comm.Prop.SystemProperties
 {

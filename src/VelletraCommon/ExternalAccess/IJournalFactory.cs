@@ -1,3 +1,6 @@
+using Velletra.Comm.Comm.LiveApi;
+using Velletra.Comm.Journals;
+
 namespace VelletraCommon.ExternalAccess
 {
     /// <summary>
@@ -5,5 +8,6 @@ namespace VelletraCommon.ExternalAccess
     /// </summary>
     public interface IJournalFactory
     {
+        RoomJournal Create(ISessionCommunication session);
     }
 }

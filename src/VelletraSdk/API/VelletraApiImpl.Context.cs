@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Velletra.Comm;
 using Velletra.Comm.Auth;
 using Velletra.Comm.Comm;
+using Velletra.Comm.Journals;
 using VelletraCommon.ExternalAccess;
 
 namespace VelletraSdk.API
@@ -12,7 +13,7 @@ namespace VelletraSdk.API
 
         private LoginState LoginState => _context.LoginState;
 
-        public IJournalFactory JournalFactory { get; }
+        public IJournalFactory JournalFactory { get; } = new LiveJournalFactory();
 
         /// <summary>
         /// Set by the host.

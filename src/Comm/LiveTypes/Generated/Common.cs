@@ -39,11 +39,11 @@ namespace Velletra.Comm.Comm.LiveTypes {
             "bWVzc2FnZRgCIAEoCSIsCghDYXRlZ29yeRIICgRJbmZvEAASCwoHV2Fybmlu",
             "ZxABEgkKBUVycm9yEAJCAwoBViJeCgRQaW5nEh0KAnYxGAEgASgLMg8uQ29t",
             "bW9uLlBpbmcuVjFIABoyCgJWMRIsCghzZW50VGltZRgBIAEoCzIaLmdvb2ds",
-            "ZS5wcm90b2J1Zi5UaW1lc3RhbXBCAwoBViINCgtSZXNvdXJjZVRhZypnChBD",
-            "b21wYXJpc29uTWV0aG9kEgkKBUVxdWFsEAASDAoITm90RXF1YWwQARIICgRM",
-            "ZXNzEAoSDwoLTGVzc09yRXF1YWwQCxISCg5HcmVhdGVyT3JFcXVhbBAUEgsK",
-            "B0dyZWF0ZXIQFUIfqgIcVmVsbGV0cmEuQ29tbS5Db21tLkxpdmVUeXBlc2IG",
-            "cHJvdG8z"));
+            "ZS5wcm90b2J1Zi5UaW1lc3RhbXBCAwoBViIpCgtSZXNvdXJjZVRhZxILCgNr",
+            "ZXkYASABKAkSDQoFdmFsdWUYAiABKAkqZwoQQ29tcGFyaXNvbk1ldGhvZBIJ",
+            "CgVFcXVhbBAAEgwKCE5vdEVxdWFsEAESCAoETGVzcxAKEg8KC0xlc3NPckVx",
+            "dWFsEAsSEgoOR3JlYXRlck9yRXF1YWwQFBILCgdHcmVhdGVyEBVCH6oCHFZl",
+            "bGxldHJhLkNvbW0uQ29tbS5MaXZlVHlwZXNiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { global::Google.Protobuf.WellKnownTypes.TimestampReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(new[] {typeof(global::Velletra.Comm.Comm.LiveTypes.ComparisonMethod), }, null, new pbr::GeneratedClrTypeInfo[] {
@@ -56,7 +56,7 @@ namespace Velletra.Comm.Comm.LiveTypes {
             new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.AxisAlignedBoundingBox), global::Velletra.Comm.Comm.LiveTypes.AxisAlignedBoundingBox.Parser, new[]{ "Min", "Max" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.GenericMessage), global::Velletra.Comm.Comm.LiveTypes.GenericMessage.Parser, new[]{ "V1" }, new[]{ "V" }, null, null, new pbr::GeneratedClrTypeInfo[] { new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.GenericMessage.Types.V1), global::Velletra.Comm.Comm.LiveTypes.GenericMessage.Types.V1.Parser, new[]{ "Category", "Message" }, null, new[]{ typeof(global::Velletra.Comm.Comm.LiveTypes.GenericMessage.Types.V1.Types.Category) }, null, null)}),
             new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.Ping), global::Velletra.Comm.Comm.LiveTypes.Ping.Parser, new[]{ "V1" }, new[]{ "V" }, null, null, new pbr::GeneratedClrTypeInfo[] { new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.Ping.Types.V1), global::Velletra.Comm.Comm.LiveTypes.Ping.Types.V1.Parser, new[]{ "SentTime" }, null, null, null, null)}),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.ResourceTag), global::Velletra.Comm.Comm.LiveTypes.ResourceTag.Parser, null, null, null, null, null)
+            new pbr::GeneratedClrTypeInfo(typeof(global::Velletra.Comm.Comm.LiveTypes.ResourceTag), global::Velletra.Comm.Comm.LiveTypes.ResourceTag.Parser, new[]{ "Key", "Value" }, null, null, null, null)
           }));
     }
     #endregion
@@ -2316,6 +2316,8 @@ namespace Velletra.Comm.Comm.LiveTypes {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public ResourceTag(ResourceTag other) : this() {
+      key_ = other.key_;
+      value_ = other.value_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -2323,6 +2325,30 @@ namespace Velletra.Comm.Comm.LiveTypes {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public ResourceTag Clone() {
       return new ResourceTag(this);
+    }
+
+    /// <summary>Field number for the "key" field.</summary>
+    public const int KeyFieldNumber = 1;
+    private string key_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public string Key {
+      get { return key_; }
+      set {
+        key_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    /// <summary>Field number for the "value" field.</summary>
+    public const int ValueFieldNumber = 2;
+    private string value_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public string Value {
+      get { return value_; }
+      set {
+        value_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -2340,6 +2366,8 @@ namespace Velletra.Comm.Comm.LiveTypes {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (Key != other.Key) return false;
+      if (Value != other.Value) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -2347,6 +2375,8 @@ namespace Velletra.Comm.Comm.LiveTypes {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (Key.Length != 0) hash ^= Key.GetHashCode();
+      if (Value.Length != 0) hash ^= Value.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -2368,6 +2398,14 @@ namespace Velletra.Comm.Comm.LiveTypes {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (Key.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(Key);
+      }
+      if (Value.Length != 0) {
+        output.WriteRawTag(18);
+        output.WriteString(Value);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -2377,6 +2415,12 @@ namespace Velletra.Comm.Comm.LiveTypes {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (Key.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Key);
+      }
+      if (Value.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Value);
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -2388,6 +2432,12 @@ namespace Velletra.Comm.Comm.LiveTypes {
     public void MergeFrom(ResourceTag other) {
       if (other == null) {
         return;
+      }
+      if (other.Key.Length != 0) {
+        Key = other.Key;
+      }
+      if (other.Value.Length != 0) {
+        Value = other.Value;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -2411,6 +2461,14 @@ namespace Velletra.Comm.Comm.LiveTypes {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 10: {
+            Key = input.ReadString();
+            break;
+          }
+          case 18: {
+            Value = input.ReadString();
+            break;
+          }
         }
       }
     }
