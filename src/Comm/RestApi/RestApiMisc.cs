@@ -40,6 +40,17 @@ namespace Velletra.Comm.Comm.RestApi
     
     #region work queries
     
+#if false // repeats NilQueryString of RestQueryCommon.cs, the copy built
+    /// <summary>
+    /// Used for uploads that take no query fields; it returns an empty string, so nothing is
+    /// appended.
+    /// </summary>
+    public class NilQueryString : IToQueryString
+    {
+        public string ToQueryString() => "";
+    }
+#endif
+    
     /// <summary>
     /// Implementations in this file return text where each field begins with '&amp;'.
     /// </summary>
