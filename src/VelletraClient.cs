@@ -1,4 +1,11 @@
+using System.Threading.Tasks;
+using Velletra.Base.Scheduler;
+using Velletra.Comm.Comm.LiveApi;
+using Velletra.Comm.Comm.NotifyApi;
 using Velletra.Comm.Content;
+using Velletra.Comm.Journals;
+using Velletra.RtcCommon;
+using VelletraCommon.ExternalAccess;
 
 namespace Velletra.Comm
 {
@@ -27,5 +34,52 @@ namespace Velletra.Comm
         }
 
         public ContentHandler GetContentHandler() => content;
+
+        private readonly IScheduler scheduler = new ThreadScheduler("VelletraClient");
+
+        /// <summary>
+        /// Live updates of users and rooms, once OpenNotify has run.
+        /// </summary>
+        public NotifyCommunication Notify { get; private set; }
+
+        /// <summary>
+        /// Opens the notify connection and asks it for the users and rooms.
+        /// </summary>
+        public void OpenNotify()
+        {
+            Notify = new NotifyCommunication(null, scheduler);
+            Notify.Initialize(Endpoint, true);
+            Notify.UsersSystem.StartListeningAsync();
+            Notify.RoomsSystem.StartListeningAsync();
+        }
+
+        /// <summary>
+        /// Joins the room's live session: the journal the factory makes receives the room's journal
+        /// and later entries through it, and its ops system posts through it. Completes once the
+        /// journal is in.
+        /// </summary>
+        public Task<RoomJournal> JoinRoomAsync(string roomId, IJournalFactory factory)
+        {
+            var session = new SessionCommunication(null, scheduler, new RtcContext(), null);
+            var room = factory.Create(session);
+            var lj = room.Journal;
+            var loaded = new TaskCompletionSource<RoomJournal>(TaskCreationOptions.RunContinuationsAsynchronously);
+            session.BeginReceiveJournalEvent += b => lj.BeginReceivingJournalSections(b.SentTime?.ToDateTime());
+            session.ContinueReceiveJournalEvent += e =>
+            {
+                lj.ReceiveJournalSection(e.partialJournal);
+                // After a reconnection the journal comes again; its entries are known, the setup is done.
+                if (e.isComplete && !loaded.Task.IsCompleted)
+                {
+                    lj.ConcludeReceivingJournalSections();
+                    loaded.SetResult(room);
+                }
+            };
+            session.JournalOperationEvent += lj.RecvOperation;
+            session.TransientEvent += lj.RecvTransient;
+            session.JournalClearEvent += lj.ClearAll;
+            session.Initialize(Endpoint, roomId);
+            return loaded.Task;
+        }
     }
 }

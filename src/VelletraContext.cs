@@ -38,7 +38,9 @@ namespace Velletra.Comm
         public async Task<VelletraClient> LoginAsGuest(VelletraClient client, CompoundGuid roomId)
         {
             var result = await new RestUserCommunication(client.Endpoint).PostGuestAccountLoginAsync(roomId.JoinId, new RestUserCommunication.GuestLoginRequest());
-            return new VelletraClient(client.Endpoint.WithAuthorization(result.token));
+            var guest = new VelletraClient(client.Endpoint.WithAuthorization(result.token));
+            guest.OpenNotify();
+            return guest;
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace Velletra.Comm.Journals
         public DateTimeProperties Time;
         public LiveJournal.LiveJournal Journal;
         public LiveOpsSystem Ops;
+        public ISessionCommunication Session;
     }
 
     public class LiveJournalFactory : IJournalFactory
@@ -39,7 +40,7 @@ namespace Velletra.Comm.Journals
                 new DefinedPropertiesDeclaringOperationsPermissionSystem(root),
                 new DefinedPropertiesValueAssigningOperationsPermissionSystem(root),
             });
-            return new RoomJournal { Properties = root, Time = time, Journal = journal, Ops = new LiveOpsSystem(session, journal, permissions, null) };
+            return new RoomJournal { Properties = root, Time = time, Journal = journal, Ops = new LiveOpsSystem(session, journal, permissions, null), Session = session };
         }
     }
 }

@@ -79,9 +79,9 @@ namespace Velletra.Server
                     msg.SetLength(0);
                 }
             }
-            catch (WebSocketException)
+            catch (Exception e) when (e is WebSocketException or OperationCanceledException)
             {
-                // Dropped.
+                // Dropped or aborted.
             }
         }
     }

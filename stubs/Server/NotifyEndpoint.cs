@@ -54,12 +54,12 @@ namespace Velletra.Server
                     break;
                 case CommUpstream.CommOneofCase.UsersRequest:
                     foreach (var u in store.Tokens.Values.DistinctBy(p => p.UserId))
-                        await c.Send(new CommDownstream { UserAdded = new NsUserAdded { V1 = new NsUserAdded.Types.V1 { UserProfile = SocketConnection.Profile(u) } } });
+                        await c.Send(UserUpdate(u));
                     await Respond(c, up.UsersRequest.V1.RequestId);
                     break;
                 case CommUpstream.CommOneofCase.UserRequestSingle:
                     if (store.Tokens.Values.FirstOrDefault(p => p.UserId == up.UserRequestSingle.V1.UserId) is { } user)
-                        await c.Send(new CommDownstream { UserAdded = new NsUserAdded { V1 = new NsUserAdded.Types.V1 { UserProfile = SocketConnection.Profile(user) } } });
+                        await c.Send(UserUpdate(user));
                     await Respond(c, up.UserRequestSingle.V1.RequestId);
                     break;
                 case CommUpstream.CommOneofCase.RoomsRequest:
@@ -91,6 +91,12 @@ namespace Velletra.Server
                     break;
             }
         }
+
+        /// <summary>
+        /// An update rather than an addition: a user the connection already has is updated in place.
+        /// </summary>
+        private static CommDownstream UserUpdate(Principal p) =>
+            new CommDownstream { UserUpdate = new NsUserUpdate { V1 = new NsUserUpdate.Types.V1 { UserProfile = SocketConnection.Profile(p) } } };
 
         private static Task Respond(SocketConnection c, int requestId) =>
             c.Send(new CommDownstream { RequestResponse = new NsRequestResponseStatus { V1 = new NsRequestResponseStatus.Types.V1 { RequestId = requestId, StatusCode = NsRequestResponseStatus.Types.ResponseStatusEnum.Success } } });

@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Velletra.Comm;
+using Velletra.Comm.Comm.LiveTypes;
+using Velletra.Comm.Comm.LocalTypes;
+using Velletra.Comm.Comm.RestApi;
+using Velletra.Comm.Journals;
+using Velletra.Comm.Prop;
+using Velletra.Server;
+using VelletraSdk.API;
+using Xunit;
+using PropertyMetadata = Velletra.Comm.Comm.LiveTypes.PropertyMetadata;
+
+namespace Velletra.Tests
+{
+    /// <summary>
+    /// Two guests in the demo room against the stand-in server, over the live and notify sockets.
+    /// </summary>
+    public class LiveTests : IAsyncLifetime
+    {
+        WebApplication server;
+        readonly VelletraApiImpl api = new VelletraApiImpl();
+        VelletraClient a, b;
+
+        public async Task InitializeAsync()
+        {
+            server = ServerProgram.Build(["--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning"]);
+            await server.StartAsync();
+            var url = server.Urls.First();
+            Environment.SetEnvironmentVariable("VELLETRA_SERVERS", url);
+            await api.LoginToEnvironment("localhost", "demo-key", "demo-secret");
+            var client = api.GetVelletraClient(url);
+            var id = await api.FindRoom(new FindRoomOptions { Client = client, JoinCode = "demo" }).LocateAsync();
+            a = await api.LoginAsGuest(client, id);
+            b = await api.LoginAsGuest(client, id);
+        }
+
+        public async Task DisposeAsync()
+        {
+            a.Notify.Shutdown();
+            b.Notify.Shutdown();
+            await server.DisposeAsync();
+        }
+
+        static async Task Until(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+                await Task.Delay(50);
+            Assert.True(done());
+        }
+
+        Task<RoomJournal> Join(VelletraClient c) => c.JoinRoomAsync("room-demo", api.JournalFactory);
+
+        static void Post(RoomJournal room, OpLive op) => room.Ops.Create(op).PostAndComplete();
+
+        static OpLive Declare(string id, float def) => new OpDeclarePropertyLive
+        {
+            Property = new PropertyId(id),
+            Declaration = new AnyPropertyDeclaration { Scalar = new ScalarPropertyDeclaration { Default = def, Meta = new ScalarPropertyMetadata { Base = new PropertyMetadata { Name = id } } } },
+        };
+
+        static double? Value(RoomJournal room, string id) => room.Properties.SearchForScalarValueSimple(new PropertyId(id))?.Current.Value.Value;
+
+        [Fact]
+        public async Task WhatOnePostsTheOthersJournalShowsAndEachSeesTheOtherEnter()
+        {
+            var ra = await Join(a);
+            var rb = await Join(b);
+            await Until(() => ra.Session.ConnectedUsers.Any(u => u.ConnectionId == rb.Session.LocalCommUser.Value?.ConnectionId));
+
+            Post(ra, Declare("/p", 0));
+            await Until(() => Value(rb, "/p") == 0);
+            Post(ra, new OpPropertyUpdateLive { Property = new PropertyId("/p"), Assignment = new ScalarPropertyAssignmentLive { AssignmentId = "expr", GeneratorPb = new ScalarPropertyValue { Expr = "ref('/time') + 5" } } });
+            await Until(() => Value(rb, "/p") == 5);
+        }
+
+        [Fact]
+        public async Task NotifyRoomsFollowARoomCreatedOverRest()
+        {
+            await Until(() => a.Notify.RoomsSystem.RoomsInfo.ContainsKey("room-demo"));
+            var created = await new RestRoomCommunication(a.Endpoint).PostCreateRoomAsync(new RestRoomCommunication.CreateRoomRequest { name = "Made over REST" });
+            await Until(() => a.Notify.RoomsSystem.RoomsInfo.TryGetValue(created._id, out var r) && r.Name.Value == "Made over REST");
+        }
+
+        [Fact]
+        public async Task SessionReconnectsAfterTheServerDropsTheSocket()
+        {
+            var ra = await Join(a);
+            var rb = await Join(b);
+            var live = server.Services.GetRequiredService<LiveEndpoint>();
+            var dropped = live.Connections.Keys.ToArray();
+            await Task.Delay(1100); // a socket that closes within a second of opening is not retried
+            foreach (var c in live.Connections.Values)
+                c.Socket.Abort();
+            await Until(() => live.Connections.Count == 2 && !live.Connections.Keys.Intersect(dropped).Any());
+
+            Post(rb, Declare("/q", 3));
+            await Until(() => Value(ra, "/q") == 3);
+        }
+    }
+}
