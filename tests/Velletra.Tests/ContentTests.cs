@@ -1,21 +1,39 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
+using Velletra.Base.ProcessSys;
 using Velletra.Comm;
+using Velletra.Comm.Comm;
+using Velletra.Comm.Comm.LiveTypes;
+using Velletra.Comm.Comm.LocalTypes;
+using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
+using Velletra.Server;
 using Xunit;
+using Float3 = Velletra.Base.Math.Float3;
+using RestApiEndpoint = Velletra.Comm.RestApiEndpoint;
 using static Velletra.Comm.Content.SupportedFileTypes;
 
 namespace Velletra.Tests
 {
     /// <summary>
-    /// The local content jobs: zips, file-type rules of the importer, the caches.
+    /// The content jobs: the server content and thumbnail caches, co-presence records, zips, the
+    /// importer's file-type rules. Alone, as CollabPaths (the caches' temporary files) is global.
     /// </summary>
+    [Collection(nameof(ContentTests))]
     public class ContentTests : IDisposable
     {
         readonly string dir = Directory.CreateTempSubdirectory("velletra-content").FullName;
 
         public void Dispose() => Directory.Delete(dir, true);
+
+        [CollectionDefinition(nameof(ContentTests), DisableParallelization = true)]
+        public class Alone { }
 
         string Write(string name, string text)
         {
@@ -63,6 +81,58 @@ namespace Velletra.Tests
             var wood = Write("textures/wood.png", "");
 
             Assert.Equal(new List<string> { mtl, wood }, ImportFileDependencyEstimator.GuessImportFileDependencies(obj));
+        }
+
+        static async Task<byte[]> ReadAll(UploadObjectInfo uoi, Stream s, long len, IProcessFeedback pf)
+        {
+            var bytes = new byte[len];
+            await s.ReadExactlyAsync(bytes);
+            return bytes;
+        }
+
+        [Fact]
+        public async Task ContentAndThumbnailAreCachedOnDiskAndServedWithoutASecondDownload()
+        {
+            await using var server = ServerProgram.Build(["--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning"]);
+            await server.StartAsync();
+            var store = server.Services.GetRequiredService<Store>();
+            var stored = store.Objects["obj-readme"];
+            stored.Info.thumbnail = new ObjectContentInfo { url = stored.Info.assets[0].url, md5Hash = ContentHash.Md5BytesToString(MD5.HashData(stored.Data)) };
+            CollabPaths.SetPathsFromCommonRoot(dir);
+            var cache = new ServerContentCacheManager(new FrameworkNetworkRequestImplementation());
+            cache.OverrideCacheLocation(dir);
+            cache.SetEndpoint(RestApiEndpoint.ParseFromHostname(server.Urls.First()).WithAuthorization(store.IssueToken("guest", "u1")));
+            async Task<string> Text() => Encoding.UTF8.GetString(await cache.GetAndDecryptObject("obj-readme", ObjectAssetCategoryEnum.Canonical, ReadAll));
+            async Task<byte[]> Thumbnail() => await cache.GetObjectThumbnail(await cache.GetObjectMetadata("obj-readme"), ReadAll);
+
+            Assert.Equal("Hello from the stand-in server.", await Text());
+            var thumbnail = await Thumbnail();
+            Assert.Equal(stored.Data, thumbnail);
+
+            stored.Data[0] ^= 1; // a second download would fail its MD5 check
+            Assert.Equal("Hello from the stand-in server.", await Text());
+            Assert.Equal(thumbnail, await Thumbnail());
+
+            stored.Info.thumbnail.md5Hash = ContentHash.Md5BytesToString(MD5.HashData(stored.Data)); // a new thumbnail misses
+            Assert.Equal(stored.Data, await Thumbnail());
+        }
+
+        [Fact]
+        public void CoPresenceRecordIsWrittenAndReadBack()
+        {
+            var record = new CoPresenceRecord { AppearanceInfo = new UserProfileInfo { ScreenName = "Ann" } };
+            record.AppendEntry(new CoPresenceLive { FromConnectionId = "c1", Scale = 2, Head = new AvatarTransformLive(new Float3(1, 2, 3), new Float3(0, 0, 0)) });
+            var file = Path.Combine(dir, "record.json");
+
+            CoPresenceRecordSerializer.SaveToFile(record, file);
+            var back = CoPresenceRecordSerializer.LoadFromFile(file);
+
+            Assert.Equal("Ann", back.AppearanceInfo.ScreenName);
+            Assert.Equal(record.Entries[0].timeStamp, back.Entries[0].timeStamp);
+            var entry = CoPresenceLive.FromPb(back.Entries[0].data);
+            Assert.Equal("c1", entry.FromConnectionId);
+            Assert.Equal(2f, entry.Scale);
+            Assert.Equal(2f, entry.Head.Position.Y);
         }
     }
 }
