@@ -43,12 +43,12 @@ namespace Velletra.Comm
         public NotifyCommunication Notify { get; private set; }
 
         /// <summary>
-        /// Opens the notify connection and asks it for the users and rooms.
+        /// Opens the notify connection and asks it for the users and rooms; a guest provides no presence.
         /// </summary>
-        public void OpenNotify()
+        public void OpenNotify(bool providesPresence)
         {
             Notify = new NotifyCommunication(null, scheduler);
-            Notify.Initialize(Endpoint, true);
+            Notify.Initialize(Endpoint, providesPresence);
             Notify.UsersSystem.StartListeningAsync();
             Notify.RoomsSystem.StartListeningAsync();
         }

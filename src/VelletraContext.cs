@@ -39,7 +39,7 @@ namespace Velletra.Comm
         {
             var result = await new RestUserCommunication(client.Endpoint).PostGuestAccountLoginAsync(roomId.JoinId, new RestUserCommunication.GuestLoginRequest());
             var guest = new VelletraClient(client.Endpoint.WithAuthorization(result.token));
-            guest.OpenNotify();
+            guest.OpenNotify(false);
             return guest;
         }
 
