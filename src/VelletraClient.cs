@@ -35,7 +35,10 @@ namespace Velletra.Comm
 
         public ContentHandler GetContentHandler() => content;
 
-        private readonly IScheduler scheduler = new ThreadScheduler("VelletraClient");
+        /// <summary>
+        /// One thread for the sockets' events of every client, since expressions share one engine.
+        /// </summary>
+        private static readonly IScheduler scheduler = new ThreadScheduler("VelletraClient");
 
         /// <summary>
         /// Live updates of users and rooms, once OpenNotify has run.

@@ -17,8 +17,17 @@ using PropertyMetadata = Velletra.Comm.Comm.LiveTypes.PropertyMetadata;
 namespace Velletra.Tests
 {
     /// <summary>
+    /// Alone: the clients evaluate expressions on their own thread, and the expression engine is shared.
+    /// </summary>
+    [CollectionDefinition("Live", DisableParallelization = true)]
+    public class LiveCollection
+    {
+    }
+
+    /// <summary>
     /// Two guests in the demo room against the stand-in server, over the live and notify sockets.
     /// </summary>
+    [Collection("Live")]
     public class LiveTests : IAsyncLifetime
     {
         WebApplication server;
@@ -72,7 +81,8 @@ namespace Velletra.Tests
             await Until(() => ra.Session.ConnectedUsers.Any(u => u.ConnectionId == rb.Session.LocalCommUser.Value?.ConnectionId));
 
             Post(ra, Declare("/p", 0));
-            await Until(() => Value(rb, "/p") == 0);
+            // A posts the assignment only once its own tree has the declaration.
+            await Until(() => Value(ra, "/p") == 0 && Value(rb, "/p") == 0);
             Post(ra, new OpPropertyUpdateLive { Property = new PropertyId("/p"), Assignment = new ScalarPropertyAssignmentLive { AssignmentId = "expr", GeneratorPb = new ScalarPropertyValue { Expr = "ref('/time') + 5" } } });
             await Until(() => Value(rb, "/p") == 5);
         }
