@@ -27,11 +27,9 @@ namespace Velletra.Tests
 
         public async Task InitializeAsync()
         {
-            server = ServerProgram.Build(["--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning"]);
-            await server.StartAsync();
+            server = await StandInServer.StartAsync();
             url = server.Urls.First();
             store = server.Services.GetRequiredService<Store>();
-            Environment.SetEnvironmentVariable("VELLETRA_SERVERS", url);
             CollabPaths.SetPathsFromCommonRoot(cacheRoot);
         }
 

@@ -93,8 +93,7 @@ namespace Velletra.Tests
         [Fact]
         public async Task ContentAndThumbnailAreCachedOnDiskAndServedWithoutASecondDownload()
         {
-            await using var server = ServerProgram.Build(["--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning"]);
-            await server.StartAsync();
+            await using var server = await StandInServer.StartAsync();
             var store = server.Services.GetRequiredService<Store>();
             var stored = store.Objects["obj-readme"];
             stored.Info.thumbnail = new ObjectContentInfo { url = stored.Info.assets[0].url, md5Hash = ContentHash.Md5BytesToString(MD5.HashData(stored.Data)) };

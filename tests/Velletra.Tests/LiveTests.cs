@@ -36,10 +36,8 @@ namespace Velletra.Tests
 
         public async Task InitializeAsync()
         {
-            server = ServerProgram.Build(["--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning"]);
-            await server.StartAsync();
+            server = await StandInServer.StartAsync();
             var url = server.Urls.First();
-            Environment.SetEnvironmentVariable("VELLETRA_SERVERS", url);
             await api.LoginToEnvironment("localhost", "demo-key", "demo-secret");
             var client = api.GetVelletraClient(url);
             var id = await api.FindRoom(new FindRoomOptions { Client = client, JoinCode = "demo" }).LocateAsync();
