@@ -29,7 +29,7 @@ namespace Velletra.Server
     /// <summary>
     /// The seed file: rooms, join links (with their room's id) and text objects.
     /// </summary>
-    public class Seed
+    public partial class Seed
     {
         public RoomMetadataRest[] rooms;
         public JoinConfigCreationRequest[] joinConfigs;
@@ -44,7 +44,7 @@ namespace Velletra.Server
         public string text;
     }
 
-    public class Store
+    public partial class Store
     {
         public readonly string OrgId, ApiKey, ApiSecret;
 
@@ -55,7 +55,10 @@ namespace Velletra.Server
         public readonly ConcurrentDictionary<string, StoredObject> Objects = new();
         public readonly ConcurrentDictionary<string, JournalRaw> Journals = new();
 
-        public event Action<RoomMetadataRest> RoomAdded;
+        public event Action<RoomMetadataRest> RoomAdded, RoomChanged;
+        public event Action<string> RoomRemoved, ObjectRemoved;
+        public event Action<StoredObject> ObjectChanged;
+        public event Action<Principal> UserAdded;
 
         public Store(string orgId, string apiKey, string apiSecret)
         {
@@ -82,7 +85,10 @@ namespace Velletra.Server
         public string IssueToken(string kind, string userId)
         {
             var token = NewId() + NewId();
+            var known = Tokens.Values.Any(p => p.UserId == userId);
             Tokens[token] = new Principal(kind, userId);
+            if (!known)
+                UserAdded?.Invoke(Tokens[token]);
             return token;
         }
 
@@ -95,6 +101,37 @@ namespace Velletra.Server
             Journals[room._id] = new JournalRaw();
             RoomAdded?.Invoke(room);
             return room;
+        }
+
+        /// <summary>
+        /// Call after changing a room (or its members) in place.
+        /// </summary>
+        public void ChangeRoom(RoomMetadataRest room)
+        {
+            room.modifiedAt = DateTime.UtcNow;
+            RoomChanged?.Invoke(room);
+        }
+
+        public bool RemoveRoom(string id)
+        {
+            if (!Rooms.TryRemove(id, out _))
+                return false;
+            Journals.TryRemove(id, out _);
+            RoomRemoved?.Invoke(id);
+            return true;
+        }
+
+        /// <summary>
+        /// Call after changing an object (its info, members or bytes) in place.
+        /// </summary>
+        public void ChangeObject(StoredObject o) => ObjectChanged?.Invoke(o);
+
+        public bool RemoveObject(string id)
+        {
+            if (!Objects.TryRemove(id, out _))
+                return false;
+            ObjectRemoved?.Invoke(id);
+            return true;
         }
 
         public JoinConfigResponseData AddJoinConfig(JoinConfigCreationRequest req)
@@ -134,6 +171,7 @@ namespace Velletra.Server
                 assets = [new ObjectAssetDataInfo(ObjectAssetCategoryEnum.Canonical, $"/content/{id}/canonical", plain.Length, ContentHash.Md5BytesToString(MD5.HashData(data)), null, null)],
             };
             Objects[id] = new StoredObject { Info = info, Data = data };
+            ObjectChanged?.Invoke(Objects[id]);
             return info;
         }
     }
