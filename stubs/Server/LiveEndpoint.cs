@@ -1,8 +1,8 @@
 // Stand-in for the cloud service's live session socket, ws://host/api/live/{roomId}/v2: it sends a
 // joining connection its user, the room's journal and who else is there, stores every posted
 // operation and echoes it with its server id and time to the room's connections, passes transient
-// events on, tells of users entering and leaving, and answers pings. Frames are the SDK's protobuf
-// messages.
+// events and peer messages on, tells of users entering and leaving, and answers pings. Frames are
+// the SDK's protobuf messages.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -144,6 +144,15 @@ namespace Velletra.Server
                     break;
                 case CommUpstream.CommOneofCase.TransientEvent:
                     await SendToRoom(c, up.TransientEvent.V1.ReturnToSender, Transient(c, up.TransientEvent.V1.Event));
+                    break;
+                // To the connection of the room it names, or to the rest of the room.
+                case CommUpstream.CommOneofCase.PeerMessage:
+                    var peer = up.PeerMessage;
+                    peer.V1.FromConnectionId = c.Id;
+                    if (string.IsNullOrEmpty(peer.V1.ToConnectionId))
+                        await SendToRoom(c, false, new CommDownstream { PeerMessage = peer });
+                    else if (Connections.TryGetValue(peer.V1.ToConnectionId, out var to) && to.RoomId == c.RoomId)
+                        await to.Send(new CommDownstream { PeerMessage = peer });
                     break;
                 case CommUpstream.CommOneofCase.Ping:
                     await c.Send(new CommDownstream { Ping = up.Ping });

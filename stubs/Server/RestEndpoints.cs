@@ -43,7 +43,7 @@ namespace Velletra.Server
                 if (!j.Value.guests)
                     return Error(403, "Guests may not join this room.");
                 var userId = Store.NewId();
-                return Json(new GuestTokenResult { room = new() { id = j.Value.room._id, name = j.Value.room.name }, id = code, domain = store.OrgId, token = store.IssueToken("guest", userId), expiresAt = j.Value.expiresAt, userId = userId });
+                return Json(new GuestTokenResult { room = new() { id = j.Value.room._id, name = j.Value.room.name }, id = code, domain = store.OrgId, token = store.IssueToken("guest", userId, j.Value.roles), expiresAt = j.Value.expiresAt, userId = userId });
             });
             app.MapGet("/api/join-configs/custom-slug/{slug}", (string slug) =>
                 store.FindJoinConfig(slug) is { } c ? Json(c) : Error(404, $"No join link '{slug}'."));
@@ -124,14 +124,14 @@ namespace Velletra.Server
 
         /// <summary>
         /// A join id is a join code, or the slug or id of a join link; guests may use a link only
-        /// while it is active and lets guests in.
+        /// while it is active and lets guests in, and a link gives its guests the roles it names.
         /// </summary>
-        static (RoomMetadataRest room, DateTime expiresAt, bool guests)? FindJoin(Store store, string code)
+        static (RoomMetadataRest room, DateTime expiresAt, bool guests, string[] roles)? FindJoin(Store store, string code)
         {
             if (store.JoinCodes.TryGetValue(code, out var jc) && jc.expiresAt > DateTime.UtcNow)
-                return (store.Rooms[jc.room], jc.expiresAt, true);
+                return (store.Rooms[jc.room], jc.expiresAt, true, null);
             var c = store.FindJoinConfig(code) ?? store.JoinConfigs.GetValueOrDefault(code);
-            return c == null ? null : (store.Rooms[c.room], c.expiresAt, c.active && c.guestOptions.enabled);
+            return c == null ? null : (store.Rooms[c.room], c.expiresAt, c.active && c.guestOptions.enabled, c.guestOptions.roles);
         }
 
         static async Task<T> Body<T>(HttpRequest r) where T : class =>

@@ -16,9 +16,10 @@ using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
 namespace Velletra.Server
 {
     /// <summary>
-    /// Who a token was issued to: Kind is "admin", "work", "user" or "guest".
+    /// Who a token was issued to: Kind is "admin", "work", "user" or "guest"; Roles are those its
+    /// join link gives a guest.
     /// </summary>
-    public record Principal(string Kind, string UserId);
+    public record Principal(string Kind, string UserId, string[] Roles = null);
 
     public class StoredObject
     {
@@ -27,7 +28,8 @@ namespace Velletra.Server
     }
 
     /// <summary>
-    /// The seed file: rooms, join links (with their room's id) and text objects.
+    /// The seed file: rooms, join links (with their room's id) and text objects; policies and roles
+    /// in Store.Policies.cs.
     /// </summary>
     public partial class Seed
     {
@@ -78,15 +80,16 @@ namespace Velletra.Server
                 AddJoinConfig(c);
             foreach (var o in seed.objects ?? [])
                 AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text));
+            LoadPolicies(seed);
         }
 
         public static string NewId() => Convert.ToHexString(RandomNumberGenerator.GetBytes(12)).ToLowerInvariant();
 
-        public string IssueToken(string kind, string userId)
+        public string IssueToken(string kind, string userId, string[] roles = null)
         {
             var token = NewId() + NewId();
             var known = Tokens.Values.Any(p => p.UserId == userId);
-            Tokens[token] = new Principal(kind, userId);
+            Tokens[token] = new Principal(kind, userId, roles);
             if (!known)
                 UserAdded?.Invoke(Tokens[token]);
             return token;

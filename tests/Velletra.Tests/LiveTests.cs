@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using Velletra.Base.Settings;
 using Velletra.Comm;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.LocalTypes;
@@ -32,17 +34,18 @@ namespace Velletra.Tests
     {
         WebApplication server;
         readonly VelletraApiImpl api = new VelletraApiImpl();
-        VelletraClient a, b;
+        VelletraClient finder, a, b;
+        CompoundGuid roomId;
 
         public async Task InitializeAsync()
         {
             server = await StandInServer.StartAsync();
             var url = server.Urls.First();
             await api.LoginToEnvironment("localhost", "demo-key", "demo-secret");
-            var client = api.GetVelletraClient(url);
-            var id = await api.FindRoom(new FindRoomOptions { Client = client, JoinCode = "demo" }).LocateAsync();
-            a = await api.LoginAsGuest(client, id);
-            b = await api.LoginAsGuest(client, id);
+            finder = api.GetVelletraClient(url);
+            roomId = await api.FindRoom(new FindRoomOptions { Client = finder, JoinCode = "demo" }).LocateAsync();
+            a = await api.LoginAsGuest(finder, roomId);
+            b = await api.LoginAsGuest(finder, roomId);
         }
 
         public async Task DisposeAsync()
@@ -107,6 +110,93 @@ namespace Velletra.Tests
 
             Post(rb, Declare("/q", 3));
             await Until(() => Value(ra, "/q") == 3);
+        }
+
+        [Fact]
+        public async Task NotifyObjectsAreListedFetchedByIdAndRemoved()
+        {
+            await a.Notify.ObjectsSystem.StartListeningAllAsync();
+            Assert.Equal("Readme", a.Notify.ObjectsSystem.ObjectsInfo["obj-readme"].Name.Value);
+            var one = await b.Notify.ObjectsSystem.StartListeningSpecificAsync("obj-readme");
+            Assert.Equal("readme.txt", one.Filename);
+
+            server.Services.GetRequiredService<Store>().RemoveObject("obj-readme");
+            await Until(() => !a.Notify.ObjectsSystem.ObjectsInfo.ContainsKey("obj-readme") && !b.Notify.ObjectsSystem.ObjectsInfo.ContainsKey("obj-readme"));
+        }
+
+        [Fact]
+        public async Task SeededPoliciesAndRolesDecideWhatAGuestOfTheLinkMayDo()
+        {
+            await a.Notify.PoliciesSystem.StartListeningAllAsync();
+            await a.Notify.RolesSystem.StartListeningAllAsync();
+            var roles = a.Notify.ContextualRoles.GetRolesForContext(a.Notify.LocalUserId.Value);
+            await Until(() => roles.RolesHash.ContainsKey("guest"));
+
+            var evaluator = new LivePolicyEvaluator(a.Notify.PoliciesSystem.AllPolicies, ConstantSettings.True);
+            Assert.True(evaluator.ResolveAction("room:edit:title", new PolicyContext(roles)));
+            Assert.False(evaluator.ResolveAction("room:delete", new PolicyContext(roles)));
+        }
+
+        [Fact]
+        public async Task AGuestWhoLogsInLaterAppearsInTheUsers()
+        {
+            await Until(() => a.Notify.UsersSystem.UsersInfo.ContainsKey(a.Notify.LocalUserId.Value));
+            var c = await api.LoginAsGuest(finder, roomId);
+            try
+            {
+                await Until(() => c.Notify.LocalUserId.Value != "" && a.Notify.UsersSystem.UsersInfo.ContainsKey(c.Notify.LocalUserId.Value));
+            }
+            finally
+            {
+                c.Notify.Shutdown();
+            }
+        }
+
+        [Fact]
+        public async Task AStatusChangeReachesTheOtherConnection()
+        {
+            b.Notify.ChangeStatus(new ClientStatus { StatusCategory = ClientStatus.Types.ClientStatusCategory.DoNotDisturb });
+            await Until(() => a.Notify.ConnectionsSystem.ConnectionsInfo.Values.Any(c =>
+                c.UserId == b.Notify.LocalUserId.Value && c.StatusCategory.Value == ClientStatus.Types.ClientStatusCategory.DoNotDisturb));
+        }
+
+        [Fact]
+        public async Task RoomChangesMembersAndRemovalReachTheListener()
+        {
+            var rooms = a.Notify.RoomsSystem.RoomsInfo;
+            await Until(() => rooms.ContainsKey("room-demo"));
+            // Through the store until the stand-in has the REST routes that change rooms.
+            var store = server.Services.GetRequiredService<Store>();
+            var room = store.Rooms["room-demo"];
+            room.name = "Renamed";
+            room.members = [new RoomMemberRest { email = "m@example.com" }];
+            store.ChangeRoom(room);
+            await Until(() => rooms["room-demo"].Name.Value == "Renamed" && rooms["room-demo"].Members.ContainsKey("m@example.com"));
+
+            room.members = [];
+            store.ChangeRoom(room);
+            await Until(() => rooms["room-demo"].Members.Count == 0);
+            store.RemoveRoom("room-demo");
+            await Until(() => !rooms.ContainsKey("room-demo"));
+        }
+
+        [Fact]
+        public async Task APeerMessageReachesTheNamedConnectionAndTheRoom()
+        {
+            var ra = await Join(a);
+            var rb = await Join(b);
+            await Until(() => ra.Session.ConnectedUsers.Any(u => u.ConnectionId == rb.Session.LocalCommUser.Value?.ConnectionId));
+            var fromA = 0;
+            rb.Session.PeerRequestEvent += (from, m) =>
+            {
+                if (from == ra.Session.LocalCommUser.Value.ConnectionId && m.RequestLivePropertyCapabilities != null)
+                    Interlocked.Increment(ref fromA);
+            };
+
+            var msg = new UserToUserMessage { RequestLivePropertyCapabilities = new RequestLivePropertyCapabilities() };
+            ra.Session.SendPeerMessage(msg, rb.Session.LocalCommUser.Value.ConnectionId);
+            ra.Session.SendPeerMessage(msg, "");
+            await Until(() => fromA == 2);
         }
     }
 }
