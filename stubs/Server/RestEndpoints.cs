@@ -92,31 +92,34 @@ namespace Velletra.Server
                 store.Journals.TryGetValue(id, out var j) ? Results.Bytes((page == 1 ? j : new JournalRaw()).ToByteArray(), "application/octet-stream") : Error(404, $"No room '{id}'."));
         }
 
-        static RouteGroupBuilder Authorized(RouteGroupBuilder g, Store store, params string[] kinds) =>
+        internal static RouteGroupBuilder Authorized(RouteGroupBuilder g, Store store, params string[] kinds) =>
             g.AddEndpointFilter(async (ctx, next) =>
                 Caller(ctx.HttpContext.Request, store) is { } p && (kinds.Length == 0 || kinds.Contains(p.Kind)) ? await next(ctx) : Error(401, "Missing or refused token."));
 
-        static Principal Caller(HttpRequest r, Store store)
+        internal static Principal Caller(HttpRequest r, Store store)
         {
             var auth = r.Headers.Authorization.ToString();
             return auth.StartsWith("Bearer ") && store.Tokens.TryGetValue(auth[7..], out var p) ? p : null;
         }
 
         /// <summary>
-        /// API-key logins for the customer the server was started with.
+        /// API-key logins for the customer the server was started with; on /api also the users'
+        /// logins with email and password.
         /// </summary>
         static async Task<IResult> Login(HttpRequest r, Store store, string kind)
         {
             var req = await Body<RestAdminCommunication.AdminActualLoginRequest>(r);
+            if (kind == "user" && req is { method: null or "local" })
+                return RestUserEndpoints.PasswordLogin(r, store, req.email, req.password, kind);
             if (req?.method != "api-key" || r.Headers["X-Customer-Domain"] != store.OrgId || req.accessKey != store.ApiKey || req.accessToken != store.ApiSecret)
                 return Error(401, "Wrong credentials.");
             return Json(new TokenResult { token = store.IssueToken(kind, kind) });
         }
 
-        static IResult Settings(Store store) => Json(new RestMetaCommunication.ServerMetadata
+        internal static IResult Settings(Store store) => Json(new RestMetaCommunication.ServerMetadata
         {
-            tutorialRoomId = store.Rooms.Keys.FirstOrDefault(), region = "local",
-            uniqueVersionKey = typeof(RestApiEndpoint).Assembly.GetName().Version?.ToString(), defaultRoomTemplates = [],
+            tutorialRoomId = store.SettingsSet.tutorialRoomId ?? store.Rooms.Keys.FirstOrDefault(), userMessage = store.SettingsSet.userMessage, region = store.SettingsSet.region ?? "local",
+            uniqueVersionKey = typeof(RestApiEndpoint).Assembly.GetName().Version?.ToString(), defaultRoomTemplates = store.SettingsSet.defaultRoomTemplates ?? [],
         });
 
         static IResult GetObject(Store store, string id) =>
@@ -126,7 +129,7 @@ namespace Velletra.Server
         /// A join id is a join code, or the slug or id of a join link; guests may use a link only
         /// while it is active and lets guests in.
         /// </summary>
-        static (RoomMetadataRest room, DateTime expiresAt, bool guests)? FindJoin(Store store, string code)
+        internal static (RoomMetadataRest room, DateTime expiresAt, bool guests)? FindJoin(Store store, string code)
         {
             if (store.JoinCodes.TryGetValue(code, out var jc) && jc.expiresAt > DateTime.UtcNow)
                 return (store.Rooms[jc.room], jc.expiresAt, true);
@@ -134,13 +137,13 @@ namespace Velletra.Server
             return c == null ? null : (store.Rooms[c.room], c.expiresAt, c.active && c.guestOptions.enabled);
         }
 
-        static async Task<T> Body<T>(HttpRequest r) where T : class =>
+        internal static async Task<T> Body<T>(HttpRequest r) where T : class =>
             JsonSerializerHelperVelletraCommTypes.Deserialize<T>(await new StreamReader(r.Body).ReadToEndAsync());
 
-        static IResult Json<T>(T body) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(body), "application/json");
+        internal static IResult Json<T>(T body) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(body), "application/json");
 
-        static IResult Error(int status, string message) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(
-            new ErrorInfoSerializable { httpStatus = status, code = status == 404 ? "NotFound" : status == 403 ? "Forbidden" : "Unauthorized", message = message }),
+        internal static IResult Error(int status, string message) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(
+            new ErrorInfoSerializable { httpStatus = status, code = status switch { 400 => "BadRequest", 403 => "Forbidden", 404 => "NotFound", 409 => "Conflict", _ => "Unauthorized" }, message = message }),
             "application/json", statusCode: status);
     }
 }

@@ -78,6 +78,7 @@ namespace Velletra.Server
                 AddJoinConfig(c);
             foreach (var o in seed.objects ?? [])
                 AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text));
+            LoadAccounts(seed);
         }
 
         public static string NewId() => Convert.ToHexString(RandomNumberGenerator.GetBytes(12)).ToLowerInvariant();
@@ -157,12 +158,7 @@ namespace Velletra.Server
         {
             id ??= NewId();
             var password = Convert.ToHexString(SHA256.HashData([.. Encoding.UTF8.GetBytes(id), .. plain]))[..24].ToLowerInvariant();
-            var keyIv = new OpenSslCompatDeriveBytes(password, null, "MD5", 1).GetBytes(48);
-            using var aes = Aes.Create();
-            aes.Key = keyIv[..32];
-            var padded = new byte[(plain.Length + 15) / 16 * 16];
-            plain.CopyTo(padded, 0);
-            var data = aes.EncryptCbc(padded, keyIv[32..], PaddingMode.None);
+            var data = Encrypt(password, plain);
 
             var info = new UploadObjectInfo
             {
@@ -173,6 +169,16 @@ namespace Velletra.Server
             Objects[id] = new StoredObject { Info = info, Data = data };
             ObjectChanged?.Invoke(Objects[id]);
             return info;
+        }
+
+        public static byte[] Encrypt(string password, byte[] plain)
+        {
+            var keyIv = new OpenSslCompatDeriveBytes(password, null, "MD5", 1).GetBytes(48);
+            using var aes = Aes.Create();
+            aes.Key = keyIv[..32];
+            var padded = new byte[(plain.Length + 15) / 16 * 16];
+            plain.CopyTo(padded, 0);
+            return aes.EncryptCbc(padded, keyIv[32..], PaddingMode.None);
         }
     }
 }
