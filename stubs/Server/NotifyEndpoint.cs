@@ -169,8 +169,13 @@ namespace Velletra.Server
                     await Respond(c, up.PoliciesRequestAll.V1.RequestId);
                     break;
                 case CommUpstream.CommOneofCase.RolesRequestAll:
-                    foreach (var r in store.Roles.Values)
-                        await c.Send(new CommDownstream { RoleUpdate = new NsRoleUpdate { V1 = new NsRoleUpdate.Types.V1 { ContentData = r } } });
+                    foreach (var r in store.Roles)
+                    {
+                        var role = new Role { Id = r.id, Name = r.name ?? "", Policies = { r.policies ?? [] } };
+                        if (r.level is { } level)
+                            role.Level = level;
+                        await c.Send(new CommDownstream { RoleUpdate = new NsRoleUpdate { V1 = new NsRoleUpdate.Types.V1 { ContentData = role } } });
+                    }
                     await Respond(c, up.RolesRequestAll.V1.RequestId);
                     break;
                 case CommUpstream.CommOneofCase.Ping:

@@ -1,4 +1,5 @@
-// Stand-in for the cloud service's policies and roles: read from the seed file and kept in memory.
+// Stand-in for the cloud service's policies: read from the seed file and kept in memory (roles are in
+// Store.Users.cs).
 using System.Collections.Concurrent;
 using System.Text.Json;
 using Google.Protobuf;
@@ -7,17 +8,16 @@ using Velletra.Comm.Comm.LiveTypes;
 namespace Velletra.Server
 {
     /// <summary>
-    /// Policies and roles, each in the protobuf JSON form of Policy and Role.
+    /// Policies, in the protobuf JSON form of Policy.
     /// </summary>
     public partial class Seed
     {
-        public JsonElement[] policies, roles;
+        public JsonElement[] policies;
     }
 
     public partial class Store
     {
         public readonly ConcurrentDictionary<string, Policy> Policies = new();
-        public readonly ConcurrentDictionary<string, Role> Roles = new();
 
         void LoadPolicies(Seed seed)
         {
@@ -25,11 +25,6 @@ namespace Velletra.Server
             {
                 var p = JsonParser.Default.Parse<Policy>(e.GetRawText());
                 Policies[p.PolicyId] = p;
-            }
-            foreach (var e in seed.roles ?? [])
-            {
-                var r = JsonParser.Default.Parse<Role>(e.GetRawText());
-                Roles[r.Id] = r;
             }
         }
     }
