@@ -148,6 +148,17 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public async Task FilteredJournalReadSendsTheFilterAfterThePage()
+        {
+            using var s = new Server(new JournalRaw().ToByteArray());
+
+            await new RestRoomDataCommunicationV2(s.Endpoint).GetRoomDataFilteredAsync("r1",
+                new RestRoomDataCommunicationV2.GetRoomJournalFilteredRequest { includeContextualPaths = new[] { "/a" } }, 1);
+
+            Assert.Equal("GET /api/rooms/r1/v2/data/filtered?page=1&includeContextualPaths=/a", s.Got[0].Call);
+        }
+
+        [Fact]
         public async Task UploadSendsTheFileWithItsQueryAndTheAssetDownloads()
         {
             using var s = new Server(

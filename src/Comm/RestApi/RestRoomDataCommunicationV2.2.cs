@@ -94,7 +94,7 @@ namespace Velletra.Comm.Comm.RestApi
 			if (string.IsNullOrWhiteSpace(roomId)) throw new ArgumentException("GetRoomData: roomId cannot be null or empty.");
 
 			// Filtered queries are given 120000 ms, double the unfiltered timeout.
-			var ms = await RestQueryCommon.DoJsonGet<MemoryStream>(nri, e, $"/{e.ApiPath()}/rooms/{roomId}/v2/data/filtered?page={page}{req?.ToQueryString()??""}", null, 120000);
+			var ms = await RestQueryCommon.DoJsonGet<MemoryStream>(nri, e, $"/{e.ApiPath()}/rooms/{roomId}/v2/data/filtered?page={page}&{req?.ToQueryString()??""}", null, 120000);
 
 			return JournalRaw.Parser.ParseFrom(ms);
 		}
