@@ -125,22 +125,7 @@ namespace Velletra.Server
                     await Join(store, c);
                     break;
                 case CommUpstream.CommOneofCase.WriteOperation:
-                    var entry = new JournalEntry { Id = Store.NewId(), Op = up.WriteOperation.V2.JournalOperation, ConnectionId = c.Id, Time = Timestamp.FromDateTime(DateTime.UtcNow) };
-                    if (!string.IsNullOrEmpty(up.WriteOperation.V2.ConsumedTransientUniqueId))
-                        entry.ConsumedTransientUniqueId = up.WriteOperation.V2.ConsumedTransientUniqueId;
-                    // One post at a time, so every connection sees the journal's order.
-                    await postLock.WaitAsync();
-                    try
-                    {
-                        var journal = store.Journals[c.RoomId];
-                        lock (journal)
-                            journal.RawEntries.Add(JournalEntryRaw.Parser.ParseFrom(entry.ToByteString()));
-                        await SendToRoom(c, true, new CommDownstream { JournalEntry = entry });
-                    }
-                    finally
-                    {
-                        postLock.Release();
-                    }
+                    await Write(store, c, up.WriteOperation.V2);
                     break;
                 case CommUpstream.CommOneofCase.TransientEvent:
                     await SendToRoom(c, up.TransientEvent.V1.ReturnToSender, Transient(c, up.TransientEvent.V1.Event));
@@ -148,6 +133,39 @@ namespace Velletra.Server
                 case CommUpstream.CommOneofCase.Ping:
                     await c.Send(new CommDownstream { Ping = up.Ping });
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Stores the operation in the connection's room's journal and echoes it with its server id
+        /// and time to the room's connections (to the sender too). REST posts come from a
+        /// connection that stands for no socket.
+        /// </summary>
+        public Task Write(Store store, SocketConnection c, WriteOperation.Types.V2 write)
+        {
+            var entry = new JournalEntry { Id = Store.NewId(), Op = write.JournalOperation, ConnectionId = c.Id, Time = Timestamp.FromDateTime(DateTime.UtcNow) };
+            if (!string.IsNullOrEmpty(write.ConsumedTransientUniqueId))
+                entry.ConsumedTransientUniqueId = write.ConsumedTransientUniqueId;
+            return Post(store, c, j => j.RawEntries.Add(JournalEntryRaw.Parser.ParseFrom(entry.ToByteString())), new CommDownstream { JournalEntry = entry });
+        }
+
+        /// <summary>
+        /// Changes the room's journal and sends the change to the room's connections, one post at
+        /// a time, so every connection sees the journal's order.
+        /// </summary>
+        public async Task Post(Store store, SocketConnection c, Action<JournalRaw> change, CommDownstream down)
+        {
+            await postLock.WaitAsync();
+            try
+            {
+                var journal = store.Journals[c.RoomId];
+                lock (journal)
+                    change(journal);
+                await SendToRoom(c, true, down);
+            }
+            finally
+            {
+                postLock.Release();
             }
         }
 
