@@ -24,6 +24,7 @@ namespace Velletra.Server
 
             var app = builder.Build();
             RestEndpoints.Map(app, store);
+            RestRoomContentEndpoints.Map(app, store, app.Services.GetRequiredService<LiveEndpoint>());
             app.Services.GetRequiredService<LiveEndpoint>().Map(app, store);
             NotifyEndpoint.Map(app, store);
             return app;

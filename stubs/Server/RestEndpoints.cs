@@ -59,7 +59,8 @@ namespace Velletra.Server
             api.MapPost("/rooms", async (HttpRequest r) =>
             {
                 var req = await Body<CreateRoomRequest>(r);
-                var room = store.AddRoom(new RoomMetadataRest { name = req.name, description = req.description, environment = req.environment, roomAccess = req.roomAccess, journalVersion = req.journalVersion, keywords = req.keywords, owner = Caller(r, store).UserId });
+                var owner = Caller(r, store).UserId;
+                var room = store.AddRoom(new RoomMetadataRest { name = req.name, description = req.description, environment = req.environment, roomAccess = req.roomAccess, journalVersion = req.journalVersion, keywords = req.keywords, owner = owner, members = [StoredMember.Owner(owner)] });
                 return Json(new CommIdResult { _id = room._id });
             });
             api.MapPost("/join-codes", async (HttpRequest r) =>
@@ -92,11 +93,11 @@ namespace Velletra.Server
                 store.Journals.TryGetValue(id, out var j) ? Results.Bytes((page == 1 ? j : new JournalRaw()).ToByteArray(), "application/octet-stream") : Error(404, $"No room '{id}'."));
         }
 
-        static RouteGroupBuilder Authorized(RouteGroupBuilder g, Store store, params string[] kinds) =>
+        internal static RouteGroupBuilder Authorized(RouteGroupBuilder g, Store store, params string[] kinds) =>
             g.AddEndpointFilter(async (ctx, next) =>
                 Caller(ctx.HttpContext.Request, store) is { } p && (kinds.Length == 0 || kinds.Contains(p.Kind)) ? await next(ctx) : Error(401, "Missing or refused token."));
 
-        static Principal Caller(HttpRequest r, Store store)
+        internal static Principal Caller(HttpRequest r, Store store)
         {
             var auth = r.Headers.Authorization.ToString();
             return auth.StartsWith("Bearer ") && store.Tokens.TryGetValue(auth[7..], out var p) ? p : null;
@@ -126,7 +127,7 @@ namespace Velletra.Server
         /// A join id is a join code, or the slug or id of a join link; guests may use a link only
         /// while it is active and lets guests in.
         /// </summary>
-        static (RoomMetadataRest room, DateTime expiresAt, bool guests)? FindJoin(Store store, string code)
+        internal static (RoomMetadataRest room, DateTime expiresAt, bool guests)? FindJoin(Store store, string code)
         {
             if (store.JoinCodes.TryGetValue(code, out var jc) && jc.expiresAt > DateTime.UtcNow)
                 return (store.Rooms[jc.room], jc.expiresAt, true);
@@ -134,13 +135,13 @@ namespace Velletra.Server
             return c == null ? null : (store.Rooms[c.room], c.expiresAt, c.active && c.guestOptions.enabled);
         }
 
-        static async Task<T> Body<T>(HttpRequest r) where T : class =>
+        internal static async Task<T> Body<T>(HttpRequest r) where T : class =>
             JsonSerializerHelperVelletraCommTypes.Deserialize<T>(await new StreamReader(r.Body).ReadToEndAsync());
 
-        static IResult Json<T>(T body) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(body), "application/json");
+        internal static IResult Json<T>(T body) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(body), "application/json");
 
-        static IResult Error(int status, string message) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(
-            new ErrorInfoSerializable { httpStatus = status, code = status == 404 ? "NotFound" : status == 403 ? "Forbidden" : "Unauthorized", message = message }),
+        internal static IResult Error(int status, string message) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(
+            new ErrorInfoSerializable { httpStatus = status, code = status == 404 ? "NotFound" : status == 403 ? "Forbidden" : status == 400 ? "BadRequest" : "Unauthorized", message = message }),
             "application/json", statusCode: status);
     }
 }

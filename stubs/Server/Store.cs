@@ -7,7 +7,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
-using Velletra.Base.Serialization;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Content;
@@ -77,7 +76,11 @@ namespace Velletra.Server
             foreach (var c in seed.joinConfigs ?? [])
                 AddJoinConfig(c);
             foreach (var o in seed.objects ?? [])
-                AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text));
+            {
+                var stored = Objects[AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text))._id];
+                stored.Info.members = [new UploadObjectMember { entityType = UploadObjectMemberEntityType.System, access = UploadObjectMemberAccess.Viewer }];
+                SetThumbnail(stored, SmallImage(stored.Data));
+            }
         }
 
         public static string NewId() => Convert.ToHexString(RandomNumberGenerator.GetBytes(12)).ToLowerInvariant();
@@ -157,12 +160,7 @@ namespace Velletra.Server
         {
             id ??= NewId();
             var password = Convert.ToHexString(SHA256.HashData([.. Encoding.UTF8.GetBytes(id), .. plain]))[..24].ToLowerInvariant();
-            var keyIv = new OpenSslCompatDeriveBytes(password, null, "MD5", 1).GetBytes(48);
-            using var aes = Aes.Create();
-            aes.Key = keyIv[..32];
-            var padded = new byte[(plain.Length + 15) / 16 * 16];
-            plain.CopyTo(padded, 0);
-            var data = aes.EncryptCbc(padded, keyIv[32..], PaddingMode.None);
+            var data = Encrypt(password, plain);
 
             var info = new UploadObjectInfo
             {
