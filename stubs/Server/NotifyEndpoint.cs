@@ -13,6 +13,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Velletra.Comm.Comm.LiveTypes;
+using Velletra.Comm.Comm.NotifyApi;
 using Velletra.Comm.Comm.NotifyTypes;
 using Velletra.Comm.Comm.RestApi;
 using CommDownstream = Velletra.Comm.Comm.NotifyTypes.CommDownstream;
@@ -41,7 +42,7 @@ namespace Velletra.Server
         /// <summary>
         /// The members of each room as last sent, to tell the listeners which ones left.
         /// </summary>
-        private readonly ConcurrentDictionary<string, string[]> sentMembers = new();
+        private readonly ConcurrentDictionary<string, RoomMemberMetadata[]> sentMembers = new();
 
         private NotifyEndpoint(Store store, LiveEndpoint live)
         {
@@ -209,8 +210,8 @@ namespace Velletra.Server
             var before = sentMembers.GetValueOrDefault(room._id) ?? [];
             var update = RoomUpdate(room);
             Func<Listener, bool> to = l => l.Rooms || l.RoomIds.ContainsKey(room._id);
-            foreach (var email in before.Except(sentMembers[room._id]))
-                Push(to, new CommDownstream { RoomMemberRemoved = new NsRoomMemberRemoved { V1 = new NsRoomMemberRemoved.Types.V1 { RoomId = room._id, UserEmail = email } } });
+            foreach (var m in before.ExceptBy(sentMembers[room._id].Select(n => n.MemberUniqueId()), n => n.MemberUniqueId()))
+                Push(to, new CommDownstream { RoomMemberRemoved = new NsRoomMemberRemoved { V1 = new NsRoomMemberRemoved.Types.V1 { RoomId = room._id, UserId = m.Id, UserEmail = m.Email } } });
             Push(to, update);
         }
 
@@ -224,15 +225,16 @@ namespace Velletra.Server
                 RoomAccess = (RoomMetadata.Types.RoomAccess)room.GetRoomAccessState(),
             };
             v1.Keywords.AddRange(room.keywords ?? []);
-            // A REST member is known by its email alone.
-            var members = room.members ?? [];
-            v1.Members.AddRange(members.Select(m => new RoomMemberMetadata
+            if (room.thumbnailContentUrl != null)
+                v1.ThumbnailUrl = room.thumbnailContentUrl;
+            // A REST member is known by its email; the store's own members also by their user id and roles.
+            v1.Members.AddRange((room.members ?? []).Select(m => new RoomMemberMetadata
             {
-                Email = m.email ?? "", Hidden = m.hidden, JoinStatus = System.Enum.TryParse<RoomMemberMetadata.Types.JoinStatus>(m.status, true, out var s) ? s : default,
+                Id = (m as StoredMember)?.userId ?? "", Roles = { (m as StoredMember)?.roles ?? [] }, Email = m.email ?? "", Hidden = m.hidden, JoinStatus = System.Enum.TryParse<RoomMemberMetadata.Types.JoinStatus>(m.status, true, out var s) ? s : default,
                 InviteDate = m.inviteDate is { } i ? Timestamp.FromDateTime(i.ToUniversalTime()) : null,
                 LastAccess = m.lastAccess is { } a ? Timestamp.FromDateTime(a.ToUniversalTime()) : null,
             }));
-            sentMembers[room._id] = members.Select(m => m.email ?? "").ToArray();
+            sentMembers[room._id] = [.. v1.Members];
             return new CommDownstream { RoomUpdate = new NsRoomUpdate { V1 = new NsRoomUpdate.Types.V1 { Room = new RoomMetadata { V1 = v1 } } } };
         }
 
@@ -243,6 +245,7 @@ namespace Velletra.Server
                 Id = o._id, CustomerId = store.OrgId, Category = o.category.ToNotify(), Filename = o.filename ?? "", Name = o.name ?? "",
                 Usage = System.Enum.TryParse<ObjectUsageEnum>(o.usage, true, out var usage) ? usage : ObjectUsageEnum.Object,
                 CreationTime = Timestamp.FromDateTime(o.createdAt.ToUniversalTime()), Algorithm = o.algorithm ?? "", Password = o.password ?? "", InstanceOfObject = o.instanceOfObject ?? "",
+                Thumbnail = o.thumbnail == null ? null : new ObjectContentData { Url = o.thumbnail.url, Length = o.thumbnail.length, Md5Hash = o.thumbnail.md5Hash },
             };
             v1.Assets.AddRange((o.assets ?? []).Select(a => new ObjectAssetData
             {
@@ -253,7 +256,7 @@ namespace Velletra.Server
             // The REST and protobuf member enums list their values in the same order.
             v1.Members.AddRange((o.members ?? []).Select(m => new ObjectMember
             {
-                EntityId = m.entityId, EntityType = (ObjectMemberEntityType)m.entityType, Access = (ObjectMemberAccess)m.access,
+                EntityId = m.entityId ?? "", EntityType = (ObjectMemberEntityType)m.entityType, Access = (ObjectMemberAccess)m.access,
                 LastUsage = m.lastUsage == default ? null : Timestamp.FromDateTime(m.lastUsage.ToUniversalTime()),
                 UserSet = m.userSet ?? "", UserCategory = m.userCategory ?? "", UserSort = m.userSort, Quickaccess = m.quickaccess,
             }));

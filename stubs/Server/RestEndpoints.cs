@@ -59,7 +59,8 @@ namespace Velletra.Server
             api.MapPost("/rooms", async (HttpRequest r) =>
             {
                 var req = await Body<CreateRoomRequest>(r);
-                var room = store.AddRoom(new RoomMetadataRest { name = req.name, description = req.description, environment = req.environment, roomAccess = req.roomAccess, journalVersion = req.journalVersion, keywords = req.keywords, owner = Caller(r, store).UserId });
+                var owner = Caller(r, store).UserId;
+                var room = store.AddRoom(new RoomMetadataRest { name = req.name, description = req.description, environment = req.environment, roomAccess = req.roomAccess, journalVersion = req.journalVersion, keywords = req.keywords, owner = owner, members = [StoredMember.Owner(owner)] });
                 return Json(new CommIdResult { _id = room._id });
             });
             api.MapPost("/join-codes", async (HttpRequest r) =>

@@ -80,9 +80,6 @@ namespace Velletra.Server
                 return Json(new GuestTokenResult { room = new() { id = j.Value.room._id, name = j.Value.room.name }, id = code, domain = store.OrgId, token = store.IssueToken("guest", u._id, j.Value.roles), expiresAt = j.Value.expiresAt, userId = u._id });
             });
 
-            // Pictures, thumbnails and further assets, as a storage service serves them.
-            app.MapGet("/files/{id}/{name}", (HttpRequest r) =>
-                store.Files.TryGetValue(r.Path.Value, out var bytes) ? Results.Bytes(bytes, "application/octet-stream") : Error(404, $"No file '{r.Path}'."));
             app.MapGet("/api/customer/settings", (HttpRequest r) => r.Headers["X-Customer-Domain"] == store.OrgId
                 ? Results.Text(JsonSerializer.Serialize(store.Customer, customerJson), "application/json") : Error(404, $"No customer '{r.Headers["X-Customer-Domain"]}'."));
             app.MapGet("/api/products/{id}", (string id) => Product(store, id));
@@ -228,7 +225,7 @@ namespace Velletra.Server
                 if (bytes == null)
                     return Error(400, "The data does not match its md5Hash or filelength.");
                 var q = r.Query;
-                store.SetAsset(o, asset, q["assetParameter"], q["assetCategoryParameter"], bytes);
+                store.SetAsset(o, new ObjectAssetIdentifier(asset, q["assetParameter"], q["assetCategoryParameter"]), Store.Encrypt(o.Info.password, bytes), bytes.Length);
                 if (Enum.TryParse<UploadObjectInfoCategory>(q["category"], true, out var c))
                     o.Info.category = c;
                 o.Info.holoMetadata = Holo(q, q.Where(kv => !workQuery.Contains(kv.Key)).ToDictionary(kv => kv.Key, kv => kv.Value.ToString())) ?? o.Info.holoMetadata;
@@ -241,8 +238,8 @@ namespace Velletra.Server
             {
                 if (!store.RemoveObject(id))
                     return Error(404, $"No object '{id}'.");
-                foreach (var url in store.Files.Keys.Where(k => k.StartsWith($"/files/{id}/")))
-                    store.Files.TryRemove(url, out _);
+                foreach (var url in store.Contents.Keys.Where(k => k.StartsWith($"/content/{id}/")))
+                    store.Contents.TryRemove(url, out _);
                 return Results.Ok();
             });
         }
@@ -347,9 +344,7 @@ namespace Velletra.Server
         {
             if (!store.Objects.TryGetValue(id, out var o))
                 return Error(404, $"No object '{id}'.");
-            var bytes = await Received(r);
-            o.Info.thumbnail = new ObjectContentInfo { url = store.PutFile(o.Info.thumbnail?.url, id, "thumbnail", bytes), length = bytes.Length, md5Hash = ContentHash.Md5BytesToString(MD5.HashData(bytes)) };
-            store.ChangeObject(o);
+            store.SetThumbnail(o, await Received(r));
             return Json(o.Info);
         }
 

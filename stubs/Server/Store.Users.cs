@@ -1,12 +1,10 @@
 // Stand-in for the cloud service's accounts and settings: users with their passwords, one-time SSO
 // tokens, roles, products, the customer's settings, the admin's settings changes, reported
-// exceptions, and plain files (pictures, thumbnails, further assets), all in memory.
+// exceptions, and pictures (kept with the other content of Store.RoomContent.cs), all in memory.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using System.Security.Cryptography;
 using Velletra.Comm.Comm.RestApi;
-using Velletra.Comm.Content;
 using static Velletra.Comm.Comm.RestApi.RestMetaCommunication;
 using static Velletra.Comm.Comm.RestApi.RestUserCommunication;
 
@@ -54,7 +52,6 @@ namespace Velletra.Server
     {
         public readonly ConcurrentDictionary<string, StoredUser> Users = new();
         public readonly ConcurrentDictionary<string, Principal> SsoTokens = new();
-        public readonly ConcurrentDictionary<string, byte[]> Files = new();
         public readonly ConcurrentQueue<ExceptionData> Exceptions = new();
         public RoleRest[] Roles = [];
         public ProductInfo[] Products = [];
@@ -92,34 +89,15 @@ namespace Velletra.Server
         public StoredUser UserOf(Principal p) => Users.TryGetValue(p.UserId, out var u) ? u : AddUser(p.UserId, null, null, null, p.Kind);
 
         /// <summary>
-        /// Keeps bytes at /files/{id}/{name} and drops the file at oldUrl; returns the new URL.
+        /// Keeps bytes at /content/{id}/{name} and drops the content at oldUrl; returns the new URL.
         /// </summary>
         public string PutFile(string oldUrl, string id, string name, byte[] bytes)
         {
             if (oldUrl != null)
-                Files.TryRemove(oldUrl, out _);
-            var url = $"/files/{id}/{name}";
-            Files[url] = bytes;
+                Contents.TryRemove(oldUrl, out _);
+            var url = $"/content/{id}/{name}";
+            Contents[url] = bytes;
             return url;
-        }
-
-        /// <summary>
-        /// Keeps an asset's bytes encrypted with the object's password, as AddObject does: the
-        /// plain canonical asset as the object's data, the others as files; replaces the object's
-        /// entry for that asset.
-        /// </summary>
-        public void SetAsset(StoredObject o, ObjectAssetCategoryEnum category, string parameter, string categoryParameter, byte[] plain)
-        {
-            var data = Encrypt(o.Info.password, plain);
-            var asset = new ObjectAssetDataInfo(category, null, plain.Length, ContentHash.Md5BytesToString(MD5.HashData(data)), parameter, categoryParameter);
-            if (asset.Equals(ObjectAssetIdentifier.SimpleCanonical))
-            {
-                o.Data = data;
-                asset.url = $"/content/{o.Info._id}/canonical";
-            }
-            else
-                asset.url = PutFile(null, o.Info._id, asset.ToString(), data);
-            o.Info.assets = [.. (o.Info.assets ?? []).Where(a => !a.Equals(asset)), asset];
         }
     }
 }

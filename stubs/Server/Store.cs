@@ -79,7 +79,11 @@ namespace Velletra.Server
             foreach (var c in seed.joinConfigs ?? [])
                 AddJoinConfig(c);
             foreach (var o in seed.objects ?? [])
-                AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text));
+            {
+                var stored = Objects[AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text))._id];
+                stored.Info.members = [new UploadObjectMember { entityType = UploadObjectMemberEntityType.System, access = UploadObjectMemberAccess.Viewer }];
+                SetThumbnail(stored, SmallImage(stored.Data));
+            }
             LoadPolicies(seed);
             LoadAccounts(seed);
         }

@@ -165,18 +165,14 @@ namespace Velletra.Tests
         {
             var rooms = a.Notify.RoomsSystem.RoomsInfo;
             await Until(() => rooms.ContainsKey("room-demo"));
-            // Through the store until the stand-in has the REST routes that change rooms.
-            var store = server.Services.GetRequiredService<Store>();
-            var room = store.Rooms["room-demo"];
-            room.name = "Renamed";
-            room.members = [new RoomMemberRest { email = "m@example.com" }];
-            store.ChangeRoom(room);
+            var rest = new RestRoomCommunication(b.Endpoint);
+            await rest.UpdateRoomMetadataAsync("room-demo", new RestRoomCommunication.CreateRoomRequest { name = "Renamed" });
+            await rest.PostInviteAsync("room-demo", new RestRoomCommunication.InviteUserRequest { invitees = [new() { email = "m@example.com" }] });
             await Until(() => rooms["room-demo"].Name.Value == "Renamed" && rooms["room-demo"].Members.ContainsKey("m@example.com"));
 
-            room.members = [];
-            store.ChangeRoom(room);
-            await Until(() => rooms["room-demo"].Members.Count == 0);
-            store.RemoveRoom("room-demo");
+            await rest.RemoveUserFromRoomAsync("room-demo", new RestRoomCommunication.RemoveUserFromRoomRequest { userIds = ["m@example.com"] });
+            await Until(() => !rooms["room-demo"].Members.ContainsKey("m@example.com"));
+            await rest.DeleteRoomAsync("room-demo");
             await Until(() => !rooms.ContainsKey("room-demo"));
         }
 
