@@ -55,6 +55,23 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void CubicKeyframesOverReferencesMatchConstantKeys()
+        {
+            var root = NewTree(out var clock);
+            var a = Scalar(root, "a");
+            var keys = new[] { 0.0, 1, 3 }.Select((t, i) => new Keyframes.ScalarGeneratorKeyframe
+                { t = t, val = new ScalarGeneratorRef(new PropertyId("/k" + i)) }).ToArray();
+            for (var i = 0; i < 3; i++) Scalar(root, "k" + i, 2 * i);
+            a.UpdateValue("-", 0, new Keyframes(new ScalarGeneratorRef(WellKnownGeneratorVariables.TimeId), keys,
+                Keyframes.KeyframeLoopingEnum.Clamp, Keyframes.TangentsAutocomputeMethodEnum.Cubic));
+
+            clock.Update(0.5);
+            Assert.Equal(1.0833, a.Current.Value.Value, 4);
+            clock.Update(2);
+            Assert.Equal(3.0833, a.Current.Value.Value, 4);
+        }
+
+        [Fact]
         public void CircularReferenceBecomesCircularDependencyError()
         {
             var root = NewTree(out _);

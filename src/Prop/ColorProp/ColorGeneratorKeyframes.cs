@@ -347,7 +347,7 @@ namespace Velletra.Comm.Prop.ColorProp
             }
             else if (TangentGenMethod == TangentsAutocomputeMethodEnum.Cubic)
             {
-                var nextSpan = span + 1;
+                var nextSpan = span;
 
                 var prevDelta = (v - prevV);
                 var prevTdelta = t - prevT;

@@ -344,7 +344,7 @@ namespace Velletra.Comm.Prop.ScalarProp
 
                 // Catmull-Rom might be a reasonable approach to interpolating these keyframe values, which basically uses the tangent definition as we go,
                 // even without manual definitions.
-                int i = span + 1;
+                int i = span;
                 
                 var leftT = t - prevT;
                 var leftV = v - prevV;
@@ -439,7 +439,7 @@ namespace Velletra.Comm.Prop.ScalarProp
                 if (i > 0) // In interior
                 {
                     var nextK = this.Keyframes[i - 1];
-                    leftV = nextK.val.Generate(context) - v;
+                    leftV = v - nextK.val.Generate(context);
                     leftT = t - nextK.t;
                 }
                 else if (this.Looping == KeyframeLoopingEnum.Clamp)
