@@ -33,10 +33,9 @@ namespace Velletra.Comm
         {
             this.pb = pb;
 
-            Operator = ConditionOperator.Unknown;
-
             if (!this.pb.Operator.StartsWith("$") || !System.Enum.TryParse(this.pb.Operator.Substring(1), true, out Operator))
             {
+                Operator = ConditionOperator.Unknown;
                 DebugOutput.Log($"Unrecognized Operator {this.pb.Operator}");
             }
 

@@ -56,6 +56,20 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void ConditionWithAnUnknownOperatorAllowsNothing()
+        {
+            var condition = new Condition { Operator = "$gleich", Expression = "$.device.os", StringVals = new Condition.Types.StringVals { Vals = { "ios" } } };
+            var policies = new NotifyDictionary<string, Policy> { ["ios"] = new Policy { Statements = { new Statement { Actions = { "content:upload" }, Conditions = { condition } } } } };
+            var roles = new RoleHash();
+            roles.RolesHash["editor"] = MakeRole("editor", null, "ios");
+
+            var allowed = new LivePolicyEvaluator(policies, ConstantSettings.True)
+                .ResolveAction("content:upload", new PolicyContext(roles) { DeviceContext = new PolicyEvalDeviceContext { Os = "ios" } });
+
+            Assert.False(allowed);
+        }
+
+        [Fact]
         public void RoleLevelsFollowTheRolesResolvedForAContext()
         {
             var allRoles = new NotifyDictionary<string, Role> { ["viewer"] = MakeRole("viewer", 10), ["owner"] = MakeRole("owner", 100) };
