@@ -262,7 +262,7 @@ namespace Velletra.Comm.ScriptCore
                 {
                     try
                     {
-                        // A non-number argument raises InvalidCastException here, which is turned
+                        // A non-number argument raises ArgumentException here, which is turned
                         // into a script error that names the function.
                         double p0 = fnParams[0].AsNumber(),
                             p1 = fnParams[1].AsNumber(),
@@ -270,7 +270,7 @@ namespace Velletra.Comm.ScriptCore
                         var ret = fn(p0, p1, p2);
                         return BuildJsValue(oi.Engine, ret);
                     }
-                    catch (InvalidCastException)
+                    catch (ArgumentException)
                     {
                         throw new ScriptException($"Values provided to fn '{name}' must be numbers.");
                     }

@@ -47,6 +47,18 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void HostFunctionGivenAStringRaisesTheSdksScriptError()
+        {
+            var ex = new ScriptSystem().BuildScriptExecutor();
+            var host = ScriptObjectGenerationHelpers.New(ex.loadedEngine);
+            host.SetFunc("vol", (double x, double y, double z) => x * y * z);
+            ex.loadedEngine.SetValue("host", host);
+
+            var error = Assert.Throws<ScriptException>(() => ex.loadedEngine.Evaluate("host.vol('two', 3, 4)"));
+            Assert.Equal("Values provided to fn 'vol' must be numbers.", error.Message);
+        }
+
+        [Fact]
         public void RunawayScriptsAreStoppedAndTheNextCallRunsAgain()
         {
             var ex = new ScriptSystem().BuildScriptExecutor();
