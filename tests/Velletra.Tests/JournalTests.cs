@@ -86,6 +86,19 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void VectorAndColourDeclaredWithNoDefaultKeepTheTypesDefault()
+        {
+            var (root, lj) = LoadedJournal(Entry("e1", Create(), 1));
+            OpLive Declare(string name, AnyPropertyDeclaration d) => new OpDeclarePropertyLive { Property = new PropertyId("/objects/o1/" + name), Declaration = d };
+
+            lj.RecvOperation(Entry("e2", Declare("at", new AnyPropertyDeclaration { Vector = new VectorPropertyDeclaration() }), 2));
+            lj.RecvOperation(Entry("e3", Declare("tint", new AnyPropertyDeclaration { Color = new ColorPropertyDeclaration() }), 3));
+
+            Assert.Equal(default, root.SearchForVectorValueSimple(new PropertyId("/objects/o1/at")).Current.Value.Value);
+            Assert.Equal(default, root.SearchForColorValueSimple(new PropertyId("/objects/o1/tint")).Current.Value.Value);
+        }
+
+        [Fact]
         public void UndoThenRedoRestoresTheOpInJournalAndStack()
         {
             var (root, lj) = LoadedJournal(Entry("e1", Create(), 1), Entry("e2", Declare(), 2));

@@ -23,11 +23,11 @@ namespace Velletra.Comm.Comm.LiveTypes
 
         public static Float4 ToPb(this MathFloat4 v) => new Float4 { X = v.x, Y = v.y, Z = v.z, W = v.w };
 
-        public static MathFloat4 FromPb(this Float4 v) => new MathFloat4(v.X, v.Y, v.Z, v.W);
+        public static MathFloat4 FromPb(this Float4 v) => v == null ? default : new MathFloat4(v.X, v.Y, v.Z, v.W);
 
         public static Color4 ToPb(this Color4F c) => new Color4 { R = c.r, G = c.g, B = c.b, A = c.a };
 
-        public static Color4F FromPb(this Color4 c) => new Color4F(c.R, c.G, c.B, c.A);
+        public static Color4F FromPb(this Color4 c) => c == null ? default : new Color4F(c.R, c.G, c.B, c.A);
 
         public static Float2Array ToPb(this IEnumerable<MathFloat2> vs) => new Float2Array { Values = { vs.Select(v => v.ToPb()) } };
 
