@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Velletra.Base.Scheduler;
+using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.LiveApi;
 using Velletra.Comm.Comm.NotifyApi;
 using Velletra.Comm.Content;
@@ -59,7 +60,7 @@ namespace Velletra.Comm
         /// <summary>
         /// Joins the room's live session: the journal the factory makes receives the room's journal
         /// and later entries through it, and its ops system posts through it. Completes once the
-        /// journal is in.
+        /// journal is in; fails if the session reports an error, a dead socket or a close first.
         /// </summary>
         public Task<RoomJournal> JoinRoomAsync(string roomId, IJournalFactory factory)
         {
@@ -78,6 +79,10 @@ namespace Velletra.Comm
                     loaded.SetResult(room);
                 }
             };
+            void Fail(string why) => loaded.TrySetException(new NetworkRequestException($"Joining room '{roomId}' failed: {why}"));
+            session.ErrorEvent += Fail;
+            session.SocketDeadEvent += () => Fail("the live socket is dead");
+            session.ClosedEvent += e => Fail("the server closed the session: " + e.Reason);
             session.JournalOperationEvent += lj.RecvOperation;
             session.TransientEvent += lj.RecvTransient;
             session.JournalClearEvent += lj.ClearAll;

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Velletra.Comm;
+using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.LocalTypes;
 using Velletra.Comm.Comm.RestApi;
@@ -83,6 +84,15 @@ namespace Velletra.Tests
             await Until(() => Value(ra, "/p") == 0 && Value(rb, "/p") == 0);
             Post(ra, new OpPropertyUpdateLive { Property = new PropertyId("/p"), Assignment = new ScalarPropertyAssignmentLive { AssignmentId = "expr", GeneratorPb = new ScalarPropertyValue { Expr = "ref('/time') + 5" } } });
             await Until(() => Value(rb, "/p") == 5);
+        }
+
+        [Fact]
+        public async Task JoiningARoomThatDoesNotExistFailsWithTheSessionsError()
+        {
+            var join = a.JoinRoomAsync("no-such-room", api.JournalFactory);
+
+            var error = await Assert.ThrowsAsync<NetworkRequestException>(() => join.WaitAsync(TimeSpan.FromSeconds(10)));
+            Assert.Contains("404", error.Message);
         }
 
         [Fact]
