@@ -83,7 +83,7 @@ namespace Velletra.Tests
             Assert.Equal(new List<string> { mtl, wood }, ImportFileDependencyEstimator.GuessImportFileDependencies(obj));
         }
 
-        static async Task<byte[]> ReadAll(UploadObjectInfo uoi, Stream s, long len, IProcessFeedback pf)
+        internal static async Task<byte[]> ReadAll(UploadObjectInfo uoi, Stream s, long len, IProcessFeedback pf)
         {
             var bytes = new byte[len];
             await s.ReadExactlyAsync(bytes);

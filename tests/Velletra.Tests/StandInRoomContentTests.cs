@@ -157,13 +157,6 @@ namespace Velletra.Tests
 
         public void Dispose() => Directory.Delete(dir, true);
 
-        static async Task<byte[]> ReadAll(UploadObjectInfo uoi, Stream s, long len, IProcessFeedback pf)
-        {
-            var bytes = new byte[len];
-            await s.ReadExactlyAsync(bytes);
-            return bytes;
-        }
-
         [Fact]
         public async Task UploadsAreReadBackWithThumbnailsListedSharedAndDeleted()
         {
@@ -181,8 +174,8 @@ namespace Velletra.Tests
             var other = await cache.UploadPotentiallyNewObject(Path.Combine(dir, "more.txt"), "user", ObjectUsageEnumRest.Object);
             Assert.Equal("Uploaded text", await new VelletraApiImpl().LoadAssetStringResourceAsync(new VelletraClient(ep), new ServerBackedResourcePath(id, "canonical")));
             await content.PostUploadObjectThumbnailStream(id, new MemoryStream([1, 2, 3]), true);
-            Assert.Equal(new byte[] { 1, 2, 3 }, await cache.GetObjectThumbnail(await cache.GetObjectMetadata(id), ReadAll));
-            Assert.Equal("BM", Encoding.ASCII.GetString((await cache.GetObjectThumbnail(await cache.GetObjectMetadata("obj-readme"), ReadAll))[..2]));
+            Assert.Equal(new byte[] { 1, 2, 3 }, await cache.GetObjectThumbnail(await cache.GetObjectMetadata(id), ContentTests.ReadAll));
+            Assert.Equal("BM", Encoding.ASCII.GetString((await cache.GetObjectThumbnail(await cache.GetObjectMetadata("obj-readme"), ContentTests.ReadAll))[..2]));
 
             var paged = new RestContentCommunication.GetObjectsRequest { limit = 1 };
             Assert.Equal(new[] { id, other }, (await content.GetAllObjectsOwnedAsync(paged)).Select(o => o._id));
