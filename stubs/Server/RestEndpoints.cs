@@ -141,6 +141,23 @@ namespace Velletra.Server
         internal static async Task<T> Body<T>(HttpRequest r) where T : class =>
             JsonSerializerHelperVelletraCommTypes.Deserialize<T>(await new StreamReader(r.Body).ReadToEndAsync());
 
+        internal static async Task<byte[]> Bytes(HttpRequest r)
+        {
+            var ms = new MemoryStream();
+            await r.Body.CopyToAsync(ms);
+            return ms.ToArray();
+        }
+
+        /// <summary>
+        /// The request's data; null when it does not match the md5Hash or filelength sent with it.
+        /// </summary>
+        internal static async Task<byte[]> Received(HttpRequest r)
+        {
+            var bytes = await Bytes(r);
+            var md5 = r.Query["md5Hash"].ToString();
+            return (md5 == "" || md5 == Store.Md5(bytes)) && (!long.TryParse(r.Query["filelength"], out var length) || length == bytes.Length) ? bytes : null;
+        }
+
         internal static IResult Json<T>(T body) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(body), "application/json");
 
         internal static IResult Error(int status, string message) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(

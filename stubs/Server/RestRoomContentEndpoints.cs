@@ -73,11 +73,7 @@ namespace Velletra.Server
                 var req = await Body<TemplatizeRoomRequest>(r);
                 return Copy(store, id, Caller(r, store).UserId, req.name, req.description, null, null);
             });
-            api.MapPost("/rooms/{id}/thumbnail", async (string id, HttpRequest r) =>
-            {
-                var image = await Bytes(r);
-                return Change(store, id, room => store.Contents[room.thumbnailContentUrl = $"/content/rooms/{id}/thumbnail"] = image);
-            });
+            api.MapPost("/rooms/{id}/thumbnail", (string id, HttpRequest r) => RestUserEndpoints.RoomThumbnail(store, id, r));
             // The stand-in sends no mail: it checks the join code and the addresses.
             api.MapPost("/join-codes/{code}/invite", async (string code, HttpRequest r) =>
             {
@@ -191,7 +187,7 @@ namespace Velletra.Server
                     return Error(400, "The upload's MD5 or length is not that of its query.");
                 var o = NewObject(store, r, q["filename"], data, Enum.Parse<UploadObjectInfoCategory>(q["category"], true));
                 o.Info.keywords = Keywords([], q["keyword1"], q["keyword2"], q["keyword3"]);
-                o.Info.metadata = q.Where(kv => kv.Key.StartsWith("objmeta_")).ToDictionary(kv => kv.Key["objmeta_".Length..], kv => kv.Value.ToString());
+                o.Info.metadata = RestUserEndpoints.Prefixed(q, "objmeta_");
                 store.ChangeObject(o);
                 return Json(o.Info);
             });
@@ -231,11 +227,7 @@ namespace Velletra.Server
                 store.ChangeObject(o);
                 return Json(o.Info);
             });
-            api.MapPost("/objects/{id}/thumbnail", async (string id, HttpRequest r) =>
-            {
-                var image = await Bytes(r);
-                return WithObject(store, id, o => { store.SetThumbnail(o, image); return Json(o.Info); });
-            });
+            api.MapPost("/objects/{id}/thumbnail", (string id, HttpRequest r) => RestUserEndpoints.ObjectThumbnail(store, id, r));
             api.MapPost("/objects/{id}/request/thumbnail", (string id) => WithObject(store, id, o => { store.SetThumbnail(o, Store.SmallImage(o.Data)); return Results.Ok(); }));
             // No worker makes levels of detail here: the canonical asset stands for level 0.
             api.MapPost("/objects/{id}/request/lod", (string id) => WithObject(store, id, o =>
@@ -273,12 +265,7 @@ namespace Velletra.Server
             api.MapGet("/objects/browsable", (HttpRequest r) => Page(store, r, (o, user) => Access(store, o, user) is { } m && m.userSet.IsObjectBrowsable()));
             api.MapGet("/objects/browsable/system", (HttpRequest r) => Page(store, r, (o, user) =>
                 o.Info.members.Any(m => m.entityType == UploadObjectMemberEntityType.System && m.access != UploadObjectMemberAccess.None && m.userSet.IsObjectBrowsable())));
-            api.MapDelete("/objects/{id}", (string id) =>
-            {
-                foreach (var url in store.Contents.Keys.Where(k => k.StartsWith($"/content/{id}/")))
-                    store.Contents.TryRemove(url, out _);
-                return store.RemoveObject(id) ? Results.Ok() : Error(404, $"No object '{id}'.");
-            });
+            api.MapDelete("/objects/{id}", (string id) => store.RemoveObject(id) ? Results.Ok() : Error(404, $"No object '{id}'."));
             api.MapPatch("/objects/{id}", async (string id, HttpRequest r) =>
             {
                 var req = await Body<PatchObjectMetadataRequest>(r);
@@ -430,7 +417,7 @@ namespace Velletra.Server
         static StoredObject NewObject(Store store, HttpRequest r, string filename, byte[] data, UploadObjectInfoCategory category)
         {
             var q = r.Query;
-            var o = store.Objects[store.AddObject(null, (string)q["name"] ?? Path.GetFileNameWithoutExtension(filename), filename, data)._id];
+            var o = store.AddObject(null, (string)q["name"] ?? Path.GetFileNameWithoutExtension(filename), filename, data);
             (o.Info.category, o.Info.usage) = (category, q["usage"]);
             SetMember(o, UploadObjectMemberEntityType.User, Caller(r, store).UserId, new UpdateObjectMemberRequestJson
             {
@@ -492,13 +479,6 @@ namespace Velletra.Server
             var from = int.TryParse(q["nextToken"], out var token) ? token : 0;
             var limit = int.TryParse(q["limit"], out var l) ? l : 50;
             return Json(new ObjectsListResponseKeysetPaginated { docs = all.Skip(from).Take(limit).ToArray(), nextToken = from + limit < all.Length ? (from + limit).ToString() : null });
-        }
-
-        static async Task<byte[]> Bytes(HttpRequest r)
-        {
-            var ms = new MemoryStream();
-            await r.Body.CopyToAsync(ms);
-            return ms.ToArray();
         }
 
         static IResult Protobuf(IMessage m) => Results.Bytes(m.ToByteArray(), "application/octet-stream");

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
@@ -16,7 +15,6 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
 using Velletra.Comm.Comm.RestApi;
-using Velletra.Comm.Content;
 using static Velletra.Comm.Comm.RestApi.RestAdminCommunication;
 using static Velletra.Comm.Comm.RestApi.RestMetaCommunication;
 using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
@@ -234,14 +232,7 @@ namespace Velletra.Server
             });
             work.MapPost("/objects/{id}/thumbnail", (string id, HttpRequest r) => ObjectThumbnail(store, id, r));
             work.MapPost("/rooms/{id}/thumbnail", (string id, HttpRequest r) => RoomThumbnail(store, id, r));
-            work.MapDelete("/object/{id}", (string id) =>
-            {
-                if (!store.RemoveObject(id))
-                    return Error(404, $"No object '{id}'.");
-                foreach (var url in store.Contents.Keys.Where(k => k.StartsWith($"/content/{id}/")))
-                    store.Contents.TryRemove(url, out _);
-                return Results.Ok();
-            });
+            work.MapDelete("/object/{id}", (string id) => store.RemoveObject(id) ? Results.Ok() : Error(404, $"No object '{id}'."));
         }
 
         /// <summary>
@@ -291,18 +282,6 @@ namespace Velletra.Server
         }
 
         /// <summary>
-        /// The request's data; null when it does not match the md5Hash or filelength sent with it.
-        /// </summary>
-        static async Task<byte[]> Received(HttpRequest r)
-        {
-            var ms = new MemoryStream();
-            await r.Body.CopyToAsync(ms);
-            var bytes = ms.ToArray();
-            var md5 = r.Query["md5Hash"].ToString();
-            return (md5 == "" || md5 == ContentHash.Md5BytesToString(MD5.HashData(bytes))) && (!long.TryParse(r.Query["filelength"], out var length) || length == bytes.Length) ? bytes : null;
-        }
-
-        /// <summary>
         /// An admin upload: a new object, or new data for the object id, with what the query says
         /// of it.
         /// </summary>
@@ -314,18 +293,19 @@ namespace Velletra.Server
                 return Error(400, "The data does not match its md5Hash or filelength.");
             if (string.IsNullOrWhiteSpace(q["filename"]))
                 return Error(400, "The filename is missing.");
-            var info = store.AddObject(id, string.IsNullOrWhiteSpace(q["name"]) ? q["filename"] : q["name"], q["filename"], bytes);
+            var o = store.AddObject(id, string.IsNullOrWhiteSpace(q["name"]) ? q["filename"] : q["name"], q["filename"], bytes);
+            var info = o.Info;
             if (Enum.TryParse<UploadObjectInfoCategory>(q["category"], true, out var c))
                 info.category = c;
             info.usage = q["usage"];
             info.keywords = [.. new[] { q["keyword1"], q["keyword2"], q["keyword3"] }.Select(k => k.ToString()).Where(k => k != "")];
             info.metadata = Prefixed(q, "objmeta_");
             info.holoMetadata = Holo(q, Prefixed(q, "holometa_"));
-            store.ChangeObject(store.Objects[info._id]);
+            store.ChangeObject(o);
             return Json(info);
         }
 
-        static Dictionary<string, string> Prefixed(IQueryCollection q, string prefix) =>
+        internal static Dictionary<string, string> Prefixed(IQueryCollection q, string prefix) =>
             q.Where(kv => kv.Key.StartsWith(prefix)).ToDictionary(kv => kv.Key[prefix.Length..], kv => kv.Value.ToString());
 
         /// <summary>
@@ -340,23 +320,27 @@ namespace Velletra.Server
             return new HoloObjectMetadata { holoVersion = q["holoVersion"], mnx = F("mnx"), mny = F("mny"), mnz = F("mnz"), mxx = F("mxx"), mxy = F("mxy"), mxz = F("mxz"), metadata = metadata };
         }
 
-        static async Task<IResult> ObjectThumbnail(Store store, string id, HttpRequest r)
+        internal static async Task<IResult> ObjectThumbnail(Store store, string id, HttpRequest r)
         {
             if (!store.Objects.TryGetValue(id, out var o))
                 return Error(404, $"No object '{id}'.");
-            store.SetThumbnail(o, await Received(r));
+            if (await Received(r) is not { } image)
+                return Error(400, "The data does not match its md5Hash or filelength.");
+            store.SetThumbnail(o, image);
             return Json(o.Info);
         }
 
         /// <summary>
-        /// The admin API names the thumbnail's file; the work API does not.
+        /// The api and admin API name the thumbnail's file; the work API does not.
         /// </summary>
-        static async Task<IResult> RoomThumbnail(Store store, string id, HttpRequest r)
+        internal static async Task<IResult> RoomThumbnail(Store store, string id, HttpRequest r)
         {
             if (!store.Rooms.TryGetValue(id, out var room))
                 return Error(404, $"No room '{id}'.");
+            if (await Received(r) is not { } image)
+                return Error(400, "The data does not match its md5Hash or filelength.");
             var name = Path.GetFileName(r.Query["filename"].ToString());
-            room.thumbnailContentUrl = store.PutFile(room.thumbnailContentUrl, id, name == "" ? "thumbnail" : name, await Received(r));
+            room.thumbnailContentUrl = store.PutFile(room.thumbnailContentUrl, id, name == "" ? "thumbnail" : name, image);
             store.ChangeRoom(room);
             return Json(room);
         }

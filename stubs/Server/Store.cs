@@ -10,7 +10,6 @@ using System.Text.Json;
 using Velletra.Base.Serialization;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.RestApi;
-using Velletra.Comm.Content;
 using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
 
 namespace Velletra.Server
@@ -80,7 +79,7 @@ namespace Velletra.Server
                 AddJoinConfig(c);
             foreach (var o in seed.objects ?? [])
             {
-                var stored = Objects[AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text))._id];
+                var stored = AddObject(o._id, o.name, o.filename, Encoding.UTF8.GetBytes(o.text));
                 stored.Info.members = [new UploadObjectMember { entityType = UploadObjectMemberEntityType.System, access = UploadObjectMemberAccess.Viewer }];
                 SetThumbnail(stored, SmallImage(stored.Data));
             }
@@ -134,10 +133,15 @@ namespace Velletra.Server
         /// </summary>
         public void ChangeObject(StoredObject o) => ObjectChanged?.Invoke(o);
 
+        /// <summary>
+        /// Removes the object with the content served under its id.
+        /// </summary>
         public bool RemoveObject(string id)
         {
             if (!Objects.TryRemove(id, out _))
                 return false;
+            foreach (var url in Contents.Keys.Where(k => k.StartsWith($"/content/{id}/")))
+                Contents.TryRemove(url, out _);
             ObjectRemoved?.Invoke(id);
             return true;
         }
@@ -160,8 +164,9 @@ namespace Velletra.Server
         /// to whole blocks), key and IV from EVP_BytesToKey (MD5) over the object's password; the
         /// asset's MD5 is that of the encrypted bytes, its length that of the plain ones. The
         /// password comes from the id and bytes, so a restarted server matches clients' caches.
+        /// Callers fill in the rest and then call ChangeObject.
         /// </summary>
-        public UploadObjectInfo AddObject(string id, string name, string filename, byte[] plain)
+        public StoredObject AddObject(string id, string name, string filename, byte[] plain)
         {
             id ??= NewId();
             var password = Convert.ToHexString(SHA256.HashData([.. Encoding.UTF8.GetBytes(id), .. plain]))[..24].ToLowerInvariant();
@@ -171,11 +176,9 @@ namespace Velletra.Server
             {
                 _id = id, createdAt = DateTime.UtcNow, filename = filename, name = name, category = UploadObjectInfoCategory.PageContent,
                 algorithm = "aes-256-cbc", password = password, type = "owner", metadata = new(), keywords = [], members = [],
-                assets = [new ObjectAssetDataInfo(ObjectAssetCategoryEnum.Canonical, $"/content/{id}/canonical", plain.Length, ContentHash.Md5BytesToString(MD5.HashData(data)), null, null)],
+                assets = [new ObjectAssetDataInfo(ObjectAssetCategoryEnum.Canonical, $"/content/{id}/canonical", plain.Length, Md5(data), null, null)],
             };
-            Objects[id] = new StoredObject { Info = info, Data = data };
-            ObjectChanged?.Invoke(Objects[id]);
-            return info;
+            return Objects[id] = new StoredObject { Info = info, Data = data };
         }
 
         public static byte[] Encrypt(string password, byte[] plain)
