@@ -56,7 +56,7 @@ namespace Velletra.Tests
             await server.DisposeAsync();
         }
 
-        static async Task Until(Func<bool> done)
+        internal static async Task Until(Func<bool> done)
         {
             for (int i = 0; i < 200 && !done(); i++)
                 await Task.Delay(50);
@@ -67,13 +67,13 @@ namespace Velletra.Tests
 
         static void Post(RoomJournal room, OpLive op) => room.Ops.Create(op).PostAndComplete();
 
-        static OpLive Declare(string id, float def) => new OpDeclarePropertyLive
+        internal static OpLive Declare(string id, float def) => new OpDeclarePropertyLive
         {
             Property = new PropertyId(id),
             Declaration = new AnyPropertyDeclaration { Scalar = new ScalarPropertyDeclaration { Default = def, Meta = new ScalarPropertyMetadata { Base = new PropertyMetadata { Name = id } } } },
         };
 
-        static double? Value(RoomJournal room, string id) => room.Properties.SearchForScalarValueSimple(new PropertyId(id))?.Current.Value.Value;
+        internal static double? Value(RoomJournal room, string id) => room.Properties.SearchForScalarValueSimple(new PropertyId(id))?.Current.Value.Value;
 
         [Fact]
         public async Task WhatOnePostsTheOthersJournalShowsAndEachSeesTheOtherEnter()

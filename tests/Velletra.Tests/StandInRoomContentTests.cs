@@ -98,20 +98,7 @@ namespace Velletra.Tests
     [Collection("Live")]
     public class StandInRoomDataTests
     {
-        static Operation Declare(string id, float def) => new OpDeclarePropertyLive
-        {
-            Property = new PropertyId(id),
-            Declaration = new AnyPropertyDeclaration { Scalar = new ScalarPropertyDeclaration { Default = def, Meta = new ScalarPropertyMetadata { Base = new PropertyMetadata { Name = id } } } },
-        }.ToOp();
-
-        static double? Value(RoomJournal room, string id) => room.Properties.SearchForScalarValueSimple(new PropertyId(id))?.Current.Value.Value;
-
-        static async Task Until(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-                await Task.Delay(50);
-            Assert.True(done());
-        }
+        static Operation Declare(string id, float def) => LiveTests.Declare(id, def).ToOp();
 
         [Fact]
         public async Task OpsPostedOverRestReachTheLiveRoomAndAreReadBackFilteredAndCleared()
@@ -128,7 +115,7 @@ namespace Velletra.Tests
 
             await data.PostRoomJournalOperationAsync("room-demo", Declare("/a/x", 1));
             await data.PostRoomJournalOperationCollectionAsync("room-demo", new OperationCollection { Operations = { Declare("/b/y", 2) } });
-            await Until(() => Value(room, "/a/x") == 1 && Value(room, "/b/y") == 2);
+            await LiveTests.Until(() => LiveTests.Value(room, "/a/x") == 1 && LiveTests.Value(room, "/b/y") == 2);
 
             var filtered = await data.GetFullRoomDataFilteredAsync("room-demo", new RestRoomDataCommunicationV2.GetRoomJournalFilteredRequest { includeContextualPaths = ["/a"] });
             Assert.Equal("a/x", filtered.ToJournal().Entries.Single().Op.DeclareProperty.V1.PropId.Id);
@@ -140,7 +127,7 @@ namespace Velletra.Tests
             await data.PostRoomTransientClearAsync("room-demo");
             Assert.Empty((await data.GetFullRoomDataAsync("room-demo")).RawEntries);
             Assert.Empty((await data.GetAllRoomTransientDataAsync("room-demo")).RawEntries);
-            await Until(() => cleared);
+            await LiveTests.Until(() => cleared);
             Assert.Equal(404, await StandInLogin.Status(() => data.PostRoomJournalOperationAsync("no-such-room", new Operation())));
             guest.Notify.Shutdown();
         }
