@@ -105,9 +105,7 @@ namespace Velletra.Server
             });
             api.MapPost("/rooms/{id}/members", async (string id, HttpRequest r) =>
             {
-                // InviteMemberRequest has no field for its members; they are read from "members".
-                var members = (JsonNode.Parse(await new StreamReader(r.Body).ReadToEndAsync())?["members"]?.AsArray() ?? [])
-                    .Select(n => JsonSerializerHelperVelletraCommTypes.Deserialize<InviteMemberRequest.Member>(n.ToJsonString())).ToArray();
+                var members = (await Body<InviteMemberRequest>(r)).members ?? [];
                 return members.Length == 0 ? Error(400, "No members given.") : Change(store, id, room => room.members = [.. room.members,
                     .. members.Where(m => Store.Member(room, m.userId) == null).Select(m => new StoredMember { userId = m.userId, roles = m.roles, status = "Registered" })]);
             });

@@ -90,6 +90,20 @@ namespace Velletra.Tests
             Assert.Equal(404, await StandInLogin.Status(() => rooms.UpdateMemberRolesAsync(id, new RestRoomCommunication.UpdateMemberRolesRequest { userId = ann })));
             Assert.Equal(404, await StandInLogin.Status(() => rooms.PostHideRoomAsync("no-such-room")));
         }
+
+        [Fact]
+        public async Task MembersAreAddedByUserIdWithTheirRolesAndAnEmptyListIsRefused()
+        {
+            await using var server = await StandInServer.StartAsync();
+            var store = server.Services.GetRequiredService<Store>();
+            var rooms = new RestRoomCommunication(await StandInLogin.LogIn(server));
+            var id = (await rooms.PostCreateRoomAsync(new RestRoomCommunication.CreateRoomRequest { name = "A" }))._id;
+
+            await rooms.PostMemberInviteAsync(id, new RestRoomCommunication.InviteMemberRequest { members = [new() { userId = "u-bea", roles = ["editor"] }, new() { userId = "u-cy", roles = ["viewer"] }] });
+            Assert.Equal(new[] { "editor" }, Store.Member(store.Rooms[id], "u-bea").roles);
+            Assert.Equal(new[] { "viewer" }, Store.Member(store.Rooms[id], "u-cy").roles);
+            Assert.Equal(400, await StandInLogin.Status(() => rooms.PostMemberInviteAsync(id, new RestRoomCommunication.InviteMemberRequest { members = [] })));
+        }
     }
 
     /// <summary>

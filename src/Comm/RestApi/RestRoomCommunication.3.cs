@@ -481,12 +481,10 @@ public class RestRoomCommunication
         }
     }
  
-    /// <summary>
-    /// Holds only the nested Member type and has no fields of its own, so an instance serializes
-    /// with no members in it.
-    /// </summary>
     public class InviteMemberRequest
     {
+        public Member[] members;
+
         public class Member
         {
             public string userId;
