@@ -94,6 +94,7 @@ namespace Velletra.Server
         public readonly ConcurrentDictionary<string, SocketConnection> Connections = new ConcurrentDictionary<string, SocketConnection>();
 
         private readonly SemaphoreSlim postLock = new SemaphoreSlim(1, 1);
+        private DateTime lastTime;
 
         public void Map(WebApplication app, Store store)
         {
@@ -152,10 +153,16 @@ namespace Velletra.Server
         /// </summary>
         public Task Write(Store store, SocketConnection c, WriteOperation.Types.V2 write)
         {
-            var entry = new JournalEntry { Id = Store.NewId(), Op = write.JournalOperation, ConnectionId = c.Id, Time = Timestamp.FromDateTime(DateTime.UtcNow) };
+            var entry = new JournalEntry { Id = Store.NewId(), Op = write.JournalOperation, ConnectionId = c.Id };
             if (!string.IsNullOrEmpty(write.ConsumedTransientUniqueId))
                 entry.ConsumedTransientUniqueId = write.ConsumedTransientUniqueId;
-            return Post(store, c, j => j.RawEntries.Add(JournalEntryRaw.Parser.ParseFrom(entry.ToByteString())), new CommDownstream { JournalEntry = entry });
+            return Post(store, c, j =>
+            {
+                // Stamped under the post lock and strictly increasing: the SDK keys entries by time.
+                lastTime = new DateTime(Math.Max(DateTime.UtcNow.Ticks, lastTime.Ticks + 1), DateTimeKind.Utc);
+                entry.Time = Timestamp.FromDateTime(lastTime);
+                j.RawEntries.Add(JournalEntryRaw.Parser.ParseFrom(entry.ToByteString()));
+            }, new CommDownstream { JournalEntry = entry });
         }
 
         /// <summary>

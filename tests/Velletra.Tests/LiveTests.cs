@@ -90,6 +90,32 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public async Task AssignmentsPostedAtOnceOverBothSocketsAndRestAllReachBothTrees()
+        {
+            var ra = await Join(a);
+            var rb = await Join(b);
+            var ids = Enumerable.Range(0, 40).ToArray();
+            foreach (var i in ids)
+            {
+                Post(ra, Declare("/a" + i, -1));
+                Post(ra, Declare("/r" + i, -1));
+                Post(rb, Declare("/b" + i, -1));
+            }
+            await Until(() => ids.All(i => Value(ra, "/b" + i) == -1 && Value(rb, "/a" + i) == -1 && Value(rb, "/r" + i) == -1));
+
+            static OpLive Assign(string id, int i) => new OpPropertyUpdateLive { Property = new PropertyId(id), Assignment = new ScalarPropertyAssignmentLive
+            {
+                AssignmentId = "set", GeneratorPb = i % 2 == 0 ? new ScalarPropertyValue { Constant = i } : new ScalarPropertyValue { Expr = i + " + 0" },
+            } };
+            // The REST posts in parallel are the writes that most often came in at the same moment.
+            var rest = new RestRoomDataCommunicationV2(a.Endpoint);
+            await Task.WhenAll(ids.Select(i => Task.Run(() => rest.PostRoomJournalOperationAsync("room-demo", Assign("/r" + i, i).ToOp())))
+                .Append(Task.Run(() => { foreach (var i in ids) Post(ra, Assign("/a" + i, i)); }))
+                .Append(Task.Run(() => { foreach (var i in ids) Post(rb, Assign("/b" + i, i)); })));
+            await Until(() => ids.All(i => new[] { ra, rb }.All(r => new[] { "/a", "/b", "/r" }.All(p => Value(r, p + i) == i))));
+        }
+
+        [Fact]
         public async Task JoiningARoomThatDoesNotExistFailsWithTheSessionsError()
         {
             var join = a.JoinRoomAsync("no-such-room", api.JournalFactory);
