@@ -8,7 +8,6 @@ using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Google.Protobuf;
 using Microsoft.AspNetCore.Builder;
