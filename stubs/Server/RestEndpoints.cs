@@ -67,14 +67,14 @@ namespace Velletra.Server
             {
                 var req = await Body<JoinCodeRequest>(r);
                 if (!store.Rooms.ContainsKey(req.roomId))
-                    return Error(404, $"No room '{req.roomId}'.");
+                    return NoRoom(req.roomId);
                 var id = Store.NewId();
                 return Json(store.JoinCodes[id] = new JoinCodeData { _id = id, id = id, customer = store.OrgId, room = req.roomId, expiresAt = req.expiresAt ?? DateTime.UtcNow.AddDays(7) });
             });
             api.MapPost("/join-configs", async (HttpRequest r) =>
             {
                 var req = await Body<JoinConfigCreationRequest>(r);
-                return store.Rooms.ContainsKey(req.roomId) ? Json(store.AddJoinConfig(req)) : Error(404, $"No room '{req.roomId}'.");
+                return store.Rooms.ContainsKey(req.roomId) ? Json(store.AddJoinConfig(req)) : NoRoom(req.roomId);
             });
             MapShared(api, store);
             MapShared(Authorized(app.MapGroup("/adminapi"), store, "admin"), store);
@@ -86,11 +86,11 @@ namespace Velletra.Server
 
         static void MapShared(RouteGroupBuilder g, Store store)
         {
-            g.MapGet("/rooms/{id}", (string id) => store.Rooms.TryGetValue(id, out var room) ? Json(room) : Error(404, $"No room '{id}'."));
+            g.MapGet("/rooms/{id}", (string id) => store.Rooms.TryGetValue(id, out var room) ? Json(room) : NoRoom(id));
             g.MapGet("/objects/{id}", (string id) => GetObject(store, id));
             // The whole journal is page 1; later pages are empty, which ends the client's paging.
             g.MapGet("/rooms/{id}/v2/data", (string id, int page) =>
-                store.Journals.TryGetValue(id, out var j) ? Results.Bytes((page == 1 ? j : new JournalRaw()).ToByteArray(), "application/octet-stream") : Error(404, $"No room '{id}'."));
+                store.Journals.TryGetValue(id, out var j) ? Results.Bytes((page == 1 ? j : new JournalRaw()).ToByteArray(), "application/octet-stream") : NoRoom(id));
         }
 
         internal static RouteGroupBuilder Authorized(RouteGroupBuilder g, Store store, params string[] kinds) =>
@@ -159,6 +159,8 @@ namespace Velletra.Server
         }
 
         internal static IResult Json<T>(T body) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(body), "application/json");
+
+        internal static IResult NoRoom(string id) => Error(404, $"No room '{id}'.");
 
         internal static IResult Error(int status, string message) => Results.Text(JsonSerializerHelperVelletraCommTypes.Serialize(
             new ErrorInfoSerializable { httpStatus = status, code = status switch { 400 => "BadRequest", 403 => "Forbidden", 404 => "NotFound", 409 => "Conflict", _ => "Unauthorized" }, message = message }),

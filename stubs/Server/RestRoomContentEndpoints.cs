@@ -294,8 +294,6 @@ namespace Velletra.Server
                 ChangeObjectMember(store, id, Enum.Parse<UploadObjectMemberEntityType>(type, true), entity, null));
         }
 
-        static IResult NoRoom(string id) => Error(404, $"No room '{id}'.");
-
         static IResult Change(Store store, string id, Action<RoomMetadataRest> change)
         {
             if (!store.Rooms.TryGetValue(id, out var room))

@@ -197,7 +197,7 @@ namespace Velletra.Server
             {
                 var req = await Body<UpdateRoomMetadataRequest>(r);
                 if (!store.Rooms.TryGetValue(id, out var room))
-                    return Error(404, $"No room '{id}'.");
+                    return NoRoom(id);
                 room.name = req.name ?? room.name;
                 room.description = req.description ?? room.description;
                 room.environment = req.environment ?? room.environment;
@@ -336,7 +336,7 @@ namespace Velletra.Server
         internal static async Task<IResult> RoomThumbnail(Store store, string id, HttpRequest r)
         {
             if (!store.Rooms.TryGetValue(id, out var room))
-                return Error(404, $"No room '{id}'.");
+                return NoRoom(id);
             if (await Received(r) is not { } image)
                 return Error(400, "The data does not match its md5Hash or filelength.");
             var name = Path.GetFileName(r.Query["filename"].ToString());
