@@ -58,6 +58,7 @@ namespace Velletra.Comm.Comm.LiveApi
 
 		CoPresenceLive lastSentCopresence;
 		IScheduledHandle deferredCopresenceSendHandle;
+		IScheduledHandle keepAliveHandle;
 
 		[Obsolete("deviceInfo has been deprecated and is instead supplied statically through IntegrationInfo. Use the constructor without the deviceInfo parameter.")]
 		public SessionCommunication(Func<ISessionWebsocketRaw> socketFactory, IScheduler scheduler, IRtcContext rtcContext, UserAudioLevelAssignmentMemory audioLevelsMemory, ClientProvidedIntegrationInfo deviceInfo = null) : this (socketFactory, scheduler, rtcContext, audioLevelsMemory)
@@ -103,9 +104,9 @@ namespace Velletra.Comm.Comm.LiveApi
 
 			serverConnection.Initialize(ServerEndpoint, sessionId);
 
-			// Keep-alive sends every 5 s. DoKeepAlive reschedules itself, and the chain ends only
-			// when serverConnection is null.
-			scheduler.InsertTask(5, DoKeepAlive, nameof(Initialize));
+			// Keep-alive sends every 5 s. DoKeepAlive reschedules itself, and the chain ends
+			// when serverConnection is null or Shutdown removes the pending task.
+			keepAliveHandle = scheduler.InsertTask(5, DoKeepAlive, nameof(Initialize));
 		}
 
 		void Handle_ClosedEvent(SessionClosedEventArgs ev)
@@ -443,11 +444,10 @@ namespace Velletra.Comm.Comm.LiveApi
 		
 		void DoKeepAlive()
 		{
-			// Shutdown does not null serverConnection, so after Initialize this guard does not
-			// stop the chain.
+			// Shutdown removes the pending task, which ends the chain.
 			if (serverConnection == null) { return; }
 			serverConnection.SendKeepAlive();
-			scheduler.InsertTask(5, DoKeepAlive, nameof(DoKeepAlive));
+			keepAliveHandle = scheduler.InsertTask(5, DoKeepAlive, nameof(DoKeepAlive));
 		}
 
 		public void Shutdown()
@@ -458,6 +458,12 @@ namespace Velletra.Comm.Comm.LiveApi
 			}
 
 			deferredCopresenceSendHandle = null;
+			if (keepAliveHandle != null)
+			{
+				scheduler.RemoveTask(keepAliveHandle);
+			}
+
+			keepAliveHandle = null;
 			// The connection shuts down before the user objects do. After this, pending sends
 			// through serverConnection have no live socket to use.
 			serverConnection.Shutdown();
