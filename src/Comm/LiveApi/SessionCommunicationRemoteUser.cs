@@ -172,7 +172,8 @@ namespace Velletra.Comm.Comm.LiveApi
         /// </summary>
         private void UpdateGain()
         {
-            this.Rtc.ChangeGain(audioLevelSetting.Value.Volume * (audioLevelSetting.Value.Muted ? 0 : 1) * this.roomControlledGain);
+            var level = this.audioLevelSetting?.Value ?? UserAudioLevelAssignmentMemory.LevelMemory.Default();
+            this.Rtc.ChangeGain(level.Volume * (level.Muted ? 0 : 1) * this.roomControlledGain);
         }
         
         /// <summary>
