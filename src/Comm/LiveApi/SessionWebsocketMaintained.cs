@@ -234,7 +234,13 @@ namespace Velletra.Comm.Comm.LiveApi
                     // Listeners get the delay in seconds, for example 5000 ms is passed as 5.
                     ConnectionFail?.Invoke(timeoutSec / 1000);
 
-                    scheduler.InsertTask(timeoutSec / 1000f, Reconnect, nameof(InternalConnectionStatusChanged));
+                    scheduler.InsertTask(timeoutSec / 1000f, () =>
+                    {
+                        if (ConnectionStatus.Value == ConnectionStatusEnum.WaitingToReconnect)
+                        {
+                            Reconnect();
+                        }
+                    }, nameof(InternalConnectionStatusChanged));
                 }
                 else
                 {
@@ -314,6 +320,8 @@ namespace Velletra.Comm.Comm.LiveApi
             // Stops the mapping into ConnectedUsers before the socket goes away.
             connectedUserMapper.Dispose();
             
+            liveWebsocket.ClosedEvent -= LiveWebsocket_ClosedEvent;
+            liveWebsocket.ErrorEvent -= LiveWebsocket_ErrorEvent;
             liveWebsocket.LocalUser.ChangedEvent -= LocalUserOnChangedEvent;
             liveWebsocket.ConnectionStatus.ChangedEvent -= InternalConnectionStatusChanged;
 
@@ -321,6 +329,7 @@ namespace Velletra.Comm.Comm.LiveApi
             liveWebsocket.ContinueReceiveJournalEvent -= LiveWebsocketOnContinueReceiveJournalEvent;
             liveWebsocket.JournalOperationEvent -= LiveWebsocketOnJournalOperationEvent;
             liveWebsocket.TransientEvent -= LiveWebsocketOnTransientEvent;
+            liveWebsocket.JournalClearEvent -= LiveWebsocketOnJournalClearEvent;
             liveWebsocket.PingEvent -= LiveWebsocketOnPingEvent;
             liveWebsocket.GenericMessageEvent -= LiveWebsocketOnGenericMessageEvent;
             liveWebsocket.PeerMessageEvent -= LiveWebsocketOnPeerMessageEvent;
@@ -340,7 +349,7 @@ namespace Velletra.Comm.Comm.LiveApi
             // While not Connected, including during a retry wait, entries queue up in order and
             // are sent after the next full journal.
             lock (this) {
-                if (ConnectionStatus.Value == ConnectionStatusEnum.Connected) {
+                if (ConnectionStatus.Value == ConnectionStatusEnum.Connected && pendingUnsentJournalEntries.Count == 0) {
                     liveWebsocket.SendJournalEntry(op, consumedTransientUniqueId);
                 }
                 else {
