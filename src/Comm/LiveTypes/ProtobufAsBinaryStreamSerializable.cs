@@ -36,10 +36,10 @@ namespace Velletra.Comm.Comm.LiveTypes
                 while (remaining > 0)
                 {
                     byte[] chunk = reader.ReadBytes(remaining < chunk_size ? remaining : chunk_size);
-                    // An empty chunk leaves remaining unchanged, so without this break the loop
-                    // would never end.
+                    // An empty chunk means the stream ended before the announced size arrived,
+                    // so the message is incomplete.
                     if (chunk.Length == 0)
-                        break;
+                        throw new EndOfStreamException("Stream ended after " + (data_size - remaining) + " of " + data_size + " protobuf message bytes");
                     buffer.Write(chunk, 0, chunk.Length);
                     remaining -= chunk.Length;
                 }
