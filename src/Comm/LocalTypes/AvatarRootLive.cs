@@ -32,11 +32,11 @@ namespace Velletra.Comm.Comm.LocalTypes
 
 		public AvatarRootV3 ToPb()
 		{
-			// Throws if transform is null, although FromPb can produce a null transform from a
-			// message without a location.
+			// A null transform, which FromPb can produce from a message without a location,
+			// leaves the location unset.
 			var node = new AvatarRootV3
 			{
-				Location = transform.ToPb()
+				Location = transform?.ToPb()
 			};
 
 			if (animationState != null)
