@@ -65,7 +65,7 @@ namespace Velletra.Comm.Comm.LocalTypes
 	    {
 		    var avNode = new AvatarControllerV3
 		    {
-			    Location = this.transform.ToPb(),
+			    Location = this.transform?.ToPb(),
 		    };
 		    
 		    // The target is only written when present, so a null target round-trips as absent.
