@@ -59,13 +59,13 @@ namespace Velletra.Comm.Comm.LocalTypes
 
 		public UserAvatarSelectionData ToPb()
 		{
-			// Generated protobuf string setters reject null, so all three ids must be non-null
-			// here. Values read by FromPb are "" rather than null.
+			// Generated protobuf string setters reject null, so a null id is sent as "", which is
+			// also what FromPb reads for an unset id.
 			var apb = new UserAvatarSelectionData()
 			{
-				VelletraContentId = ContentId,
-				ReadyPlayerMeId = ReadyPlayerMeId,
-				CustomContentId = CustomContentId,
+				VelletraContentId = ContentId ?? "",
+				ReadyPlayerMeId = ReadyPlayerMeId ?? "",
+				CustomContentId = CustomContentId ?? "",
 				SelectedType = SourceToPb(AvatarSelectionSource)
 			};
 
