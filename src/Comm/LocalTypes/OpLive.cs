@@ -221,7 +221,7 @@ namespace Velletra.Comm.Comm.LocalTypes
             {
                 V2 = new OpRemoveOps.Types.V2()
                 {
-                    OpIds = { OpsToRemove },
+                    OpIds = { OpsToRemove ?? new List<string>() },
                     RemovalType = rt
                 }
             };
