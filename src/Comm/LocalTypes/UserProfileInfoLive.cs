@@ -72,7 +72,7 @@ namespace Velletra.Comm.Comm.LocalTypes
 		public UserProfileInfo ToPb() =>
 			new UserProfileInfo
 			{
-				AvatarData = AvatarSelection.ToPb() ?? new UserAvatarData(),
+				AvatarData = AvatarSelection?.ToPb() ?? new UserAvatarData(),
 				ScreenName = ScreenName ?? "",
 				Email = Email ?? "",
 				FirstName = FirstName,
