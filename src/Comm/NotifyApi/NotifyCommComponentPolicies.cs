@@ -26,6 +26,9 @@ namespace Velletra.Comm.Comm.NotifyApi
 		public IReadonlySetting<bool> IsActive { get => requestActive.IsSetSetting; }
 
 		private ISetting<bool> requestAllIsComplete = new Setting<bool>(false);
+		private bool requestPending;
+		private Action pendingInitialDataPresent;
+		private Action<ErrorInfo> pendingErrorCb;
 		public IReadonlySetting<bool> RequestAllIsComplete => requestAllIsComplete;
 
 		internal void Initialize(INotifyCommunicationDataRequestSys notifyData, Action<CommUpstream> sendFn)
@@ -55,17 +58,26 @@ namespace Velletra.Comm.Comm.NotifyApi
 
 		/// <summary>
 		/// Layer 2 StartListeningAll for Policies.
-		/// If Policy request is already active, invokes initialDataPresent and returns immediately
+		/// If Policy request is already active, invokes initialDataPresent once the first request has answered
 		/// </summary>
 		/// <param name="initialDataPresent">invoked when initial policies have all been updated, including if in level 2 group associated to room</param>
 		public void StartListeningAll(Action initialDataPresent, Action<ErrorInfo> errorCb)
 		{
 			// Set returns true only for the start that begins the listen. Later starts skip the
-			// network request and report initial data at once.
+			// network request and report initial data once the first request has answered.
 			if (requestActive.Set())
 			{
+				requestPending = true;
 				var networkRequest = ConstructRequest(notifyData.GetAndRegisterRequestId((res) =>
 				{
+					lock (this)
+					{
+						requestPending = false;
+						initialDataPresent += pendingInitialDataPresent;
+						errorCb += pendingErrorCb;
+						pendingInitialDataPresent = null;
+						pendingErrorCb = null;
+					}
 					// The response can arrive after a stop. The error callback then reports
 					// Cancelled with status -1 and RequestAllIsComplete stays false.
 					if (!requestActive.IsSet) //Requested stop before start completed
@@ -88,8 +100,16 @@ namespace Velletra.Comm.Comm.NotifyApi
 			}
 			else
 			{
-				// This runs even when the first request has not answered yet, so the caller can
-				// get the call before the data is present.
+				// While the first request has not answered yet, the callbacks wait for its answer.
+				lock (this)
+				{
+					if (requestPending)
+					{
+						pendingInitialDataPresent += initialDataPresent;
+						pendingErrorCb += errorCb;
+						return;
+					}
+				}
 				initialDataPresent?.Invoke();
 			}
 		}
