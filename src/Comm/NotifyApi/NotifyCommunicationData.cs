@@ -122,7 +122,7 @@ namespace Velletra.Comm.Comm.NotifyApi
                     // language is offered. Otherwise the local order is kept and only allowed
                     // codes remain; for example, allowing only one code of five yields a one-item
                     // list.
-                    if (ci.LanguagesOptions == null || !ci.LanguagesOptions.FilterAllowedTranscriptionLanguages
+                    if (ci?.LanguagesOptions == null || !ci.LanguagesOptions.FilterAllowedTranscriptionLanguages
                         || ci.LanguagesOptions.TranscriptionLanguages.Count == 0)
                         return Languages.LocalOrderedTranscriptionLanguages;
                     else
@@ -137,7 +137,7 @@ namespace Velletra.Comm.Comm.NotifyApi
                 {
                     // Same rule as for transcription, applied to the translation allow-list and
                     // the full local language list.
-                    if (ci.LanguagesOptions == null || !ci.LanguagesOptions.FilterAllowedTranslationLanguages
+                    if (ci?.LanguagesOptions == null || !ci.LanguagesOptions.FilterAllowedTranslationLanguages
                         || ci.LanguagesOptions.TranslationLanguages.Count == 0)
                         return Languages.LocalOrderedLanguages;
                     else
