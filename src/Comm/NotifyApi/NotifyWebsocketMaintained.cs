@@ -187,7 +187,11 @@ namespace Velletra.Comm.Comm.NotifyApi
                         ConnectionFail?.Invoke(reconnectInterval/1000);
                         
                         // The delay is given in seconds. For example, 5000 ms becomes 5.
-                        scheduler.InsertTask(reconnectInterval / 1000f, Reconnect, nameof(InternalConnectionStatusChanged));
+                        scheduler.InsertTask(reconnectInterval / 1000f, () =>
+                        {
+                            if (ConnectionStatus.Value == ConnectionStatusEnum.WaitingToReconnect)
+                                Reconnect();
+                        }, nameof(InternalConnectionStatusChanged));
                     }
                     break;
             }
