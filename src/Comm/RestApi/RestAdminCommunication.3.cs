@@ -153,7 +153,15 @@ namespace Velletra.Comm.Comm.RestApi
         public async Task<UploadObjectInfo> PostUploadFile(RestContentCommunication.UploadObjectSimpleRequest sreq, string replaceExistingId, IProcessFeedback pf = null)
         {
             FileStream fs = File.Open(sreq.localFilename, FileMode.Open, FileAccess.Read, FileShare.Read);
-            return await PostUploadStream(fs, true, replaceExistingId, sreq, pf);
+            try
+            {
+                return await PostUploadStream(fs, true, replaceExistingId, sreq, pf);
+            }
+            catch
+            {
+                fs.Dispose();
+                throw;
+            }
         }
         /// <summary>
         /// The stream must report Length and support Seek. The hash is taken while building the
