@@ -64,7 +64,7 @@ namespace Velletra.Comm.Comm.RestApi
                 sb.Append("&category=" + category.ToString().ToLowerInvariant());
                 if (aabb != null)
                 {
-                    sb.Append($"&mnx={aabb.min.X:F}&mny={aabb.min.Y:F}&mnz={aabb.min.Z:F}&mxx={aabb.max.X:F}&mxy={aabb.max.Y:F}&mxz={aabb.max.Z:F}");
+                    sb.Append(FormattableString.Invariant($"&mnx={aabb.min.X:F}&mny={aabb.min.Y:F}&mnz={aabb.min.Z:F}&mxx={aabb.max.X:F}&mxy={aabb.max.Y:F}&mxz={aabb.max.Z:F}"));
                 }
                 holoMetadata?.ForEach(kv => sb.Append("&" + holoMetaPrefix + Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value)));
                 if (moduleName != null)
@@ -263,8 +263,8 @@ namespace Velletra.Comm.Comm.RestApi
         public async Task<UploadObjectInfo> PostUploadAssetStream(string objectId, Stream stream, bool closeStream, UploadAssetSimpleRequest sreq, bool noThumbGen = false, IProcessFeedback pf = null)
         {
             UploadAssetRequest req = new UploadAssetRequest();
-            PopulateRequestFromStream(stream, req);
             req.category = sreq.category;
+            PopulateRequestFromStream(stream, req);
             req.assetCategory = sreq.assetCategory;
             req.nothumbnailgen = noThumbGen;
             req.assetParameter = sreq.assetParameter;
