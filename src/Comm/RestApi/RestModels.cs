@@ -76,7 +76,10 @@ namespace Velletra.Comm.Comm.RestApi
 				environment = environment,
 				createdAt = createdAt,
 				modifiedAt = modifiedAt,
-				roomAccess = roomAccess
+				roomAccess = roomAccess,
+				journalVersion = journalVersion,
+				thumbnailContentUrl = thumbnailContentUrl,
+				keywords = (string[])keywords?.Clone()
 			};
 			if (members != null)
 			{
