@@ -70,7 +70,7 @@ namespace Velletra.Comm.Comm.RestApi
             var ql = new List<string>();
 
             // Only the token is escaped here; an absent token means the first page is requested.
-            if (nextToken != null) { ql.Add($"nextToken={Uri.EscapeUriString(nextToken)}"); }
+            if (nextToken != null) { ql.Add($"nextToken={Uri.EscapeDataString(nextToken)}"); }
             if (limit != null) { ql.Add($"limit={limit.Value}"); }
 
             // Empty when neither field is set, so no query string is added.
