@@ -164,7 +164,7 @@ namespace Velletra.Comm.Comm.RestApi
         }
         
         //Note this can throw a VelletraAuthMfaSetupRequiredException or VelletraAuthMfaTokenRequiredException
-        public Task<TokenResult> PostLocalAccountLoginAsync(LoginRequest signup)
+        public async Task<TokenResult> PostLocalAccountLoginAsync(LoginRequest signup)
         {
             var aLr = new ActualLoginRequest();
             aLr.email = signup.email;
@@ -176,7 +176,7 @@ namespace Velletra.Comm.Comm.RestApi
 
             try
             {
-                return RestQueryCommon.DoJsonPost<ActualLoginRequest, TokenResult>(nri, e, "/" + e.ApiPath() + "/login", aLr);
+                return await RestQueryCommon.DoJsonPost<ActualLoginRequest, TokenResult>(nri, e, "/" + e.ApiPath() + "/login", aLr);
             }
 			catch (ErrorInfo ei)
             {
