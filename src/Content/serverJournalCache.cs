@@ -173,8 +173,11 @@ namespace Velletra.Comm.Content
                 bw.Write(newtimestamp.Nanos);
                 bw.Write(journalIdent);
                 var j = new Comm.LiveTypes.Journal();
+                var seenIds = new HashSet<string>();
                 foreach ( var jtoappend in icu.journals )
-                    j.Entries.AddRange(jtoappend.Entries);
+                    foreach ( var e in jtoappend.Entries )
+                        if ( seenIds.Add(e.Id) )
+                            j.Entries.Add(e);
                 bw.Write(CACHEFILE_SEPARATOR);
                 byte[] jbuf = j.ToByteArray();
                 bw.Write(jbuf.Length);
@@ -189,7 +192,6 @@ namespace Velletra.Comm.Content
                 if (icu.removals.Count > 0)
                     entries = entries.Where(e => !icu.removals.Contains(e.Id)).ToList();
                 var entriesMap = new Dictionary<string, Comm.LiveTypes.JournalEntry>();
-                // Dictionary.Add throws if the stored journal holds two entries with the same Id.
                 foreach (var e in entries)
                     entriesMap.Add(e.Id, e);
                 // Cached entries win over new ones with the same Id; a new entry is added only
@@ -203,7 +205,7 @@ namespace Velletra.Comm.Content
 
                 // The whole file is rewritten with the merged entries and the new timestamp and
                 // ident.
-                using var ofs = IO.File.Open(path, IO.FileMode.Truncate);
+                using var ofs = IO.File.Open(path, IO.FileMode.Create);
                 using var bw = new IO.BinaryWriter(ofs, Encoding.UTF8);
                 bw.Write(CACHEFILE_MAGICWORD);
                 bw.Write(newtimestamp.Seconds);
