@@ -27,8 +27,8 @@ namespace Velletra.Comm
 
         /// <summary>
         /// Only device OS and content id need an exact match; the other forms are matched by
-        /// prefix, so trailing text is accepted and ignored. Unmatched strings keep the default
-        /// type, DeviceOs, as the first enum member.
+        /// prefix, so trailing text is accepted and ignored. Unmatched strings get the Unknown
+        /// type.
         /// </summary>
         public LiveExpression(string expr)
         {
@@ -70,7 +70,9 @@ namespace Velletra.Comm
             if (expr.StartsWith("object:$.owner.isLocalUser"))
             {
                 type = WellKnownExpressionTypes.ObjectOwnerIsLocalUser;
+                return;
             }
+            type = WellKnownExpressionTypes.Unknown;
         }
 
         public override string ToString()
