@@ -533,6 +533,10 @@ namespace Velletra.Comm.LiveJournal
             keyedLookup.Clear();
             objectLookup.Clear();
             transientLookup.Clear();
+            foreach (var binding in visForRelevanceBindingMap.Values)
+            {
+                binding?.Dispose();
+            }
             visForRelevanceBindingMap.Clear();
             relevancyMap.Clear();
             DebugOutput.Log("LiveJournal Cleared.");
