@@ -92,7 +92,15 @@ namespace Velletra.Comm.LiveJournal
         private void LiveOps_ItemChangedEvent(LiveTime key, LiveJournalEntry replacement, LiveJournalEntry prev)
         {
             if (!(replacement.Op is T op))
+            {
+                LiveOps_ItemRemovedEvent(key, prev);
                 return;
+            }
+            if (!(prev.Op is T))
+            {
+                LiveOps_ItemAddedEvent(key, replacement);
+                return;
+            }
 
             //When the item has changed, we may have to move it between categories
 
@@ -100,8 +108,7 @@ namespace Velletra.Comm.LiveJournal
             K repCat = categoryFinder(replacement.Op as T);
 
 
-            // prevWatcher is null if no watcher exists for the old category. In that case both
-            // SwapOp and RemoveOp below would throw.
+            // prev is a T, so it was put in the watcher of its category when it was added.
             LiveJournalObjectSingleCategoryEntryWatcher<K, T> prevWatcher = object.Equals(prevCat, default(K)) ? defaultKeyWatcher : watchersByCategoryMap.LookupC(prevCat);
 
             // If the category is the same, the entry is swapped in place. Otherwise it is added to
