@@ -87,10 +87,10 @@ namespace Velletra.Comm.LiveJournal
         {
             foreach (var item in items)
             {
-                // The first entry that is not a T stops the whole loop. Entries after it are not
-                // added, but the visible op is still computed from what was added.
+                // An entry that is not a T is skipped. The entries after it are still added, and
+                // the visible op is computed from what was added.
                 if (!(item.Op is T op))
-                    return;
+                    continue;
 
                 var iteminfo = OpInfo<T>.FromJournalEntry(item);
                 ops.Add(iteminfo.Time, iteminfo);
