@@ -187,6 +187,7 @@ namespace Velletra.Comm.LiveJournal
         }
         private void PerCategorySingleWatchersOnItemRemovedEvent(IReadonlyNotifyList<LiveJournalObjectSingleCategoryEntryWatcher<K, T>> list, LiveJournalObjectSingleCategoryEntryWatcher<K, T> item)
         {
+            if (item.Category == null) return;
             if (catBindings.TryGetValue(item.Category, out var bind))
             {
                 bind.Dispose();
@@ -364,6 +365,7 @@ namespace Velletra.Comm.LiveJournal
             journalObject = ljo;
             journalObject.LiveOps.ItemAddedEvent += LiveOpsOnItemAddedEvent;
             journalObject.LiveOps.ItemChangedEvent += LiveOpsOnItemChangedEvent;
+            journalObject.LiveOps.ItemRemovedEvent += LiveOpsOnItemRemovedEvent;
 
             LiveJournalEntry latestItem = null;
             OpInfo<T> latestInfo = null;
@@ -418,6 +420,16 @@ namespace Velletra.Comm.LiveJournal
             }));
             RecalculateActiveMod(replacement, replacement.Active.Value, false);
         }
+        private void LiveOpsOnItemRemovedEvent(LiveTime key, LiveJournalEntry item)
+        {
+            if (ops.TryGetValue(item, out var info))
+            {
+                info.cleanup?.Dispose();
+                info.cleanup = null;
+                ops.Remove(item);
+                RecalculateActiveMod(item, false, false);
+            }
+        }
 
         /// <summary>
         /// The arguments are ignored; every call rescans all tracked entries, so the cost grows
@@ -445,6 +457,7 @@ namespace Velletra.Comm.LiveJournal
         {
             journalObject.LiveOps.ItemAddedEvent -= LiveOpsOnItemAddedEvent;
             journalObject.LiveOps.ItemChangedEvent -= LiveOpsOnItemChangedEvent;
+            journalObject.LiveOps.ItemRemovedEvent -= LiveOpsOnItemRemovedEvent;
 
             foreach(var op in ops)
                 op.Value.cleanup?.Dispose();
