@@ -334,7 +334,17 @@ namespace Velletra.Comm.LiveJournal
             if (this.useImmediateLocalHandling)
             {
                 if (this.ops.IsOpLocalAllowed(OpBase, out var reasonL))
-                    RenderLocallyButDoNotPost();
+                {
+                    if (ev.EvCase == TransientEvent.EvOneofCase.TransientJournalUpdateCancellation)
+                        this.journal.RecvTransient(new TransientEntry
+                        {
+                            ConnectionId = this.conn.LocalCommUser.Value.ConnectionId,
+                            Time = this.journal.GetLocalOffsetTransientTime(this.transientOffsetExtraMs),
+                            Ev = ev,
+                        });
+                    else
+                        RenderLocallyButDoNotPost();
+                }
                 else
                     DebugOutput.Info("Failed to render local transient due to lack of permissions.\n" + reasonL);
             }
