@@ -77,7 +77,7 @@ namespace Velletra.Comm
                         // no org roles yet keep their value.
                         if (!policiesActive.Value)
                             asl.Value.liveValue.Value = false;
-                        else if (asl.Key.A.Value.RoleOrgContext.RolesHash.Count > 0)
+                        else if (asl.Key.A.Value != null && asl.Key.A.Value.RoleOrgContext.RolesHash.Count > 0)
                             asl.Value.liveValue.Value = ResolveAction(asl.Key.B, asl.Key.A.Value);
                     }
                 }
@@ -96,8 +96,19 @@ namespace Velletra.Comm
             var key = new Pair<IReadonlySetting<PolicyContext>, ActionName>(policyContext, action);
             var handle = new EvaluatedPolicyHandle();
 
+            IDisposable bnd = null;
+            IDisposable internalOrgBnd = null;
+            IDisposable internalRoomBnd = null;
             DisposableDestructionHelpers.DisposeOnDestroy(policyContext.Bind((pc) =>
             {
+                // Bindings made for an earlier context value are released before rebinding.
+                bnd?.Dispose();
+                internalOrgBnd?.Dispose();
+                internalRoomBnd?.Dispose();
+                bnd = null;
+                internalOrgBnd = null;
+                internalRoomBnd = null;
+
                 if (pc != null)
                 {
                     // Created once per key; later context values reuse the entry.
@@ -106,9 +117,6 @@ namespace Velletra.Comm
 
                     handle.UpdateWithEvaluatedPolicy(actionSettingsLookup[key]);
 
-                    IDisposable bnd = null;
-                    IDisposable internalOrgBnd = null;
-                    IDisposable internalRoomBnd = null;
                     // Role bindings run only while watched; when unwatched they are disposed and
                     // the entry dropped, so a later rebind starts fresh.
                     bnd = actionSettingsLookup[key].watched.IsSetSetting.Bind((isWatched) =>
@@ -360,7 +368,7 @@ namespace Velletra.Comm
                 if (condition.Operator == LiveCondition.ConditionOperator.Gte)
                 {
                     var resExpr = ResolveStringExpression(condition.Expression, policyContext);
-                    return !condition.pb.StringVals.Vals.Any((v) => v.CompareTo(resExpr) > 0);
+                    return !condition.pb.StringVals.Vals.Any((v) => v.CompareTo(resExpr) >= 0);
                 }
                 else
                 {
@@ -385,8 +393,8 @@ namespace Velletra.Comm
                 if (policyContext?.DeviceContext == null)
                     DebugOutput.Log( $"No Device Context provided to resolve expression {expression}");
 
-                // A missing device context is logged but still dereferenced here.
-                return policyContext.DeviceContext.Os;
+                // A missing device context is logged and resolves to null.
+                return policyContext?.DeviceContext?.Os;
             }
             if (expression.type == LiveExpression.WellKnownExpressionTypes.ObjectMetadata)
             {
