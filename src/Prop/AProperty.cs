@@ -919,6 +919,7 @@ namespace Velletra.Comm.Prop
         {
             if (namedDependencyBindings == null)
             {
+                DisposeAllGeneratorHooks();
                 return;
             }
             
@@ -927,8 +928,23 @@ namespace Velletra.Comm.Prop
                 ndp.Value.Shutdown();
             }
             // The dictionary is emptied but kept. Custom function hooks in customFnHooksByDepId
-            // are not disposed here.
+            // are disposed and dropped.
             namedDependencyBindings.Clear();
+            DisposeAllGeneratorHooks();
+        }
+
+        private void DisposeAllGeneratorHooks()
+        {
+            if (customFnHooksByDepId == null)
+            {
+                return;
+            }
+
+            foreach (var hook in customFnHooksByDepId.Values.ToList())
+            {
+                hook.Dispose();
+            }
+            customFnHooksByDepId = null;
         }
 
         public IEnumerable<PropertyId> FetchUpstreamDependencies()
@@ -964,21 +980,37 @@ namespace Velletra.Comm.Prop
 
         /// <summary>
         /// Checks direct dependencies first, then recurses through the container. A property the
-        /// container cannot find counts as not dependent. The recursion has no cycle guard.
+        /// container cannot find counts as not dependent. A property reached again while its own
+        /// query is running counts as not dependent, which ends cycles.
         /// </summary>
         public bool IsCurrentlyHierarchicallyDependentUpon(PropertyId prop)
         {
-            var up = FetchUpstreamDependencies().ToList();
-            if (up.Contains(prop))
+            if (isInDependencyQuery)
             {
-                return true;
+                return false;
             }
 
-            return up.Any(up =>
+            isInDependencyQuery = true;
+            try
             {
-                return Container.SearchForGenericProperty(up)?.Value?.IsCurrentlyHierarchicallyDependentUpon(prop) ?? false;
-            });
+                var up = FetchUpstreamDependencies().ToList();
+                if (up.Contains(prop))
+                {
+                    return true;
+                }
+
+                return up.Any(up =>
+                {
+                    return Container.SearchForGenericProperty(up)?.Value?.IsCurrentlyHierarchicallyDependentUpon(prop) ?? false;
+                });
+            }
+            finally
+            {
+                isInDependencyQuery = false;
+            }
         }
+
+        private bool isInDependencyQuery;
 
         public virtual string DescribeGeneration() => "";
         #endregion IPropertyDiagnostics
