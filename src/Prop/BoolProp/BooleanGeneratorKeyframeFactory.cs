@@ -32,7 +32,7 @@ namespace Velletra.Comm.Prop.BoolProp {
 
             // Only the keyframe array and its entries are new; the time source and each keyframe's
             // value generator are shared with the source.
-            return new BooleanGeneratorKeyframes(skf.TSource, skf.Keyframes.Select(kf => new BooleanGeneratorKeyframes.BooleanGeneratorKeyframe {
+            return new BooleanGeneratorKeyframes(skf.TSource, skf.Keyframes?.Select(kf => new BooleanGeneratorKeyframes.BooleanGeneratorKeyframe {
                         t = kf.t,
                         val = kf.val,
                     })
