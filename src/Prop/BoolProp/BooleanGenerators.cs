@@ -242,7 +242,7 @@ namespace Velletra.Comm.Prop.BoolProp
             // order. spanSearchStart must be a valid index before FindSpanForT reads it, which is
             // why the middle index is set first.
             Keyframes = inputKeys.OrderBy( k => k.t ).ToArray();
-            spanSearchStart = Keyframes.Length / 2;
+            spanSearchStart = ( Keyframes.Length - 1 ) / 2;
             spanSearchStart = FindSpanForT( 0.5f * ( Keyframes[0].t + Keyframes[Keyframes.Length - 1].t ) );
         }
 
