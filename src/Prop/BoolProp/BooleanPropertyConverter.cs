@@ -103,12 +103,12 @@ namespace Velletra.Comm.Prop.BoolProp {
                     Custom = cbg.CustomToPb(mappingFn),
                 };
             }
-            // The wrapped generator is serialised without mappingFn, unlike the other nested
+            // The wrapped generator is serialised with mappingFn, like the other nested
             // generators.
             if (gen is RefValuesProviderGenerator rpg) {
                 return new BooleanPropertyValue {
                     RefProvider = new BooleanPropertyRefValueProvider() {
-                        Wrapped = (rpg.InternalGenerator as IGenerator<bool>).ToPb(),
+                        Wrapped = (rpg.InternalGenerator as IGenerator<bool>).ToPb(mappingFn),
                         Refs = { rpg.RefsProvided.Select(rp => new PropertyRefProviderValue { 
                             Ref = rp.refId.ToPb(),
                             Value = rp.value.AsAnyTypePb(),
