@@ -109,7 +109,7 @@ namespace Velletra.Comm.Prop.ColorProp
                 {
                     RefProvider = new ColorPropertyRefValueProvider
                     {
-                        Wrapped = (provider.InternalGenerator as IGenerator<Color4F>).ToPb(null),
+                        Wrapped = (provider.InternalGenerator as IGenerator<Color4F>).ToPb(mappingFn),
                         Refs = { provider.RefsProvided.Select(
                             rp => new PropertyRefProviderValue { Ref = rp.refId.ToPb(), Value = rp.value.AsAnyTypePb() }) },
                     },
