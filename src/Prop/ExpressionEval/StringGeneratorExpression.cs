@@ -33,6 +33,8 @@ namespace Velletra.Comm.Prop.ExpressionEval
             // single quotes it is double-quoted as is. With both, double quotes are escaped, e.g.
             // it's "x" becomes "it's \"x\"".
             v = v ?? "";
+            // Backslashes and line breaks are escaped before quoting.
+            v = v.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
             bool hasSingleQuote = v.Contains('\'');
             bool hasDoubleQuote = v.Contains('\"');
             if (hasSingleQuote && hasDoubleQuote)
