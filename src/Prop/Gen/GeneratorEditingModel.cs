@@ -489,7 +489,7 @@ namespace Velletra.Comm.Prop.Gen
                                 (curChild.BaseMeta.Value?.Description == nextChild.BaseMeta.Value?.Description);
 
                     if (match)
-                        curChild.UpdateFromModel(childGenerators[i]);
+                        curChild.UpdateFromModel(nextChild);
                     else
                         childGenerators[i] = nextChild;
                 }
