@@ -102,11 +102,12 @@ namespace Velletra.Comm.Prop.JournalInterop
 
 		private void ApplyPropertyDeclaration(PropertySetManager container, string propname, AnyPropertyDeclaration decl, Comm.LocalTypes.LiveTime opTime)
 		{
-			// The replaced entry is removed without Dispose, so the next Add does not throw on a
+			// The replaced entry is removed and disposed, so the next Add does not throw on a
 			// duplicate key.
-			if (propertyDeclarations.ContainsKey(container.AbsoluteId + "-" + propname))
+			if (propertyDeclarations.TryGetValue(container.AbsoluteId + "-" + propname, out var previous))
 			{
 				propertyDeclarations.Remove(container.AbsoluteId + "-" + propname);
+				previous.Dispose();
 			}
 
 			// Declaration types not listed here record nothing and cannot be cleared later.
