@@ -189,11 +189,11 @@ namespace Velletra.Comm.Prop.JournalInterop
 		/// </summary>
 		private void SetupSpotProperties()
 	    {
-			// Default outer is 30 and inner is 40 degrees.
-			spotAngleOuterDef = container.DefineScalarProperty("spotAngleOuterDegrees", 30.0f,
+			// Default outer is 40 and inner is 30 degrees.
+			spotAngleOuterDef = container.DefineScalarProperty("spotAngleOuterDegrees", 40.0f,
 									PropertyDefs.Objects_SpotAngleOuterDegrees_Meta);
 
-		    spotAngleInnerDef = container.DefineScalarProperty("spotAngleInnerDegrees", 40.0f,
+		    spotAngleInnerDef = container.DefineScalarProperty("spotAngleInnerDegrees", 30.0f,
 									PropertyDefs.Objects_SpotAngleInnerDegrees_Meta);
 
 		    spotAngleOuterBnd = container.GetScalarProperty("spotAngleOuterDegrees").Bind(renderer.SetSpotAngleOuterDegrees);
