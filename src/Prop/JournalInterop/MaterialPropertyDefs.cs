@@ -1250,12 +1250,12 @@ namespace Velletra.Comm.Prop.JournalInterop
             Advanced = true,
             UiVisibility = new BooleanGeneratorDelegated(c =>
             {
-                // This rule reads the DetailMaps key through FindLink and shows the control only
-                // when that lookup yields a non-empty link id. It is not gated on the detail-maps
-                // checkbox the way the detail texture slots above are.
-                var v = c.FindLink(new PropertyId(Materials_DetailMaps))?.Current?.Value?.Value;
+                // This rule reads the DetailMaps key through FindBoolean and shows the control only
+                // when that checkbox is set. It is gated on the detail-maps checkbox the way the
+                // detail texture slots above are.
+                var v = c.FindBoolean(new PropertyId(Materials_DetailMaps))?.Current?.Value?.Value;
 
-                return v != null && v != PropertyId.Empty;
+                return v == true;
             }, () => new[] { new PropertyId(Materials_DetailMaps), }),
             Order = 72,
         };
@@ -1274,9 +1274,9 @@ namespace Velletra.Comm.Prop.JournalInterop
             Advanced = true,
             UiVisibility = new BooleanGeneratorDelegated(c =>
             {
-                var v = c.FindLink(new PropertyId(Materials_DetailMaps))?.Current?.Value?.Value;
+                var v = c.FindBoolean(new PropertyId(Materials_DetailMaps))?.Current?.Value?.Value;
 
-                return v != null && v != PropertyId.Empty;
+                return v == true;
             }, () => new[] { new PropertyId(Materials_DetailMaps), }),
             Order = 72,
         };
@@ -1295,9 +1295,9 @@ namespace Velletra.Comm.Prop.JournalInterop
             Advanced = true,
             UiVisibility = new BooleanGeneratorDelegated(c =>
             {
-                var v = c.FindLink(new PropertyId(Materials_DetailMaps))?.Current?.Value?.Value;
+                var v = c.FindBoolean(new PropertyId(Materials_DetailMaps))?.Current?.Value?.Value;
 
-                return v != null && v != PropertyId.Empty;
+                return v == true;
             }, () => new[] { new PropertyId(Materials_DetailMaps), }),
             Order = 72,
         };
