@@ -358,15 +358,14 @@ namespace Velletra.Comm.Prop.JournalInterop
         public static BooleanPropertyMetadata Objects_LightOverrideRoomProps_Meta = new BooleanPropertyMetadata { Category = WellKnownPropertyCategories.Lights, Name = "Override shadow properties", Description = "Override space properties shadow bias and depth", Advanced = true, Order = 0, ShowOnRoot = true };
 
         /// <summary>
-        /// The value is the same "lightShadowNearPlane" string as Objects_LightShadowNearPlane, so
-        /// all three keys address one stored value. Only their metadata differs.
+        /// The depth bias, normal bias and near plane each have their own key and stored value.
         /// </summary>
-        public const string Objects_LightDepthShadowBias = "lightShadowNearPlane";
+        public const string Objects_LightDepthShadowBias = "lightDepthShadowBias";
         public static ScalarPropertyMetadata Objects_LightDepthShadowBias_Meta = new ScalarPropertyMetadata { Category = WellKnownPropertyCategories.Lights, Name = "Shadow depth bias.", Description = "", Advanced = true, Edit = new ScalarEditingMetadata { UiRangeMin = 0.1f, UiRangeMax = 10.0f }, Order = 13, ShowOnRoot = true };
         /// <summary>
-        /// This key also equals "lightShadowNearPlane".
+        /// This key is distinct from "lightShadowNearPlane".
         /// </summary>
-        public const string Objects_LightNormalShadowBias = "lightShadowNearPlane";
+        public const string Objects_LightNormalShadowBias = "lightNormalShadowBias";
         public static ScalarPropertyMetadata Objects_LightNormalShadowBias_Meta = new ScalarPropertyMetadata { Category = WellKnownPropertyCategories.Lights, Name = "Shadow Normal Bias", Description = "", Advanced = true, Edit = new ScalarEditingMetadata { UiRangeMin = 0.1f, UiRangeMax = 10.0f }, Order = 13, ShowOnRoot = true };
 
 
@@ -424,10 +423,10 @@ namespace Velletra.Comm.Prop.JournalInterop
         public const string Objects_ParticleSystemStartColor = "systemStartColor";
         public static ColorPropertyMetadata Objects_ParticleSystemStartColor_Meta = new ColorPropertyMetadata { Category = WellKnownPropertyCategories.Particles, Name = "Color", Description = "Start color of the particle.", ShowOnRoot = true, Order = 0 };
         /// <summary>
-        /// The value is the same "systemStartColor" string as Objects_ParticleSystemStartColor, so
-        /// "Color" and "Color Max" resolve to one stored value.
+        /// Distinct from Objects_ParticleSystemStartColor, so "Color" and "Color Max" resolve to
+        /// separate stored values.
         /// </summary>
-        public const string Objects_ParticleSystemStartColorMax = "systemStartColor";
+        public const string Objects_ParticleSystemStartColorMax = "systemStartColorMax";
         public static ColorPropertyMetadata Objects_ParticleSystemStartColorMax_Meta = new ColorPropertyMetadata { Category = WellKnownPropertyCategories.Particles, Name = "Color Max", Description = "Secondary color of the particle.", ShowOnRoot = true, Order = 1 };
 
         public const string Objects_ParticleSystemGravityModifier = "systemGravityModifier";
