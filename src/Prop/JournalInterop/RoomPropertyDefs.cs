@@ -129,7 +129,7 @@ namespace Velletra.Comm.Prop.JournalInterop
         public const string Room_Ao_Radius = "aoRadius";
         public static ScalarPropertyMetadata Room_Ao_Radius_Meta;
 
-        public const string Room_Ao_Sample_Count = "aoDirectLightIntensity";
+        public const string Room_Ao_Sample_Count = "aoSampleCount";
         public static ScalarPropertyMetadata Room_Ao_Sample_Count_Meta;
 
         // Bloom
