@@ -197,7 +197,7 @@ namespace Velletra.Comm.Prop.JsonProp
             Keyframes = inputKeys.OrderBy(k => k.t).ToArray();
 
             // Must be a valid index before FindSpanForT runs, since the search starts there.
-            spanSearchStart = Keyframes.Length / 2;
+            spanSearchStart = (Keyframes.Length - 1) / 2;
             // The search then starts at the span holding the midpoint time. For keys at 0, 2 and
             // 10 the midpoint is 5, giving span 1.
             spanSearchStart = FindSpanForT((Keyframes[0].t + Keyframes[Keyframes.Length - 1].t) * 0.5f);
@@ -315,7 +315,7 @@ namespace Velletra.Comm.Prop.JsonProp
                 }
 
                 // center + 1 stays in range because lower < upper at this point and center is
-                // never above upper.
+                // below upper.
                 if (t < Keyframes[center + 1].t)
                     return center;
 
@@ -394,7 +394,7 @@ namespace Velletra.Comm.Prop.JsonProp
                 return null;
             // The keyframe list is copied, but the time source and each keyframe's value generator
             // are shared with the original.
-            return new JsonGeneratorKeyframes(preattP.TSource, preattP.Keyframes.Select(kf => new JsonGeneratorKeyframes.JsonGeneratorKeyframe() { t = kf.t, val = kf.val }).ToArray(), preattP.Looping);
+            return new JsonGeneratorKeyframes(preattP.TSource, preattP.Keyframes?.Select(kf => new JsonGeneratorKeyframes.JsonGeneratorKeyframe() { t = kf.t, val = kf.val }).ToArray(), preattP.Looping);
         }
 
         public IGenerator<JsonObject> Recompose(IGenerator<JsonObject> orig, JsonGeneratorMetadata srcMeta, IList<GeneratorEditingModel> constituents)
