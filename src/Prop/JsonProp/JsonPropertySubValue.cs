@@ -220,7 +220,7 @@ namespace Velletra.Comm.Prop.JsonProp
                     if (!int.TryParse(accessor.Item2, out int index))
                         throw new PropertyTypeMismatchException("Sub-Property '" + SubPropertyName + "' does not exist on Json Property '" + SourcePropValue.Identifier + "' ['" + accessor.Item2 + "' is not an integer.]");
 
-                    elDep = arrNode[index];
+                    elDep = index >= 0 && index < arrNode.AsArray().Count ? arrNode[index] : null;
                 }
                 else
                 {
@@ -274,7 +274,7 @@ namespace Velletra.Comm.Prop.JsonProp
 
                 // Same lookup as in the loop, but here the element may be of any kind, since T
                 // decides how it is read.
-                var item = arrNode[index];
+                var item = index >= 0 && index < arrNode.AsArray().Count ? arrNode[index] : null;
                 if (item == null)
                     throw new PropertyTypeMismatchException("Sub-Property '" + SubPropertyName + "' does not exist on Json Property '" + SourcePropValue.Identifier + "' ['" + lastAccessor.Item2 + "' not present in array..]");
 
@@ -358,10 +358,14 @@ namespace Velletra.Comm.Prop.JsonProp
             }
 
             if (typeof(T) == typeof(bool)) {
+                if (el.GetValueKind() != JsonValueKind.True && el.GetValueKind() != JsonValueKind.False)
+                    throw new PropertyTypeMismatchException($"Sub-Property '{SubPropertyName}' cannot be interpreted as 'boolean', its kind is '{el.GetValueKind()}'.");
                 return (T)(object)el.GetValue<bool>();
             }
 
             if (typeof(T) == typeof(bool?)) {
+                if (el.GetValueKind() != JsonValueKind.True && el.GetValueKind() != JsonValueKind.False)
+                    throw new PropertyTypeMismatchException($"Sub-Property '{SubPropertyName}' cannot be interpreted as 'boolean', its kind is '{el.GetValueKind()}'.");
                 return (T)(object)el.GetValue<bool>();
             }
             
