@@ -147,7 +147,7 @@ namespace Velletra.Comm.Prop.LinkProp
             int startspanI = 0;
             int endspanI = Keyframes.Length - 1;
 
-            var spanI = spanSearchStart;
+            var spanI = Math.Min(spanSearchStart, endspanI - 1);
 
             while (true)
             {
