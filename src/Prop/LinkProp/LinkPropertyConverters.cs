@@ -158,7 +158,7 @@ namespace Velletra.Comm.Prop.LinkProp
                 LinkGeneratorKeyframes kfs => new LinkPropertyValue { Keyframes = kfs.GeneratorToKeyframes(mappingFn) },
                 RefValuesProviderGenerator rprovider => new LinkPropertyValue
                 {
-                    RefProvider = new LinkPropertyRefValueProvider() { Wrapped = (rprovider.InternalGenerator as IGenerator<PropertyId>).ToPb(), Refs = { rprovider.RefsProvided.Select(rp => new PropertyRefProviderValue() { Ref = rp.refId.ToPb(), Value = rp.value.AsAnyTypePb() }) } }
+                    RefProvider = new LinkPropertyRefValueProvider() { Wrapped = (rprovider.InternalGenerator as IGenerator<PropertyId>).ToPb(mappingFn), Refs = { rprovider.RefsProvided.Select(rp => new PropertyRefProviderValue() { Ref = rp.refId.ToPb(), Value = rp.value.AsAnyTypePb() }) } }
                 },
                 _ => null
             };
