@@ -257,20 +257,36 @@ namespace Velletra.Comm.Prop.Logger
 
                 try
                 {
+                    var pending = new StringBuilder();
+                    var buf = new char[4096];
                     while (true)
                     {
                         // At end of file it waits 200 ms and polls again, so the loop only ends on
-                        // an exception. A line caught half-written may be read as a partial line.
-                        var line = await textReader.ReadLineAsync();
-                        if (line == null)
+                        // an exception. Text after the last newline is held until its newline arrives.
+                        var read = await textReader.ReadAsync(buf, 0, buf.Length);
+                        if (read == 0)
                         {
                             await Task.Delay(200);
                             continue;
                         }
 
-                        var entry = PropertyStreamLogEntry.FromSerializationString(line);
-                        if (entry != null)
-                            AggregateLine(entry);
+                        for (int i = 0; i < read; i++)
+                        {
+                            if (buf[i] != '\n')
+                            {
+                                pending.Append(buf[i]);
+                                continue;
+                            }
+
+                            if (pending.Length > 0 && pending[pending.Length - 1] == '\r')
+                                pending.Length--;
+                            var line = pending.ToString();
+                            pending.Clear();
+
+                            var entry = PropertyStreamLogEntry.FromSerializationString(line);
+                            if (entry != null)
+                                AggregateLine(entry);
+                        }
                     }
                 }
                 catch (IndexOutOfRangeException)
