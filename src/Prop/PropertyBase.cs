@@ -182,9 +182,10 @@ namespace Velletra.Comm.Prop
         /// <returns></returns>
         public static bool IsExportable(string assignmentId)
         {
-            // Only the content assignment is kept local; every other id, including unknown ones,
-            // is treated as exportable.
+            // Only the content and local unsmoothed-transform assignments are kept local; every other id,
+            // including unknown ones, is treated as exportable.
             if (assignmentId == ContentAssigned) return false;
+            if (assignmentId == LocalTransformUnsmooth) return false;
             return true;
         }
 
