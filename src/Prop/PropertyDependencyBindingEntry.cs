@@ -101,7 +101,10 @@ namespace Velletra.Comm.Prop
                                     b.Dispose();
                                     var pv = genContext.FindDependency(d);
                                     if(pv.Value is not null)
+                                    {
                                         pv.Value.DeregisterDownstreamDependency(this);
+                                        CurrentDynamicDependencies?.Remove(pv.Value);
+                                    }
                                 }
                             }
 
@@ -120,6 +123,8 @@ namespace Velletra.Comm.Prop
                                     {
                                         if (pv == null) return;
                                         if (!us.AllowDependency(pv)) return;
+                                        CurrentDynamicDependencies = CurrentDynamicDependencies ?? new();
+                                        CurrentDynamicDependencies.Add(pv);
                                         pv.RegisterDownstreamDependency(this);
 
                                         if (!isCurrentlySettingUpDependencies)
