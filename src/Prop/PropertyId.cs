@@ -206,7 +206,7 @@ namespace Velletra.Comm.Prop
 					if(comp == PROPERTYID_UP)
 					{
 						//Absolute path and the last remaining thing is the root
-						if (stack.Count <= 1)
+						if (isAbsolutePath ? stack.Count <= 1 : (stack.Count == 0 || stack.Peek() == PROPERTYID_UP))
 						{
 							if (isAbsolutePath)
 								throw new ArgumentException("Cannot resolve property id paths '" + string.Join(", ", paths.Select(p => p.ToString())) + "'. Path goes below the root.");
