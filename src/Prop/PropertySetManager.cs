@@ -784,12 +784,20 @@ namespace Velletra.Comm.Prop
 		{
 			for (var i = containerContexts.Count - 1; i >= 0; --i)
 			{
-				// Dispose runs before the list change is made, and the trackers are not told of
+				// Dispose runs before the list change is made, and the trackers are told of
 				// these removals as they are in RemoveContext.
+				var pcc = containerContexts[i];
 				if (containerContexts[i] is IDisposable disp)
 					disp.Dispose();
 				
 				containerContexts.RemoveAt(i);
+				
+				contextTracking?.ContextRemoved(this, pcc);
+				
+				for (var p = Parent; p != null; p = p.Parent)
+				{
+					p.contextTracking?.ContextRemoved(this, pcc);
+				}
 			}
 		}
 	}
