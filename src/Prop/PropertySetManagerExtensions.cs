@@ -139,7 +139,7 @@ namespace Velletra.Comm.Prop
                 i=1;
             }
             for (; i < containerId.IdStack.Length - ignoreFinalElementCount; i++)
-                cur = cur.Traverse(containerId.IdStack[i]);
+                cur = findOnly ? cur.TraverseExistingOnly(containerId.IdStack[i]) : cur.Traverse(containerId.IdStack[i]);
             return cur;
         }
         private static PropertySetManager SearchForContainerInternal(PropertySetManager container, PropertyId containerId) => SearchForContainerInternal(container, containerId, 0, false);
