@@ -194,7 +194,15 @@ namespace Velletra.Comm.Prop
                     ScanAndSetLiveEntry();
                 }
                 else
+                {
+                    if (assignments != null)
+                    {
+                        oldAssignment = FindAssignment(newEntry.identifier);
+                        if (oldAssignment != null) this.assignments.Remove(oldAssignment);
+                        this.assignments.Insert(0, newEntry);
+                    }
                     this.liveEntry = newEntry;
+                }
 
                 return;
             }
