@@ -12,7 +12,7 @@ namespace Velletra.Comm.Prop.ScalarProp
 
 			return new ScalarPropertyMetadata
 			{
-				Category = new PropertyCategory(pb.Base.Category, pb.Base.CategoryOrder),
+				Category = new PropertyCategory(pb.Base?.Category ?? "", pb.Base?.CategoryOrder ?? 0),
 				Order = pb.Base?.InternalOrder ?? 0,
 				Description = pb.Base?.Description ?? "",
 				Name = pb.Base?.Name ?? "",
