@@ -52,7 +52,7 @@ namespace Velletra.Comm.Prop.StringProp
             Keyframes = inputKeys.OrderBy(k => k.t).ToArray();
 
             // Select a guessed initial t search start near the center of the spans
-            spanSearchStart = Keyframes.Length / 2;
+            spanSearchStart = (Keyframes.Length - 1) / 2;
             // Seeded with the midpoint first because FindSpanForT reads spanSearchStart as its
             // first probe.
             spanSearchStart = FindSpanForT((Keyframes[0].t + Keyframes[Keyframes.Length - 1].t) * 0.5f);
