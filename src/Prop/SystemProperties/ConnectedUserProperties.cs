@@ -111,9 +111,9 @@ namespace Velletra.Comm.Prop.SystemProperties
 
             {
                 hooks.Add(cont.DefineStringProperty("profilePicture", "", UserPropertyDefs.Users_Profile_ProfilePicture_Meta));
-                // The profile picture mapping does not guard against null UserData, unlike the
-                // name and colour mappings above.
-                hooks.Add(u.User.UserData.Translating(ud => comm.ServerEndpoint.GetUriForRemoteContent(ud.PictureUrl).ToString()).Bind(value => cont.GetStringProperty("profilePicture").UpdateValue(WellKnownAssignmentIds.DefaultInitAssigned, WellKnownAssignmentIds.DefaultInitAssignedPriority, new StringGeneratorConst(value))));
+                // A null profile shows as an empty picture, like the name and colour mappings
+                // above.
+                hooks.Add(u.User.UserData.Translating(ud => ud == null ? "" : comm.ServerEndpoint.GetUriForRemoteContent(ud.PictureUrl).ToString()).Bind(value => cont.GetStringProperty("profilePicture").UpdateValue(WellKnownAssignmentIds.DefaultInitAssigned, WellKnownAssignmentIds.DefaultInitAssignedPriority, new StringGeneratorConst(value))));
             }
 
             if (u is ISessionCommunicationLocalUser lu)
