@@ -73,7 +73,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     {
                         endMatrix =
                             Matrix34.Scale(srt.scale) *
-                            Matrix34.Rotation(RotationOrderEnum.EulerZXY, Angle.DegreesToRadians(srt.euler.Z), Angle.DegreesToRadians(srt.euler.X), Angle.DegreesToRadians(srt.euler.Y)) *
+                            Matrix34.Rotation(RotationOrderEnum.EulerZXY, Angle.DegreesToRadians(srt.euler.X), Angle.DegreesToRadians(srt.euler.Y), Angle.DegreesToRadians(srt.euler.Z)) *
                             Matrix34.Translation(srt.translation) *
                             endMatrix;
                         break;
