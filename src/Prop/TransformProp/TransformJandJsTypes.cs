@@ -99,9 +99,10 @@ namespace Velletra.Comm.Prop.TransformProp
         public void Resolve(out Float3 pos, out Float3 right, out Float3 forward, out Float3 up)
         {
             // Degenerate inputs fall back to fixed axes: if the eye equals the target, forward is
-            // +Z, and if forward is parallel to up, right is +Y.
+            // +Z, and if forward is parallel to up, right is forward crossed with +Z (or +X when
+            // forward lies along Z).
             forward = Float3.FromTo(eye, lookAt).SafeNormalize(Float3.ZAxis);
-            right = Float3.Cross(forward, nominalUp).SafeNormalize(Float3.YAxis);
+            right = Float3.Cross(forward, nominalUp).SafeNormalize(Float3.Cross(forward, Float3.ZAxis).SafeNormalize(Float3.XAxis));
             // Up is rebuilt so the three axes are at right angles to each other.
             up = Float3.Cross(right, forward);
             pos = eye;
