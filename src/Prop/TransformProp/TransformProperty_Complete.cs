@@ -81,8 +81,8 @@ namespace Velletra.Comm.Prop.TransformProp
 
 		public override TransformComplete ComputeCurrentValue(IGeneratorContext ctx)
 		{
-			// Updates are added to the generated or default object itself. ret must be non-null
-			// once any update generator returns a value.
+			// Updates are added to a copy of the generated or default object. The copy is made
+			// once any update generator returns a value, even when there is no base object.
 			TransformComplete ret = defaultValue?.Value ?? null;
 
 			if (liveGenerator.Value != null)
@@ -90,11 +90,21 @@ namespace Velletra.Comm.Prop.TransformProp
 
 			if (updateAssignments != null)
 			{
+				bool copied = false;
 				foreach(var a in updateAssignments)
 				{
 					var update = a.Item3.Generate(ctx);
 					if (update != null)
 					{
+						if (!copied)
+						{
+							ret = new TransformComplete
+							{
+								startData = ret?.startData,
+								updates = ret?.updates != null ? new List<ITransformUpdate>(ret.updates) : null
+							};
+							copied = true;
+						}
 						ret.updates = ret.updates ?? new List<ITransformUpdate>();
 						ret.updates.Add(update);
 					}
