@@ -99,13 +99,17 @@ namespace Velletra.Comm.Prop.TransformProp
 			=> new Float3(pt.Z, pt.X, pt.Y);
 
 		/// <summary>
-		/// Euler and quaternion handling is not a component cycle, unlike points. Euler swaps Y and
-		/// Z, and quaternions pass through.
+		/// The quaternion's vector part follows the same component cycle as points, and its W passes
+		/// through. Euler angles go through the rotation matrix, whose rotated axes are cycled like
+		/// points, since the cycle also changes the order in which the axes are applied.
 		/// </summary>
 		public static Float3 YUpToZUp_Euler(Float3 eul)
-			=> new Float3(eul.X, eul.Z, eul.Y);
+		{
+			var m = EulerMatrix(eul);
+			return MatrixEuler(new Matrix34(YUpToZUp_Direction(m.c), YUpToZUp_Direction(m.a), YUpToZUp_Direction(m.b), Float3.Origin));
+		}
 		public static Float4 YUpToZUp_Quaternion(Float4 quat)
-			=> quat;
+			=> new Float4(quat.Z, quat.X, quat.Y, quat.W);
 
 		public static TransformComplete ZUpToYUp(TransformComplete tc) => new TransformComplete
 		{
@@ -195,8 +199,20 @@ namespace Velletra.Comm.Prop.TransformProp
 			=> new Float3(pt.Y, pt.Z, pt.X);
 
 		public static Float3 ZUpToYUp_Euler(Float3 eul)
-			=> new Float3(eul.X, eul.Z, eul.Y);
+		{
+			var m = EulerMatrix(eul);
+			return MatrixEuler(new Matrix34(ZUpToYUp_Direction(m.b), ZUpToYUp_Direction(m.c), ZUpToYUp_Direction(m.a), Float3.Origin));
+		}
 		public static Float4 ZUpToYUp_Quaternion(Float4 quat)
-			=> quat;
+			=> new Float4(quat.Y, quat.Z, quat.X, quat.W);
+
+		static Matrix34 EulerMatrix(Float3 eul)
+			=> Matrix34.Rotation(RotationOrderEnum.EulerZXY, Angle.DegreesToRadians(eul.X), Angle.DegreesToRadians(eul.Y), Angle.DegreesToRadians(eul.Z));
+
+		static Float3 MatrixEuler(Matrix34 m)
+		{
+			var eul = Matrix34.FactorXZY(m);
+			return new Float3(Angle.RadiansToDegrees(eul.X), Angle.RadiansToDegrees(eul.Y), Angle.RadiansToDegrees(eul.Z));
+		}
 	}
 }
