@@ -114,7 +114,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     cur = new TransformComplete()
                     {
                         startData = sp,
-                        updates = targetTx.updates.And(cur.updates).ToList()
+                        updates = CopyOrEmpty(targetTx.updates)
                     };
                 } else
                 {
@@ -130,7 +130,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     cur = new TransformComplete()
                     {
                         startData = interpMat,
-                        updates = targetTx.updates.And(cur.updates).ToList()
+                        updates = CopyOrEmpty(targetTx.updates)
                     };
                 }
             } else if (targetTx.startData is TransformDataSQT sq) {
@@ -144,7 +144,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     cur = new TransformComplete()
                     {
                         startData = sq,
-                        updates = targetTx.updates.And(cur.updates).ToList()
+                        updates = CopyOrEmpty(targetTx.updates)
                     };
                 } else
                 {
@@ -159,7 +159,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     cur = new TransformComplete()
                     {
                         startData = interpMat,
-                        updates = targetTx.updates.And(cur.updates).ToList()
+                        updates = CopyOrEmpty(targetTx.updates)
                     };
                 }
             } else if (targetTx.startData is TransformDataLookAt sl) {
@@ -173,7 +173,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     cur = new TransformComplete()
                     {
                         startData = sl,
-                        updates = targetTx.updates.And(cur.updates).ToList()
+                        updates = CopyOrEmpty(targetTx.updates)
                     };
                 }
                 else
@@ -188,7 +188,7 @@ namespace Velletra.Comm.Prop.TransformProp
                     cur = new TransformComplete()
                     {
                         startData = interpMat,
-                        updates = targetTx.updates.And(cur.updates).ToList()
+                        updates = CopyOrEmpty(targetTx.updates)
                     };
                 }
             } else
@@ -201,6 +201,11 @@ namespace Velletra.Comm.Prop.TransformProp
             // place.
             curAt = newAt;
             return cur;
+        }
+
+        private static List<T> CopyOrEmpty<T>(IEnumerable<T> src)
+        {
+            return src?.ToList() ?? new List<T>();
         }
 
         public void End(IGeneratorContext ctx)
