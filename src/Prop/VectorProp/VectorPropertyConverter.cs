@@ -151,7 +151,7 @@ namespace Velletra.Comm.Prop.VectorProp
             {
                 RefProvider = new VectorPropertyRefValueProvider()
                 {
-                    Wrapped = (rp.InternalGenerator as IGenerator<Float4>).ToPb(null),
+                    Wrapped = (rp.InternalGenerator as IGenerator<Float4>).ToPb(mappingFn),
                     Refs =
                     {
                         rp.RefsProvided.Select(provided => new PropertyRefProviderValue()
@@ -176,6 +176,7 @@ namespace Velletra.Comm.Prop.VectorProp
                 Looping = sk.Looping.ToPb(),
                 TSrc = sk.TSource?.ToPb(mappingFn),
                 TangentGen = sk.TangentGenMethod.ToPb(),
+                InterpolationMethod = sk.InterpolationMethod.ToPb(),
             };
 
             // A null keyframe list encodes as zero keys, not as a missing field.
