@@ -28,8 +28,7 @@ namespace Velletra.Comm.ScriptCore
                 return jo.json;
 
             var js = BuildJsValue(engine, ob);
-            // BuildJsValue gives null for null input; both null and undefined produce null text,
-            // not "null".
+            // Both a null result and undefined produce null text, not "null".
             if (js == null || js.IsUndefined())
                 return null;
 
@@ -309,7 +308,7 @@ namespace Velletra.Comm.ScriptCore
         public static JsValue BuildJsValue(Engine loadedEngine, object param)
         {
             if (param == null)
-                return null;
+                return JsValue.Null;
 
             var jsp = param as JsValue;
             // Casting to object makes this a reference null check, so no equality operator that
