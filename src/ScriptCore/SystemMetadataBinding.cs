@@ -153,7 +153,7 @@ namespace Velletra.Comm.ScriptCore
             if (property == "initTimeTicks")
                 return _initTimeTicks_property;
 
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
