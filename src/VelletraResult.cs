@@ -41,27 +41,43 @@ namespace Velletra.Comm
         }
 
         /// <summary>
-        /// func runs only when the result reports success; otherwise noResult runs, and its return
-        /// value is discarded.
+        /// func runs only when the result reports success; otherwise noResult runs, and the result it
+        /// returns is passed on to the returned result.
         /// </summary>
         public VelletraResult<RR> WhenValueProduced<RR>(Action<T, string> func, Func<VelletraResult<RR>>? noResult = null)
         {
+            var result = new VelletraResult<RR>();
+
             void InternalOnResult(bool arg, T arg2, string msg)
             {
                 if (arg)
                 {
                     func(arg2, msg);
+                    result.Success = true;
+                    result.SetResult(default, msg);
                 }
                 else
                 {
-                    noResult?.Invoke();
+                    var produced = noResult?.Invoke();
+                    if (produced is null)
+                    {
+                        result.Success = false;
+                        result.SetResult(default, msg);
+                    }
+                    else
+                    {
+                        produced.Subscribe((b, r, m) =>
+                        {
+                            result.Success = b;
+                            result.SetResult(r, m);
+                        });
+                    }
                 }
             }
 
             this.OnResult += InternalOnResult;
-            // The returned result is new and never linked to this one, so nothing ever sets its
-            // value.
-            return new VelletraResult<RR>();
+            // The returned result is set when this one fires, so its subscribers run in turn.
+            return result;
         }
     } //-- End Class VelletraResult
 } //-- End Namespace Velletra.Comm
