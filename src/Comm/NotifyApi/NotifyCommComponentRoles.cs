@@ -25,6 +25,9 @@ namespace Velletra.Comm.Comm.NotifyApi
 		public NotifyDictionary<string, Role> AllRoles { get; } = new NotifyDictionary<string, Role>();
 
 		private ISetting<bool> requestAllIsComplete = new Setting<bool>(false);
+		private bool requestPending;
+		private Action pendingInitialDataPresent;
+		private Action<ErrorInfo> pendingErrorCb;
 		public IReadonlySetting<bool> RequestAllIsComplete => requestAllIsComplete;
 
 		internal void Initialize(INotifyCommunicationDataRequestSys notifyData, Action<CommUpstream> sendFn)
@@ -51,7 +54,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
 		/// <summary>
 		/// Layer 2 StartListeningAll for Roles.
-		/// If Roles request is already active, invokes initialDataPresent and returns immediately
+		/// If Roles request is already active, invokes initialDataPresent once the first request has answered
 		/// </summary>
 		/// <param name="initialDataPresent">invoked when initial roles have all been updated, including if in level 2 group associated to room</param>
 		public void StartListeningAll(Action initialDataPresent, Action<ErrorInfo> errorCb)
@@ -60,8 +63,17 @@ namespace Velletra.Comm.Comm.NotifyApi
 			// matched by a stop.
 			if (requestActive.Set())
 			{
+				requestPending = true;
 				var networkRequest = ConstructRequest(notifyData.GetAndRegisterRequestId((res) =>
 				{
+					lock (this)
+					{
+						requestPending = false;
+						initialDataPresent += pendingInitialDataPresent;
+						errorCb += pendingErrorCb;
+						pendingInitialDataPresent = null;
+						pendingErrorCb = null;
+					}
 					// A stop that arrives before the response makes the start fail with Cancelled
 					// instead of reporting success.
 					if (!requestActive.IsSet) //Requested stop before start completed
@@ -84,6 +96,16 @@ namespace Velletra.Comm.Comm.NotifyApi
 			}
 			else
 			{
+				// While the first request has not answered yet, the callbacks wait for its answer.
+				lock (this)
+				{
+					if (requestPending)
+					{
+						pendingInitialDataPresent += initialDataPresent;
+						pendingErrorCb += errorCb;
+						return;
+					}
+				}
 				initialDataPresent?.Invoke();
 			}
 		}
