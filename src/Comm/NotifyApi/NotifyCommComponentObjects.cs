@@ -35,6 +35,9 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         public NotifyDictionary<string, INotifyDataObject> ObjectsInfo { get; private set; } = new NotifyDictionary<string, INotifyDataObject>();
         private CountedBool requestActive = new CountedBool();
+        private bool requestPending;
+        private Action pendingInitialDataPresent;
+        private Action<ErrorInfo> pendingErrorCb;
         private Dictionary<string, List<ObjectResponseAction>> singularRequestsLive = new Dictionary<string, List<ObjectResponseAction>>();
         private CountedSet<string> singularRequestsActive = new CountedSet<string>();
 
@@ -62,12 +65,21 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         public void StartListeningAll(Action initialDataPresent, Action<ErrorInfo> errorCb)
         {
-            // Only the first caller sends the request; later callers get initialDataPresent at
-            // once, even if the first request has not been answered yet.
+            // Only the first caller sends the request; later callers get initialDataPresent once
+            // the first request has been answered.
             if (requestActive.Set())
             {
+                requestPending = true;
                 var m = ConstructRequest(notifyData.GetAndRegisterRequestId(res =>
                 {
+                    lock (this)
+                    {
+                        requestPending = false;
+                        initialDataPresent += pendingInitialDataPresent;
+                        errorCb += pendingErrorCb;
+                        pendingInitialDataPresent = null;
+                        pendingErrorCb = null;
+                    }
                     // A StopListening that ran before the response arrived unset the flag; the
                     // late response is then reported as cancelled instead of announcing data.
                     if (!requestActive.IsSet)
@@ -93,6 +105,15 @@ namespace Velletra.Comm.Comm.NotifyApi
             }
             else
             {
+                lock (this)
+                {
+                    if (requestPending)
+                    {
+                        pendingInitialDataPresent += initialDataPresent;
+                        pendingErrorCb += errorCb;
+                        return;
+                    }
+                }
                 initialDataPresent?.Invoke();
             }
         }
