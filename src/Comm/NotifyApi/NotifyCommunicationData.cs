@@ -243,6 +243,9 @@ namespace Velletra.Comm.Comm.NotifyApi
         protected LiveContextualRolesMaintainer contextualRoles;
 
         CountedBool requestActive = new CountedBool();
+        bool requestPending;
+        Action pendingInitialDataPresent;
+        Action<ErrorInfo> pendingErrorCb;
 
         internal abstract CommUpstream ConstructRequest(int id);
         internal abstract CommUpstream ConstructReleaseAndClear();
@@ -270,12 +273,20 @@ namespace Velletra.Comm.Comm.NotifyApi
         }
         public void StartListening(Action initialDataPresent, Action<ErrorInfo> errorCb)
         {
-            // Only the first successful Set sends a request; later callers are answered at once,
-            // even if the first request's response has not arrived yet.
+            // Only the first successful Set sends a request; later callers are answered once its
+            // response has arrived, or at once if no request was sent.
             if (requestActive.Set())
             {
                 var req = ConstructRequest(notifyData.GetAndRegisterRequestId(res =>
                 {
+                    lock (this)
+                    {
+                        requestPending = false;
+                        initialDataPresent += pendingInitialDataPresent;
+                        errorCb += pendingErrorCb;
+                        pendingInitialDataPresent = null;
+                        pendingErrorCb = null;
+                    }
                     if (res.StatusCode != NsRequestResponseStatus.Types.ResponseStatusEnum.Success)
                         errorCb?.Invoke(new ErrorInfo { status = (int)res.StatusCode, code = res.StatusCode.ToString(), message = res.ErrorMessage });
                     else
@@ -285,10 +296,24 @@ namespace Velletra.Comm.Comm.NotifyApi
                 // callback passed to GetAndRegisterRequestId is not triggered by a server
                 // response.
                 if (req != null)
+                {
+                    requestPending = true;
                     sendFn(req);
+                }
             }
             else
+            {
+                lock (this)
+                {
+                    if (requestPending)
+                    {
+                        pendingInitialDataPresent += initialDataPresent;
+                        pendingErrorCb += errorCb;
+                        return;
+                    }
+                }
                 initialDataPresent?.Invoke();
+            }
         }
 
         public Task StartListeningAsync()
