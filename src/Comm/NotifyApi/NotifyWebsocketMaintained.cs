@@ -203,7 +203,7 @@ namespace Velletra.Comm.Comm.NotifyApi
         }
 
         /// <summary>
-        /// ClosedEvent is not detached here. The old socket is shut down and dropped after that.
+        /// Every handler is detached first, then the old socket is shut down and dropped.
         /// </summary>
         private void DisconnectFromWebsocket()
         {
@@ -212,6 +212,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             
             liveWebsocket.RecvEvent -= InternalConnectionOnRecvEvent;
             liveWebsocket.ErrorEvent -= InternalConnectionOnErrorEvent;
+            liveWebsocket.ClosedEvent -= InternalConnectionOnClosedEvent;
             liveWebsocket.ConnectionStatus.ChangedEvent -= InternalConnectionStatusChanged;
             liveWebsocket.PingEvent -= LiveWebsocketOnPingEvent;
             
