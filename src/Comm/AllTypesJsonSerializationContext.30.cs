@@ -1,13 +1,13 @@
 using System;
 using System.Text.Json.Serialization;
-using Velletra.Comm.Comm.RestApi.RestRoomCommunication;
+using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
 using Velletra.Comm.Comm.RestApi;
-using Velletra.Comm.Comm.RestApi.RestAdminCommunication;
-using Velletra.Comm.Comm.RestApi.RestContentCommunication;
-using Velletra.Comm.Comm.RestApi.RestMetaCommunication;
-using Velletra.Comm.Comm.RestApi.RestRoomDataCommunicationV2;
-using Velletra.Comm.Comm.RestApi.RestUserCommunication;
-using Velletra.Comm.Comm.RestApi.RestWorkCommunication;
+using static Velletra.Comm.Comm.RestApi.RestAdminCommunication;
+using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
+using static Velletra.Comm.Comm.RestApi.RestMetaCommunication;
+using static Velletra.Comm.Comm.RestApi.RestRoomDataCommunicationV2;
+using static Velletra.Comm.Comm.RestApi.RestUserCommunication;
+using static Velletra.Comm.Comm.RestApi.RestWorkCommunication;
 using Velletra.Comm.Content;
 
 namespace Velletra.Comm.Comm
