@@ -3,14 +3,14 @@ namespace Velletra.Comm.Comm
     using System.Reflection;
     using Velletra.Comm.Comm.RestApi;
     using Velletra.Comm.Content;
-    using Velletra.Comm.Comm.RestApi.RestContentCommunication;
-    using Velletra.Comm.Comm.RestApi.RestUserCommunication;
-    using Velletra.Comm.Comm.RestApi.RestWorkCommunication;
-    using Velletra.Comm.Comm.RestApi.RestRoomCommunication;
-    using Velletra.Comm.Comm.RestApi.RestMetaCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestUserCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestWorkCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestMetaCommunication;
     using Velletra.Comm.Comm.RestApi.RestRoomCommunicationV2;
-    using Velletra.Comm.Comm.RestApi.RestRoomDataCommunicationV2;
-    using Velletra.Comm.Comm.RestApi.RestAdminCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestRoomDataCommunicationV2;
+    using static Velletra.Comm.Comm.RestApi.RestAdminCommunication;
 
     internal partial class AllTypesJsonSerializationContext : System.Text.Json.Serialization.JsonSerializerContext, System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
