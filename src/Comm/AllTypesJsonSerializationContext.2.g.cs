@@ -6,13 +6,13 @@
 namespace Velletra.Comm.Comm
 {
     using Velletra.Comm.Comm.RestApi;
-    using Velletra.Comm.Comm.RestApi.RestContentCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestContentCommunication;
     using Velletra.Comm.Comm.RestApi.RestHCSCommunication;
-    using Velletra.Comm.Comm.RestApi.RestMetaCommunication;
-    using Velletra.Comm.Comm.RestApi.RestRoomCommunication;
-    using Velletra.Comm.Comm.RestApi.RestRoomDataCommunicationV2;
-    using Velletra.Comm.Comm.RestApi.RestUserCommunication;
-    using Velletra.Comm.Comm.RestApi.RestWorkCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestMetaCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestRoomCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestRoomDataCommunicationV2;
+    using static Velletra.Comm.Comm.RestApi.RestUserCommunication;
+    using static Velletra.Comm.Comm.RestApi.RestWorkCommunication;
     using Velletra.Comm.Content;
     using System;
     using System.Diagnostics.CodeAnalysis;
