@@ -9,6 +9,7 @@ using Velletra.Comm;
 using Velletra.Comm.Comm;
 using Velletra.Comm.Comm.LiveTypes;
 using Velletra.Comm.Comm.LocalTypes;
+using Velletra.Comm.Comm.NotifyApi;
 using Velletra.Comm.Comm.RestApi;
 using Velletra.Comm.Journals;
 using Velletra.Comm.Prop;
@@ -186,6 +187,36 @@ namespace Velletra.Tests
             {
                 c.Notify.Shutdown();
             }
+        }
+
+        [Fact]
+        public async Task AListenerThatStartsWhileTheFirstRequestRunsGetsTheDataOnceItIsIn()
+        {
+            var c = await api.LoginAsGuest(finder, roomId);
+            try
+            {
+                // OpenNotify has already asked for the users.
+                await c.Notify.UsersSystem.StartListeningAsync().WaitAsync(TimeSpan.FromSeconds(10));
+                Assert.NotEmpty(c.Notify.UsersSystem.UsersInfo);
+
+                c.Notify.PoliciesSystem.StartListeningAll(null, null);
+                await c.Notify.PoliciesSystem.StartListeningAllAsync().WaitAsync(TimeSpan.FromSeconds(10));
+                Assert.NotEmpty(c.Notify.PoliciesSystem.AllPolicies);
+            }
+            finally
+            {
+                c.Notify.Shutdown();
+            }
+        }
+
+        [Fact]
+        public void AllLanguagesAreOfferedWhileNoCustomerInfoIsKnown()
+        {
+            var transcription = a.Notify.AvailableOrderedTranscriptionLanguages();
+            var translation = a.Notify.AvailableOrderedTranslationLanguages();
+            a.Notify.Shutdown();
+            Assert.Same(Languages.LocalOrderedTranscriptionLanguages, transcription.Value);
+            Assert.Same(Languages.LocalOrderedLanguages, translation.Value);
         }
 
         [Fact]
