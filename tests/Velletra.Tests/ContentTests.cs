@@ -16,6 +16,7 @@ using Velletra.Comm.Content;
 using Velletra.Server;
 using Xunit;
 using Float3 = Velletra.Base.Math.Float3;
+using Timestamp = Google.Protobuf.WellKnownTypes.Timestamp;
 using RestApiEndpoint = Velletra.Comm.RestApiEndpoint;
 using static Velletra.Comm.Content.SupportedFileTypes;
 
@@ -132,6 +133,45 @@ namespace Velletra.Tests
             Assert.Equal("c1", entry.FromConnectionId);
             Assert.Equal(2f, entry.Scale);
             Assert.Equal(2f, entry.Head.Position.Y);
+        }
+
+        [Fact]
+        public void CoPresenceReceivedWithoutLocationsIsRecorded()
+        {
+            var received = CoPresenceLive.FromPb(new EvCopresence { V3 = new EvCopresence.Types.V3 { FromConnectionId = "c1", Root = new AvatarRootV3(), LeftController = new AvatarControllerV3() } });
+            var record = new CoPresenceRecord();
+
+            record.AppendEntry(received);
+
+            var entry = CoPresenceLive.FromPb(record.Entries[0].data);
+            Assert.Null(entry.BodyRoot.transform);
+            Assert.Null(entry.LeftCtrl.transform);
+        }
+
+        [Fact]
+        public void JournalCacheKeepsOneEntryPerIdAndStartsAgainAfterACorruptFile()
+        {
+            CollabPaths.SetPathsFromCommonRoot(dir);
+            var cache = new ServerJournalCache();
+            cache.OverrideCachePath(dir);
+            Journal Entries(params string[] ids)
+            {
+                var j = new Journal();
+                j.Entries.AddRange(ids.Select(id => new JournalEntry { Id = id }));
+                return j;
+            }
+
+            cache.NoteAppendToJournalCache("r1", Entries("a", "b"), null);
+            cache.NoteAppendToJournalCache("r1", Entries("b"), null);
+            cache.ConcludeAppendsToJournalCache("r1", new Timestamp(), "v1");
+            cache.NoteAppendToJournalCache("r1", Entries("c"), null);
+            cache.ConcludeAppendsToJournalCache("r1", new Timestamp(), "v2");
+            Assert.Equal(new[] { "a", "b", "c" }, cache.ReadJournalCache("r1").Entries.Select(e => e.Id));
+
+            Write("r1", "not a journal");
+            cache.NoteAppendToJournalCache("r1", Entries("d"), null);
+            cache.ConcludeAppendsToJournalCache("r1", new Timestamp(), "v3");
+            Assert.Equal(new[] { "d" }, cache.ReadJournalCache("r1").Entries.Select(e => e.Id));
         }
     }
 }
