@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -85,6 +86,20 @@ namespace Velletra.Tests
             Assert.StartsWith("application/json", s.Got[0].Headers["Content-Type"]);
             Assert.Equal("GET /api/users?page=2&limit=100&sortBy=email&sortOrder=desc", s.Got[2].Call);
             Assert.Equal(new[] { "u1", "u2" }, all.Select(u => u._id));
+        }
+
+        [Fact]
+        public async Task LoginAskingForAnMfaCodeOrSetupRaisesTheMfaExceptions()
+        {
+            using var s = new Server((401, "{\"httpStatus\":401,\"code\":\"TokenRequired\",\"additionalData\":\"email\"}"),
+                (403, "{\"httpStatus\":403,\"code\":\"MfaSetupRequired\"}"));
+            var users = new RestUserCommunication(s.Endpoint);
+            var login = new RestUserCommunication.LoginRequest { email = "a@b.c", password = "pw" };
+
+            var code = await Assert.ThrowsAsync<RestUserCommunication.VelletraAuthMfaTokenRequiredException>(() => users.PostLocalAccountLoginAsync(login));
+            await Assert.ThrowsAsync<RestUserCommunication.VelletraAuthMfaSetupRequiredException>(() => users.PostLocalAccountLoginAsync(login));
+
+            Assert.Equal("email", code.MfaMethod);
         }
 
         [Fact]
@@ -176,6 +191,36 @@ namespace Velletra.Tests
             Assert.Equal(UploadObjectInfoCategory.Image, uoi.category);
             Assert.Equal("GET /content/o1", s.Got[1].Call);
             Assert.Equal("abc", Encoding.ASCII.GetString(downloaded.ToArray()));
+        }
+
+        [Fact]
+        public async Task AssetOfAProcessedObjectIsSentWithItsBoundsInAnyCulture()
+        {
+            using var s = new Server("{\"_id\":\"o1\"}");
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                await new RestContentCommunication(s.Endpoint).PostUploadAssetStream("o1", new MemoryStream(Encoding.ASCII.GetBytes("abc")), true,
+                    new RestContentCommunication.UploadAssetSimpleRequest { category = UploadObjectInfoCategory.ProcessedObject, assetCategory = ObjectAssetCategoryEnum.Lod });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+
+            Assert.Contains("&category=processedobject&mnx=-0.25&mny=0.00&mnz=-0.25&mxx=0.25&mxy=0.50&mxz=0.25&", s.Got[0].Call);
+        }
+
+        [Fact]
+        public async Task ObjectPagesFollowATokenWithReservedCharacters()
+        {
+            using var s = new Server("{\"docs\":[{\"_id\":\"o1\"}],\"nextToken\":\"a+b/c=\"}", "{\"docs\":[{\"_id\":\"o2\"}]}");
+
+            var all = await new RestContentCommunication(s.Endpoint).GetAllObjectsViewableAsync();
+
+            Assert.Equal(new[] { "GET /api/objects?", "GET /api/objects?nextToken=a%2Bb%2Fc%3D" }, s.Got.Select(g => g.Call));
+            Assert.Equal(new[] { "o1", "o2" }, all.Select(o => o._id));
         }
 
         [Fact]
