@@ -254,7 +254,11 @@ namespace Velletra.Comm.LiveJournal
         }
         private void LiveOps_ItemChangedEvent(LiveTime key, LiveJournalEntry replacement, LiveJournalEntry prev)
         {
-            if (replacement.Op is T == false) return;
+            if (replacement.Op is T == false)
+            {
+                LiveOps_ItemRemovedEvent(key, prev);
+                return;
+            }
 
             // The old entry's hook is dropped first, so it can no longer change ActiveOps after
             // being replaced.
@@ -403,7 +407,11 @@ namespace Velletra.Comm.LiveJournal
         }
         private void LiveOpsOnItemChangedEvent(LiveTime key, LiveJournalEntry replacement, LiveJournalEntry prev)
         {
-            if (replacement.Op is T == false || (OptionalFilter != null && OptionalFilter(replacement.Op as T) == false)) return;
+            if (replacement.Op is T == false || (OptionalFilter != null && OptionalFilter(replacement.Op as T) == false))
+            {
+                LiveOpsOnItemRemovedEvent(key, prev);
+                return;
+            }
 
             if (ops.TryGetValue(prev, out var info))
             {
