@@ -113,7 +113,7 @@ namespace Velletra.Comm.ScriptCore
                 return __Subtract_property;
             }
             
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace Velletra.Comm.ScriptCore
                 return __Hsv_property;
             }
             
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
