@@ -195,7 +195,7 @@ namespace Velletra.Comm.ScriptCore
                 return __verbose_property;
             }
 
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
