@@ -148,8 +148,9 @@ namespace Velletra.Comm.ScriptCore
 		}
 
 		/// <summary>
-		/// Returns null for any name that is not one of the bound methods, which the engine treats
-		/// as having no such own property. "toJSON" is served by Get but has no descriptor here.
+		/// Returns PropertyDescriptor.Undefined for any name that is not one of the bound methods,
+		/// which the engine treats as having no such own property. "toJSON" is served by Get but
+		/// has no descriptor here.
 		/// </summary>
 		public override Jint.Runtime.Descriptors.PropertyDescriptor GetOwnProperty(Jint.Native.JsValue property)
 		{
@@ -176,7 +177,7 @@ namespace Velletra.Comm.ScriptCore
 			else if (property == "toString")
 				return __toString_property;
 			else
-				return null;
+				return Jint.Runtime.Descriptors.PropertyDescriptor.Undefined;
 		}
 
 		/// <summary>
