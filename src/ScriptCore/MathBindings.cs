@@ -71,7 +71,7 @@ namespace Velletra.Comm.ScriptCore
             // "toJSON" is readable through Get but has no own descriptor, so it does not show up
             // in key enumeration or property checks.
             if (property == "new") return __New_property;
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
@@ -185,7 +185,7 @@ namespace Velletra.Comm.ScriptCore
         public override PropertyDescriptor GetOwnProperty(JsValue property)
         {
             if (property == "new") return __New_property;
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
@@ -313,7 +313,7 @@ namespace Velletra.Comm.ScriptCore
             // enumeration.
             if (property == "distance") return __Distance_property;
             if (property == "distanceBetween") return __DistanceBetween_property;
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
