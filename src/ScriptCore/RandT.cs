@@ -215,8 +215,8 @@ namespace Velletra.Comm.ScriptCore
         }
     
         /// <summary>
-        /// Must stay in step with Get and GetOwnPropertyKeys. null tells the engine the property
-        /// does not exist.
+        /// Must stay in step with Get and GetOwnPropertyKeys. PropertyDescriptor.Undefined tells the
+        /// engine the property does not exist.
         /// </summary>
         public override PropertyDescriptor GetOwnProperty(JsValue property)
         {
@@ -264,7 +264,7 @@ namespace Velletra.Comm.ScriptCore
             {
                 return __randomColor_property;
             }
-            return null;
+            return PropertyDescriptor.Undefined;
         }
     
         /// <summary>
