@@ -92,7 +92,7 @@ namespace Velletra.Comm.ScriptCore
             if (property == "isToQuatUpdate") return __isToQuatUpdate_property;
             if (property == "transformToSrt") return __transformToSrt_property;
             if (property == "transformToLookAt") return __transformToLookAt_property;
-            return null;
+            return PropertyDescriptor.Undefined;
         }
 
         protected override void SetOwnProperty(JsValue property, PropertyDescriptor desc)
