@@ -70,6 +70,40 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void DeviceConditionWithoutADeviceContextDoesNotMatch()
+        {
+            var condition = new Condition { Operator = "$eq", Expression = "$.device.os", StringVals = new Condition.Types.StringVals { Vals = { "ios" } } };
+            var policies = new NotifyDictionary<string, Policy> { ["ios"] = new Policy { Statements = { new Statement { Actions = { "content:upload" }, Conditions = { condition } } } } };
+            var roles = new RoleHash();
+            roles.RolesHash["editor"] = MakeRole("editor", null, "ios");
+
+            Assert.False(new LivePolicyEvaluator(policies, ConstantSettings.True).ResolveAction("content:upload", new PolicyContext(roles)));
+        }
+
+        [Fact]
+        public void PolicyHandleFollowsOnlyTheCurrentContext()
+        {
+            var policies = new NotifyDictionary<string, Policy> { ["editors"] = new Policy { Statements = { Stmt(Statement.Types.Effect.Allow, "room:*") } } };
+            var evaluator = new LivePolicyEvaluator(policies, ConstantSettings.True);
+            var oldRoles = new RoleHash();
+            oldRoles.RolesHash["editor"] = MakeRole("editor", null, "editors");
+            var context = new Setting<PolicyContext>(new PolicyContext(oldRoles));
+            var edit = evaluator.EvaluatePolicy("room:edit", context);
+            Assert.True(edit.LiveValue.Value);
+
+            var newRoles = new RoleHash();
+            newRoles.RolesHash["viewer"] = MakeRole("viewer", null, "viewers");
+            context.Value = new PolicyContext(newRoles);
+            Assert.False(edit.LiveValue.Value);
+            oldRoles.RolesHash["guest"] = MakeRole("guest", null, "editors");
+            Assert.False(edit.LiveValue.Value);
+
+            context.Value = null;
+            policies["more"] = new Policy { Statements = { Stmt(Statement.Types.Effect.Allow, "room:edit") } };
+            Assert.False(edit.LiveValue.Value);
+        }
+
+        [Fact]
         public void RoleLevelsFollowTheRolesResolvedForAContext()
         {
             var allRoles = new NotifyDictionary<string, Role> { ["viewer"] = MakeRole("viewer", 10), ["owner"] = MakeRole("owner", 100) };
