@@ -59,6 +59,24 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void ScriptsSeeUnknownMembersOfBoundObjectsAsMissingAndNullHostResultsAsNull()
+        {
+            var ex = new ScriptSystem().BuildScriptExecutor();
+            MathBinding.SetupGlobal(ex.loadedEngine);
+            SystemMetadataBinding.InitStatic(ex.loadedEngine);
+            DebugBindingT.InitStatic(ex.loadedEngine);
+            var host = ScriptObjectGenerationHelpers.New(ex.loadedEngine);
+            host.SetFunc("nothing", () => null);
+            ex.loadedEngine.SetValue("host", host);
+
+            var json = ex.loadedEngine.Evaluate(@"JSON.stringify([
+                [systemInfo, Float3, Float4, Color, AABB, Sphere, Geometry, Transform, Rand, out].map(o => Object.prototype.hasOwnProperty.call(o, 'nope')),
+                'nope' in systemInfo, Object.getOwnPropertyDescriptor(Color, 'nope') === undefined, host.nothing()])").AsString();
+
+            Assert.Equal("[[false,false,false,false,false,false,false,false,false,false],false,true,null]", json);
+        }
+
+        [Fact]
         public void RunawayScriptsAreStoppedAndTheNextCallRunsAgain()
         {
             var ex = new ScriptSystem().BuildScriptExecutor();
