@@ -152,6 +152,34 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void WatchersFollowOpsReplacedByAnotherKindOrRemoved()
+        {
+            LiveJournalEntry Live(OpLive op, int sec, string conn = "c1") => new LiveJournalEntry(op, Entry("e" + sec, op, sec, conn), ConstantSettings.True);
+            var receiver = new LiveJournalOpReceiver();
+            var declare = Live(Declare(), 1);
+            var set = Live(Set(Size, 5), 2);
+            receiver.LiveOps.Add(declare.Time, declare);
+            receiver.LiveOps.Add(set.Time, set);
+            var single = receiver.GetSingleEntryWatcher<OpPropertyUpdateLive>();
+            var multi = receiver.GetOriginalMultiEntryWatcher<OpPropertyUpdateLive>();
+            var byAssignment = receiver.GetCategorizedSingleEntryWatcher<string, OpPropertyUpdateLive>(op => op.Assignment.AssignmentId == "a" ? null : op.UniqueKey);
+            Assert.Same(set.Op, byAssignment.FindCategoryWatcher(null).VisibleOperation.Value?.Op);
+
+            receiver.LiveOps[set.Time] = Live(Declare(), 2, "c2");
+            Assert.Null(byAssignment.FindCategoryWatcher(null).VisibleOperation.Value);
+            Assert.Null(single.VisibleOperation.Value);
+            Assert.Empty(multi.ActiveOps);
+
+            var setB = Live(Set(Size, 6, "b"), 2, "c3");
+            receiver.LiveOps[set.Time] = setB;
+            Assert.Same(setB.Op, byAssignment.FindCategoryWatcher(((OpPropertyUpdateLive)setB.Op).UniqueKey).VisibleOperation.Value?.Op);
+            Assert.Same(setB.Op, single.VisibleOperation.Value?.Op);
+
+            receiver.LiveOps.Remove(setB.Time);
+            Assert.Null(single.VisibleOperation.Value);
+        }
+
+        [Fact]
         public void LocalOpsArePostedThroughLiveOpsSystemUnlessThePermissionSystemRefuses()
         {
             var (root, lj) = LoadedJournal(Entry("e1", Create(), 1), Entry("e2", Declare(), 2),
