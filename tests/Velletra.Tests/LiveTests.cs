@@ -91,6 +91,20 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public async Task ACancelledTransientLeavesTheLocalTree()
+        {
+            var ra = await Join(a);
+            Post(ra, Declare("/drag", 0));
+            await Until(() => Value(ra, "/drag") == 0);
+
+            var drag = ra.Ops.Create(new OpPropertyUpdateLive { Property = new PropertyId("/drag"), Assignment = new ScalarPropertyAssignmentLive { AssignmentId = "drag", GeneratorPb = new ScalarPropertyValue { Constant = 3 } } });
+            drag.PostAsTransient();
+            Assert.Equal(3, Value(ra, "/drag"));
+            drag.Cancel();
+            Assert.Equal(0, Value(ra, "/drag"));
+        }
+
+        [Fact]
         public async Task AssignmentsPostedAtOnceOverBothSocketsAndRestAllReachBothTrees()
         {
             var ra = await Join(a);
