@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Google.Protobuf;
 using Velletra.Comm.Prop;
 using Velletra.Comm.Prop.CustomGen;
@@ -86,6 +87,19 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void DependencyQueryEndsOnCircularReference()
+        {
+            var root = NewTree(out _);
+            var a = Scalar(root, "a");
+            var b = Scalar(root, "b");
+            a.UpdateValue("-", 0, new ScalarGeneratorRef(new PropertyId("/b")));
+            b.UpdateValue("-", 0, new ScalarGeneratorRef(new PropertyId("/a")));
+
+            Assert.True(a.IsCurrentlyHierarchicallyDependentUpon(new PropertyId("/b")));
+            Assert.False(a.IsCurrentlyHierarchicallyDependentUpon(new PropertyId("/c")));
+        }
+
+        [Fact]
         public void HigherPriorityAssignmentWinsUntilCleared()
         {
             var p = Scalar(NewTree(out _), "p");
@@ -95,6 +109,25 @@ namespace Velletra.Tests
 
             p.ClearValue("high");
             Assert.Equal(1, p.Current.Value.Value);
+        }
+
+        [Fact]
+        public void RaisedLiveAssignmentKeepsItsNewValueWhenAnotherIsCleared()
+        {
+            var p = Scalar(NewTree(out _), "p");
+            p.UpdateValue("a", 1, new ScalarGeneratorConst(1));
+            p.UpdateValue("b", 0, new ScalarGeneratorConst(5));
+            p.UpdateValue("a", 2, new ScalarGeneratorConst(2));
+
+            p.ClearValue("b");
+            Assert.Equal(2, p.Current.Value.Value);
+        }
+
+        [Fact]
+        public void RelativePathResolvesUpSteps()
+        {
+            Assert.Equal("b", PropertyId.Resolve(new PropertyId("a"), new PropertyId("../b")).ToString());
+            Assert.Equal("../../..", PropertyId.Resolve(new PropertyId("../.."), new PropertyId("..")).ToString());
         }
 
         [Fact]
@@ -126,6 +159,19 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void ChangingGeneratorGivesMatchingChildTheNewDefault()
+        {
+            var root = NewTree(out _);
+            var model = new GeneratorEditingModel<double, ScalarGeneratorMetadata>(new ScalarGeneratorInterpolator(new ScalarGeneratorConst(0.5),
+                new ScalarGeneratorConst(0), new ScalarGeneratorConst(10), new Velletra.Comm.Comm.LiveTypes.Interpolation { Duration = 1 }),
+                new ScalarGeneratorMetadata(), new GeneratorContext(root), root.FactorySet);
+
+            model.ChangeGenerator<ScalarGeneratorApproach>();
+
+            Assert.Equal("ref(t)", model.ChildGenerators[0].ConstructGeneric().ToString());
+        }
+
+        [Fact]
         public void ScalarGeneratorSurvivesProtobufRoundTrip()
         {
             var bytes = Ramp().ToPb().ToByteArray();
@@ -152,6 +198,34 @@ namespace Velletra.Tests
             var a = reader.root.properties.Single(p => p.propId.ToString() == "/a");
             Assert.Equal("a", a.decls.Single().decl.name);
             Assert.Equal("7", a.valueUpdates.Last().serializedValue);
+        }
+
+        [Fact]
+        public void LiveReaderWaitsForTheRestOfAHalfWrittenLine()
+        {
+            var path = Path.GetTempFileName();
+            var root = NewTree(out _);
+            var logger = new PropertyStreamLogger(path);
+            logger.HookAllProperties(root);
+            Scalar(root, "a").UpdateValue("-", 0, new ScalarGeneratorConst(7));
+            logger.Shutdown();
+            var text = File.ReadAllText(path);
+            var cut = text.TrimEnd().Length - 3;
+            File.WriteAllText(path, text.Substring(0, cut));
+
+            var reader = new PropertyStreamLogReader();
+            reader.LoadLiveFile(path);
+            Thread.Sleep(500);
+            File.AppendAllText(path, text.Substring(cut));
+
+            PropertyStreamPropertyInfo a = null;
+            for (var i = 0; i < 50 && a?.valueUpdates.LastOrDefault()?.serializedValue != "7"; i++)
+            {
+                Thread.Sleep(100);
+                a = reader.root.properties.FirstOrDefault(p => p.propId.ToString() == "/a");
+            }
+            File.Delete(path);
+            Assert.Equal("7", a?.valueUpdates.LastOrDefault()?.serializedValue);
         }
     }
 }
