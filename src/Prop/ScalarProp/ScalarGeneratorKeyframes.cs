@@ -229,7 +229,7 @@ namespace Velletra.Comm.Prop.ScalarProp
             
             // FindSpanForT reads spanSearchStart as its first probe, so it needs a valid index
             // before the midpoint search below runs.
-            this.spanSearchStart = (this.Keyframes.Length / 2);
+            this.spanSearchStart = ((this.Keyframes.Length - 1) / 2);
             // AVG of the range
             this.spanSearchStart = this.FindSpanForT((this.Keyframes[0].t + this.Keyframes[this.Keyframes.Length-1].t) * 0.5);
         }
