@@ -248,7 +248,7 @@ namespace Velletra.Comm.Prop.ColorProp
                 }
             }
 
-            spanSearchStart = Keyframes.Length / 2;
+            spanSearchStart = (Keyframes.Length - 1) / 2;
 
             // The middle index set above gives the search a valid starting point. The search then
             // starts from the span covering the midpoint of the key times.
