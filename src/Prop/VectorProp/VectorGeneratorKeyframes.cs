@@ -290,7 +290,7 @@ namespace Velletra.Comm.Prop.VectorProp
 	            return;
             }
 			
-			spanSearchStart = Keyframes.Length / 2;
+			spanSearchStart = (Keyframes.Length - 1) / 2;
 			// This seeds the binary search at the span containing the midpoint time. The
 			// provisional middle index assigned above lets FindSpanForT run at all.
 			spanSearchStart = FindSpanForT((Keyframes[0].t + Keyframes[Keyframes.Length - 1].t) * 0.5);
@@ -704,7 +704,7 @@ namespace Velletra.Comm.Prop.VectorProp
 			if (typed == null) return null;
 			// Keyframe objects are copied because the constructor writes computed tangents into
 			// them. The val generators themselves are shared.
-			return new VectorGeneratorKeyframes(typed.TSource, typed.Keyframes.Select(
+			return new VectorGeneratorKeyframes(typed.TSource, typed.Keyframes?.Select(
 				kf => new VectorGeneratorKeyframes.VectorGeneratorKeyframe()
 				{ t = kf.t, val = kf.val, tangentIn = kf.tangentIn, tangentOut = kf.tangentOut
 				}).ToArray()
