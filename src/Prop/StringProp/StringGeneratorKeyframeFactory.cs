@@ -47,7 +47,7 @@ namespace Velletra.Comm.Prop.StringProp
             if (!(gen is StringGeneratorKeyframes decoded))
                 return null;
 
-            return new StringGeneratorKeyframes(decoded.TSource, decoded.Keyframes.Select(kf => new StringGeneratorKeyframes.StringGeneratorKeyframe() { t = kf.t, val = kf.val }).ToArray(), decoded.Looping);
+            return new StringGeneratorKeyframes(decoded.TSource, decoded.Keyframes?.Select(kf => new StringGeneratorKeyframes.StringGeneratorKeyframe() { t = kf.t, val = kf.val }).ToArray(), decoded.Looping);
         }
 
         /// <summary>
