@@ -55,7 +55,7 @@ namespace Velletra.Comm.Prop.ColorProp
             // Each keyframe is copied into a new object so edits to the clone's keyframes leave
             // the source's keyframe objects alone; val and the tangents are assigned as they
             // stand.
-            return new ColorGeneratorKeyframes(kfs.TSource, kfs.Keyframes.Select(kf => new ColorGeneratorKeyframes.ColorGeneratorKeyframe()
+            return new ColorGeneratorKeyframes(kfs.TSource, kfs.Keyframes?.Select(kf => new ColorGeneratorKeyframes.ColorGeneratorKeyframe()
             {
                 t = kf.t,
                 val = kf.val,
