@@ -49,7 +49,7 @@ namespace Velletra.Comm.Prop.LinkProp
             if (gen is not LinkGeneratorKeyframes ks)
                 return null;
 
-            return new LinkGeneratorKeyframes(ks.TSource, ks.Keyframes.Select(kf => new LinkGeneratorKeyframes.LinkGeneratorKeyframe {  t = kf.t, val = kf.val} ).ToArray(), ks.Looping);
+            return new LinkGeneratorKeyframes(ks.TSource, ks.Keyframes?.Select(kf => new LinkGeneratorKeyframes.LinkGeneratorKeyframe {  t = kf.t, val = kf.val} ).ToArray(), ks.Looping);
         }
 
         /// <summary>
