@@ -78,8 +78,8 @@ namespace Velletra.Comm.Prop.ScalarProp
 			if (sg is ScalarGeneratorApproach he) return new ScalarPropertyValue() { Approach = new ScalarPropertyApproach() { T = he.TSource?.ToPb(mappingFn),  To = he.To?.ToPb(mappingFn), TimeToHalf = he.TimeToHalf?.ToPb(mappingFn), Start = he.Start?.ToPb(mappingFn) } };
 			if (sg is CustomCompositeGenerator<double, ScalarGeneratorMetadata> csg) return new ScalarPropertyValue() { Custom = csg.CustomToPb(mappingFn) };
 			// The wrapped generator is serialized only when it is a double generator, otherwise
-			// the field stays null. This call does not pass the mapping function on.
-			if (sg is Prop.Gen.RefValuesProviderGenerator rp) return new ScalarPropertyValue() { RefProvider = new ScalarPropertyRefValueProvider() { Wrapped = (rp.InternalGenerator as Prop.Gen.IGenerator<double>)?.ToPb(), Refs = { rp.RefsProvided.Select(rv => new PropertyRefProviderValue() { Ref = rv.refId.ToPb(), Value = rv.value.AsAnyTypePb() }) } } };
+			// the field stays null.
+			if (sg is Prop.Gen.RefValuesProviderGenerator rp) return new ScalarPropertyValue() { RefProvider = new ScalarPropertyRefValueProvider() { Wrapped = (rp.InternalGenerator as Prop.Gen.IGenerator<double>)?.ToPb(mappingFn), Refs = { rp.RefsProvided.Select(rv => new PropertyRefProviderValue() { Ref = rv.refId.ToPb(), Value = rv.value.AsAnyTypePb() }) } } };
 
 			// Generator types not listed above produce null instead of an exception.
 			return null;
