@@ -42,8 +42,8 @@ namespace Velletra.Comm.Prop.StringProp
 
         /// <summary>
         /// mappingFn may substitute a generator before encoding; a null result keeps the original.
-        /// It is passed down to nested keyframe and custom values, but not to the wrapped generator
-        /// of a ref provider.
+        /// It is passed down to nested keyframe and custom values and to the wrapped generator of a
+        /// ref provider.
         /// </summary>
         public static StringPropertyValue ToPb(this IGenerator<string> insg, Func<IGenerator, IGenerator> mappingFn = null)
         {
@@ -65,7 +65,7 @@ namespace Velletra.Comm.Prop.StringProp
             else if (sg is CustomCompositeGenerator<string, StringGeneratorMetadata> custom)
                 return new StringPropertyValue() { Custom = custom.CustomToPb(mappingFn) };
             else if (sg is RefValuesProviderGenerator rp)
-                return new StringPropertyValue { RefProvider = new StringPropertyRefValueProvider { Wrapped = (rp.InternalGenerator as IGenerator<string>).ToPb(), Refs = { rp.RefsProvided.Select(provided => new PropertyRefProviderValue { Ref = provided.refId.ToPb(), Value = provided.value.AsAnyTypePb() }) } } };
+                return new StringPropertyValue { RefProvider = new StringPropertyRefValueProvider { Wrapped = (rp.InternalGenerator as IGenerator<string>).ToPb(mappingFn), Refs = { rp.RefsProvided.Select(provided => new PropertyRefProviderValue { Ref = provided.refId.ToPb(), Value = provided.value.AsAnyTypePb() }) } } };
 
             // Unrecognised generators, including null, yield null rather than throwing.
             return null;
