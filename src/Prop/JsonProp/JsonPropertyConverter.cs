@@ -57,9 +57,8 @@ namespace Velletra.Comm.Prop.JsonProp
         /// </summary>
         public static JsonPropertyValue ToPb(this IGenerator<JsonObject> insg, Func<IGenerator,IGenerator> mappingFn = null)
         {
-            // The mapping is applied only at this level. Keyframe values and custom sub-generators
-            // receive mappingFn and apply it themselves, but the wrapped generator of a ref
-            // provider does not.
+            // The mapping is applied only at this level. Keyframe values, custom sub-generators and
+            // the wrapped generator of a ref provider receive mappingFn and apply it themselves.
             var mapped = mappingFn?.Invoke(insg);
             var sg = mapped ?? insg;
             if (sg is JsonGeneratorConst jgc) return new JsonPropertyValue
@@ -93,7 +92,7 @@ namespace Velletra.Comm.Prop.JsonProp
                 {
                     RefProvider = new JsonPropertyRefValueProvider()
                     {
-                        Wrapped = (refProvider.InternalGenerator as IGenerator<JsonObject>).ToPb(),
+                        Wrapped = (refProvider.InternalGenerator as IGenerator<JsonObject>).ToPb(mappingFn),
                         Refs = {
                             refProvider.RefsProvided.Select(rp => new PropertyRefProviderValue()
                             {
