@@ -1,14 +1,22 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading;
 using Google.Protobuf;
+using Velletra.Base.Math;
 using Velletra.Comm.Prop;
+using Velletra.Comm.Prop.BoolProp;
+using Velletra.Comm.Prop.ColorProp;
 using Velletra.Comm.Prop.CustomGen;
 using Velletra.Comm.Prop.Gen;
+using Velletra.Comm.Prop.JsonProp;
+using Velletra.Comm.Prop.LinkProp;
 using Velletra.Comm.Prop.Logger;
 using Velletra.Comm.Prop.ScalarProp;
+using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.SystemProperties;
+using Velletra.Comm.Prop.VectorProp;
 using Xunit;
 using Keyframes = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorKeyframes;
 
@@ -172,6 +180,51 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void KeyframesWithTwoKeysAtOneTimeGiveTheLaterKey()
+        {
+            var ctx = new GeneratorContext(NewTree(out _));
+
+            Assert.Equal(2, new Keyframes(null, new[] { new Keyframes.ScalarGeneratorKeyframe { t = 0, val = new ScalarGeneratorConst(1) }, new Keyframes.ScalarGeneratorKeyframe { t = 0, val = new ScalarGeneratorConst(2) } },
+                Keyframes.KeyframeLoopingEnum.Clamp, Keyframes.TangentsAutocomputeMethodEnum.Linear).Generate(ctx));
+            Assert.Equal(new Float4(2, 2, 2, 2), new VectorGeneratorKeyframes(null, new[] { new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 0, val = new VectorGeneratorConst(1, 1, 1, 1) }, new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 0, val = new VectorGeneratorConst(2, 2, 2, 2) } },
+                VectorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, VectorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Linear, VectorGeneratorKeyframes.VectorInterpolationMethod.Cartesian).Generate(ctx));
+            Assert.Equal(Color4F.White, new ColorGeneratorKeyframes(null, new[] { new ColorGeneratorKeyframes.ColorGeneratorKeyframe { t = 0, val = new ColorGeneratorConst(Color4F.Black) }, new ColorGeneratorKeyframes.ColorGeneratorKeyframe { t = 0, val = new ColorGeneratorConst(Color4F.White) } },
+                ColorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, ColorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Linear).Generate(ctx));
+            Assert.Equal("b", new StringGeneratorKeyframes(null, new[] { new StringGeneratorKeyframes.StringGeneratorKeyframe { t = 0, val = new StringGeneratorConst("a") }, new StringGeneratorKeyframes.StringGeneratorKeyframe { t = 0, val = new StringGeneratorConst("b") } },
+                StringGeneratorKeyframes.KeyframeLoopingEnum.Clamp).Generate(ctx));
+            Assert.Equal(new PropertyId("/b"), new LinkGeneratorKeyframes(null, new[] { new LinkGeneratorKeyframes.LinkGeneratorKeyframe { t = 0, val = new LinkGeneratorConst(new PropertyId("/a")) }, new LinkGeneratorKeyframes.LinkGeneratorKeyframe { t = 0, val = new LinkGeneratorConst(new PropertyId("/b")) } },
+                LinkGeneratorKeyframes.KeyframeLoopingEnum.Clamp).Generate(ctx));
+            Assert.True(new BooleanGeneratorKeyframes(null, new[] { new BooleanGeneratorKeyframes.BooleanGeneratorKeyframe { t = 0, val = new BooleanGeneratorConst(false) }, new BooleanGeneratorKeyframes.BooleanGeneratorKeyframe { t = 0, val = new BooleanGeneratorConst(true) } },
+                BooleanGeneratorKeyframes.KeyframeLoopingEnum.Clamp).Generate(ctx));
+            Assert.Equal(2, (int)new JsonGeneratorKeyframes(null, new[] { new JsonGeneratorKeyframes.JsonGeneratorKeyframe { t = 0, val = new JsonGeneratorConst("{\"v\":1}") }, new JsonGeneratorKeyframes.JsonGeneratorKeyframe { t = 0, val = new JsonGeneratorConst("{\"v\":2}") } },
+                JsonGeneratorKeyframes.KeyframeLoopingEnum.Clamp).Generate(ctx)["v"]);
+        }
+
+        [Fact]
+        public void KeyframesWithoutKeysCanBeCloned()
+        {
+            Assert.NotNull(new BooleanGeneratorKeyframeFactory().Clone(new BooleanGeneratorKeyframes(null, null, BooleanGeneratorKeyframes.KeyframeLoopingEnum.Clamp)));
+            Assert.NotNull(new StringGeneratorKeyframeFactory().Clone(new StringGeneratorKeyframes(null, null, StringGeneratorKeyframes.KeyframeLoopingEnum.Clamp)));
+            Assert.NotNull(new LinkGeneratorKeyframeFactory().Clone(new LinkGeneratorKeyframes(null, null, LinkGeneratorKeyframes.KeyframeLoopingEnum.Clamp)));
+            Assert.NotNull(new JsonGeneratorKeyframeFactory().Clone(new JsonGeneratorKeyframes(null, null, JsonGeneratorKeyframes.KeyframeLoopingEnum.Clamp)));
+            Assert.NotNull(new ColorGeneratorKeyframeFactory().Clone(new ColorGeneratorKeyframes(null, null, ColorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, ColorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Cubic)));
+            Assert.NotNull(new VectorGeneratorKeyframeFactory().Clone(new VectorGeneratorKeyframes(null, null, VectorGeneratorKeyframes.KeyframeLoopingEnum.Clamp,
+                VectorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Cubic, VectorGeneratorKeyframes.VectorInterpolationMethod.Cartesian)));
+        }
+
+        [Fact]
+        public void JsonSubValueOutsideTheDataIsNoneOfTheTypes()
+        {
+            var root = NewTree(out _);
+            root.DefineJsonProperty("j", JsonNode.Parse("{\"arr\":[{\"x\":1}],\"n\":1}").AsObject(), new JsonPropertyMetadata());
+            var json = (JsonProperty)root.GetJsonProperty("j");
+
+            Assert.False(((IQueryableTypePropertyValue)json.GetSubPropertySimple("arr[5]")).IsScalar());
+            Assert.False(((IQueryableTypePropertyValue)json.GetSubPropertySimple("arr[5].x")).IsScalar());
+            Assert.False(((IQueryableTypePropertyValue)json.GetSubPropertySimple("n")).IsBoolean());
+        }
+
+        [Fact]
         public void ScalarGeneratorSurvivesProtobufRoundTrip()
         {
             var bytes = Ramp().ToPb().ToByteArray();
@@ -179,6 +232,17 @@ namespace Velletra.Tests
             var back = Velletra.Comm.Comm.LiveTypes.ScalarPropertyValue.Parser.ParseFrom(bytes).ToGenerator();
 
             Assert.Equal(Ramp().ToString(), back.ToString());
+        }
+
+        [Fact]
+        public void VectorKeyframesKeepTheirInterpolationThroughProtobuf()
+        {
+            var keys = new VectorGeneratorKeyframes(null, new[] { new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 0, val = new VectorGeneratorConst(1, 0, 0, 0) } },
+                VectorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, VectorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Cubic, VectorGeneratorKeyframes.VectorInterpolationMethod.Spherical);
+
+            var back = Velletra.Comm.Comm.LiveTypes.VectorPropertyValue.Parser.ParseFrom(keys.ToPb().ToByteArray()).ToGenerator();
+
+            Assert.Equal(VectorGeneratorKeyframes.VectorInterpolationMethod.Spherical, ((VectorGeneratorKeyframes)back).InterpolationMethod);
         }
 
         [Fact]
