@@ -60,6 +60,14 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void TextTurnedIntoAnExpressionKeepsBackslashesAndLineBreaks()
+        {
+            var text = "C:\\new\r\nit's \"x\"";
+
+            Assert.Equal(text, new StringGeneratorExpression(StringGeneratorExpression.StringToExpression(text)).Generate(new GeneratorContext(Root())));
+        }
+
+        [Fact]
         public void ChildTransformResolvesInsideItsParent()
         {
             var root = Root();
