@@ -120,7 +120,7 @@ namespace Velletra.Base.Math
         public static Matrix34 LookAt(Float3 eye, Float3 lookAt, Float3 normalOut)
         {
             var forward = Float3.FromTo(eye, lookAt).SafeNormalize(Float3.ZAxis);
-            var right = Float3.Cross(forward, normalOut).SafeNormalize(Float3.YAxis);
+            var right = Float3.Cross(forward, normalOut).SafeNormalize(Float3.Cross(forward, Float3.ZAxis).SafeNormalize(Float3.XAxis));
             return new Matrix34(right, Float3.Cross(right, forward), -forward, eye);
         }
     }
