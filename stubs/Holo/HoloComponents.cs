@@ -83,8 +83,8 @@ namespace Velletra.Holo.HoloComponents
         public Color4F LightColor { get; set; } = Color4F.Yellow;
         public float LightIndirectMultiplier { get; set; }
         public float LightRange { get; set; } = 10;
-        public float SpotAngleInner { get; set; } = 40;
-        public float SpotAngleOuter { get; set; } = 30;
+        public float SpotAngleInner { get; set; } = 30;
+        public float SpotAngleOuter { get; set; } = 40;
         public float ShadowStrength { get; set; } = 1;
     }
 
