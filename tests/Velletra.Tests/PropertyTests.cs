@@ -16,6 +16,7 @@ using Velletra.Comm.Prop.Logger;
 using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.StringProp;
 using Velletra.Comm.Prop.SystemProperties;
+using Velletra.Comm.Prop.TransformProp;
 using Velletra.Comm.Prop.VectorProp;
 using Xunit;
 using Keyframes = Velletra.Comm.Prop.ScalarProp.ScalarGeneratorKeyframes;
@@ -290,6 +291,61 @@ namespace Velletra.Tests
             }
             File.Delete(path);
             Assert.Equal("7", a?.valueUpdates.LastOrDefault()?.serializedValue);
+        }
+
+        static void Near(Float3 expected, Float3 actual) =>
+            Assert.True(Float3.Matches(expected, actual, 0.0001f), $"expected {expected}, got {actual}");
+
+        static TransformComplete Srt(Float3 euler, params ITransformUpdate[] updates) =>
+            new TransformComplete { startData = new TransformDataSRT { euler = euler }, updates = updates.ToList() };
+
+        static TransformUpdateGeneratorConst Shift(float x, float y) =>
+            new TransformUpdateGeneratorConst(new TransformUpdateShift { moveBy = new Float3(x, y, 0) });
+
+        [Fact]
+        public void SrtStartAndLookAtStraightUpResolveToProperRotations()
+        {
+            var euler = new Float3(30, -50, 20);
+            var start = Srt(euler).ResolveIntoBaseMatrix();
+            var updated = Srt(Float3.Origin, new TransformUpdateRotateEuler { euler = euler }).ResolveIntoBaseMatrix();
+            Near(updated.A, start.A);
+            Near(updated.B, start.B);
+            Near(updated.C, start.C);
+
+            var up = new TransformComplete { startData = new TransformDataLookAt { lookAt = new Float3(0, 5, 0) } }.ResolveIntoBaseMatrix();
+            Near(new Float3(0, -1, 0), up.C);
+            Assert.Equal(1, Float3.Dot(Float3.Cross(up.A, up.B), up.C), 4);
+        }
+
+        [Fact]
+        public void TransformUpdatesApplyOnceOverTheDefaultOrNone()
+        {
+            var root = NewTree(out _);
+            var def = new TransformComplete { startData = new TransformDataSRT() };
+            root.DefineTransformProperty("t", def, new TransformPropertyMetadata { Name = "t" });
+            var t = (TransformProperty)root.GetTransformProperty("t");
+            t.UpdateValueUpdate("a", 0, Shift(1, 0));
+            t.UpdateValueUpdate("b", 1, Shift(0, 2));
+
+            Near(new Float3(1, 2, 0), t.Current.Value.Value.ResolveTranslation());
+            Assert.Null(def.updates);
+
+            var bare = (TransformProperty)root.GetTransformProperty("bare");
+            bare.UpdateValueUpdate("a", 0, Shift(1, 0));
+            Near(new Float3(1, 0, 0), bare.Current.Value.Value.ResolveTranslation());
+        }
+
+        [Fact]
+        public void ApproachCarriesTheTargetsUpdatesOnceEachFrame()
+        {
+            var ctx = new GeneratorContext(NewTree(out _));
+            var target = Srt(Float3.Origin, new TransformUpdateShift { moveBy = new Float3(1, 0, 0) });
+            var approach = new TransformSetGeneratorApproach(new ScalarGeneratorConst(0), new TransformSetGeneratorDelegated(_ => target, null), new ScalarGeneratorConst(1), null);
+            approach.Begin(ctx);
+
+            for (var frame = 0; frame < 3; frame++)
+                approach.Generate(ctx);
+            Assert.Single(approach.Generate(ctx).updates);
         }
     }
 }
