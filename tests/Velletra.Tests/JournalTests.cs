@@ -99,6 +99,20 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void RedeclaringAPropertyAsAnotherTypeReplacesTheOldDeclaration()
+        {
+            var (root, lj) = LoadedJournal(Entry("e1", Create(), 1), Entry("e2", Declare(), 2));
+            var asString = new OpDeclarePropertyLive
+            {
+                Property = Size,
+                Declaration = new AnyPropertyDeclaration { String = new StringPropertyDeclaration { Default = "big", Meta = new StringPropertyMetadata { Base = new PropertyMetadata { Name = "size" } } } },
+            };
+
+            lj.RecvOperation(Entry("e3", asString, 3));
+            Assert.Equal("big", root.SearchForStringValueSimple(Size)?.Current.Value.Value);
+        }
+
+        [Fact]
         public void UndoThenRedoRestoresTheOpInJournalAndStack()
         {
             var (root, lj) = LoadedJournal(Entry("e1", Create(), 1), Entry("e2", Declare(), 2));
