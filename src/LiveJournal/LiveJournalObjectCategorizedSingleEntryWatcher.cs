@@ -75,9 +75,9 @@ namespace Velletra.Comm.LiveJournal
                 }
                 defaultKeyWatcher.AddOp(item);
             }
-            else if (watchersByCategoryMap.TryGetValue(cat, out var watchr))
+            else if (watchersByCategoryMap.TryGetValue(cat, out var existingWatcher))
             {
-                watchr.AddOp(item);
+                existingWatcher.AddOp(item);
             }
             else
             {

@@ -60,21 +60,21 @@ namespace Velletra.Comm.LiveJournal
             // leaves old bytes trailing after the new list.
             using (var fs = File.OpenWrite(fn))
             {
-                RawBinaryWriter writr = new RawBinaryWriter(fs, Encoding.UTF8);
+                RawBinaryWriter writer = new RawBinaryWriter(fs, Encoding.UTF8);
 
-                BinaryStreamHelpers.WriteList(entries, writr);
+                BinaryStreamHelpers.WriteList(entries, writer);
 
-                writr.Flush();
+                writer.Flush();
             }
         }
         public void LoadFrom(string fn)
         {
             using (var fs = File.OpenRead(fn))
             {
-                RawBinaryReader writr = new RawBinaryReader(fs, Encoding.UTF8);
+                RawBinaryReader reader = new RawBinaryReader(fs, Encoding.UTF8);
 
                 // This replaces everything recorded so far instead of appending to it.
-                BinaryStreamHelpers.ReadList<LiveJournalRecordEntry>(out entries, writr);
+                BinaryStreamHelpers.ReadList<LiveJournalRecordEntry>(out entries, reader);
             }
         }
 

@@ -649,11 +649,11 @@ namespace Velletra.Comm.Prop
                 if (current.Value.Error is CircularDependencyException)
                     return;
                 var wid = updateStack.Select((p) => p.AbsoluteId).ToList();
-                var knid = $"Circular dependency chain: {string.Join(" -> ", wid)} -> {AbsoluteId}";
+                var message = $"Circular dependency chain: {string.Join(" -> ", wid)} -> {AbsoluteId}";
                 // Setting the error still notifies our own dependents, with this stack passed
                 // along, so a property that is already on the stack stops the loop again rather
                 // than recursing.
-                Internal_SetError(new CircularDependencyException(knid)
+                Internal_SetError(new CircularDependencyException(message)
                 {
                     DependencyChain = updateStack.Select((p) => p.AbsoluteId).ToList()
                 }, updateStack);

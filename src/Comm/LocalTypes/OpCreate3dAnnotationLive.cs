@@ -237,7 +237,7 @@ namespace Velletra.Comm.Comm.LocalTypes
         public Float3 Point;
         public Float3 Normal;
 
-        public OpImage3dLive(PropertyId conImageualId, PropertyId objectContextPath, ContentTypeLive image, float height) : base(conImageualId, objectContextPath)
+        public OpImage3dLive(PropertyId contextualId, PropertyId objectContextPath, ContentTypeLive image, float height) : base(contextualId, objectContextPath)
         {
             Image = image;
             Height = height;

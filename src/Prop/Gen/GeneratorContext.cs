@@ -96,10 +96,10 @@ namespace Velletra.Comm.Prop.Gen
             val = default;
             if (Self == null)
                 return false;
-            if (Self is IPropertyDiagnostics<T> pdaignostic)
+            if (Self is IPropertyDiagnostics<T> diagnostics)
             {
-                if (pdaignostic.DefaultValue != null)
-                    val = pdaignostic.DefaultValue.Value;
+                if (diagnostics.DefaultValue != null)
+                    val = diagnostics.DefaultValue.Value;
                 else
                     val = default(T);
 

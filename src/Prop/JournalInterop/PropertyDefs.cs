@@ -797,9 +797,9 @@ namespace Velletra.Comm.Prop.JournalInterop
         /// Appends one segment to the shared "/room" id, so room-wide values live directly under
         /// the room group.
         /// </summary>
-        public static PropertyId RoomGlobalProperty(string propretyName)
+        public static PropertyId RoomGlobalProperty(string propertyName)
         {
-            return roomGlobals.Push(propretyName);
+            return roomGlobals.Push(propertyName);
         }
 
         /// <summary>

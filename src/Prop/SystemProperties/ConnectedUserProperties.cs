@@ -156,7 +156,7 @@ namespace Velletra.Comm.Prop.SystemProperties
             // constructor. "followingId" below is published either way.
             if (copresenceToProperties)
             {
-                var lefctrl = cont.GetContainer("leftCtrl");
+                var leftctrl = cont.GetContainer("leftCtrl");
                 var rightctrl = cont.GetContainer("rightCtrl");
                 var viewContainer = cont.GetContainer("view");
                 var headcontainer = cont.GetContainer("head");
@@ -169,8 +169,8 @@ namespace Velletra.Comm.Prop.SystemProperties
                     hooks.Add(cont.DefineBooleanPropertyDynamic("vis", u.LatestCoPresence.Translating(cp => cp?.BodyRoot != null), UserPropertyDefs.User_CopresenceNodeActive_Meta));
                 }
                 {
-                    hooks.Add(lefctrl.DefineTransformPropertyDynamic("transform", u.LatestCoPresence.Translating(cp => CopresencePosToTransform(cp?.LeftCtrl?.transform)), UserPropertyDefs.User_CopresenceNodeLocation_Meta));
-                    hooks.Add(lefctrl.DefineBooleanPropertyDynamic("vis", u.LatestCoPresence.Translating(cp => cp?.LeftCtrl != null), UserPropertyDefs.User_CopresenceNodeActive_Meta));
+                    hooks.Add(leftctrl.DefineTransformPropertyDynamic("transform", u.LatestCoPresence.Translating(cp => CopresencePosToTransform(cp?.LeftCtrl?.transform)), UserPropertyDefs.User_CopresenceNodeLocation_Meta));
+                    hooks.Add(leftctrl.DefineBooleanPropertyDynamic("vis", u.LatestCoPresence.Translating(cp => cp?.LeftCtrl != null), UserPropertyDefs.User_CopresenceNodeActive_Meta));
                 }
                 {
                     hooks.Add(rightctrl.DefineTransformPropertyDynamic("transform", u.LatestCoPresence.Translating(cp => CopresencePosToTransform(cp?.RightCtrl?.transform)), UserPropertyDefs.User_CopresenceNodeLocation_Meta));
