@@ -10,7 +10,7 @@ using System.Text;
 
 namespace Velletra.Comm
 {
-    // This class encapsulates talking to the REST API, on a given customer's backend (subdomaine).  
+    // This class encapsulates talking to the REST API, on a given customer's backend (subdomain).  
     // This class handles authentication header, and so forth.
     //
     public class RestApiEndpoint
@@ -71,7 +71,7 @@ namespace Velletra.Comm
         // {customerDomain}.{Server-less-first-subdomain}
         // Note that this does not include port or https or http -- both of these are overridden depending on if
         // the deployment expects https.  {Server} v {api}.{Server}
-        public static string ToUserDomainString(string customerSubDomaine, string server, bool useSsl)
+        public static string ToUserDomainString(string customerSubDomain, string server, bool useSsl)
         {
             var sb = new StringBuilder();
             // Hosts in guaranteed-https domains get no scheme prefix at all.
@@ -79,14 +79,14 @@ namespace Velletra.Comm
             {
                 sb.Append("https://");
             }
-            if (customerSubDomaine == "localhost")
+            if (customerSubDomain == "localhost")
             {
                 sb.Append(server);
             }
             else
             {
                 // Mote: second subdomain IS required.  Note the ServerConnection sets it to be the default subdomain.
-                sb.Append(customerSubDomaine);
+                sb.Append(customerSubDomain);
                 sb.Append('.');
                 // Drops the first label of the server, e.g. customer "acme" with
                 // "api.dev.hub.example" gives "acme.dev.hub.example". A dotless server gives
@@ -117,7 +117,7 @@ namespace Velletra.Comm
 
         // These are some heuristics so that developers can specify a short hostname
         // and we can try and turn it in a full path.  I assume that the first component refers to a customer
-        // subdomaine/tenant.  Some special cases exist.
+        // subdomain/tenant.  Some special cases exist.
         private static bool IsGuaranteedHttpsDomain(string server)
         {
             // These are substring tests, so a port suffix such as "api.acme.velletra.com:8443"
@@ -167,7 +167,7 @@ namespace Velletra.Comm
             }
             else if (!server.Contains('.'))
             {
-                // no port & no subdomaine, e.g. a bare machine name
+                // no port & no subdomain, e.g. a bare machine name
                 sc = string.IsNullOrEmpty(customer) ? "localhost" : customer; // customer will be self-check
             }
             else
