@@ -41,11 +41,11 @@ namespace Velletra.Comm.Content
         // thumbnail, or false if we need to download it.
         public bool TestIsInCache(string server, UploadObjectInfo uoi, out string cachedDataPath)
         {
-            string coup = uoi._id;
+            string contentId = uoi._id;
             // A missing thumbnail hash gives an empty md5 segment, so the path ends in
             // "--thumb.bin".
             string md5hash = uoi.thumbnail?.md5Hash ?? "";
-            cachedDataPath = CachePathForObjectAndServer(server, coup, md5hash);
+            cachedDataPath = CachePathForObjectAndServer(server, contentId, md5hash);
             return File.Exists(cachedDataPath);
         }
 

@@ -200,8 +200,8 @@ namespace Velletra.Comm.Content
                     foreach ( var e in j.Entries )
                         if ( !entriesMap.ContainsKey(e.Id) )
                             entriesMap.Add(e.Id, e);
-                var ajentires = new Comm.LiveTypes.Journal();
-                ajentires.Entries.AddRange(entriesMap.Values);
+                var mergedJournal = new Comm.LiveTypes.Journal();
+                mergedJournal.Entries.AddRange(entriesMap.Values);
 
                 // The whole file is rewritten with the merged entries and the new timestamp and
                 // ident.
@@ -212,7 +212,7 @@ namespace Velletra.Comm.Content
                 bw.Write(newtimestamp.Nanos);
                 bw.Write(journalIdent);
 
-                byte[] jbuf = ajentires.ToByteArray();
+                byte[] jbuf = mergedJournal.ToByteArray();
                 bw.Write(CACHEFILE_SEPARATOR);
                 bw.Write(jbuf.Length);
                 bw.Write(jbuf);

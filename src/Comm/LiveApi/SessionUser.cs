@@ -44,9 +44,9 @@ namespace Velletra.Comm.Comm.LiveApi
                 this.permission = PermissionLevel.User;
         }
         
-        public void SetUserProfileInfo(UserProfileInfoLive upibb)
+        public void SetUserProfileInfo(UserProfileInfoLive userProfileInfo)
         {
-            (this.UserData as ISetting<UserProfileInfoLive>).Value = upibb;
+            (this.UserData as ISetting<UserProfileInfoLive>).Value = userProfileInfo;
         }
     }
 }

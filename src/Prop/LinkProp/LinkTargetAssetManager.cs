@@ -37,8 +37,8 @@ namespace Velletra.Comm.Prop.LinkProp
                 // The previous asset is cleared until the new request delivers one.
                 setLinkOutputValue(null);
 
-                if(cc is AResourcePropertyContext<T> aArucc)
-                    currProgHandle = aArucc.ProgressOb.Bind(bindToProgressStatus);
+                if(cc is AResourcePropertyContext<T> resourceCtx)
+                    currProgHandle = resourceCtx.ProgressOb.Bind(bindToProgressStatus);
                 
                 if(cc is IAssetPropertyContext<T> provideCtx)
                 {
