@@ -237,7 +237,7 @@ namespace Velletra.Comm.Comm
                 pf?.Progress?.UpdateCurrentStep(0f, $"Restarting due to Web exception: {we.Status}");
 
                 // Linear backoff: 1 s after the first attempt, 2 s after the second, and so on.
-                await Task.Delay(TimeSpan.FromSeconds(1 + ((double) runNum) * 1.0));
+                await Task.Delay(TimeSpan.FromSeconds(1 + runNum * 1.0));
 
                 // The whole request, including the upload, is rebuilt and resent.
                 return await MakeRequest<T>(runNum + 1, resHandler, pf);

@@ -103,7 +103,7 @@ namespace Velletra.Comm.Comm
 		public static void EnableCertBypass()
 		{
 			enableCertBypassery = true;
-			ServicePointManager.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)MyRemoteCertificateValidationCallback;
+			ServicePointManager.ServerCertificateValidationCallback = MyRemoteCertificateValidationCallback;
 		}
 
 		public static void ApplyToSocket(ClientWebSocket socket)

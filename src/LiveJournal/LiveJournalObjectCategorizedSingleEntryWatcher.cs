@@ -63,7 +63,7 @@ namespace Velletra.Comm.LiveJournal
 
             // The category is worked out again from the op on every event, so categoryFinder must
             // give the same answer for the same op, or a removal will look in the wrong watcher.
-            K cat = categoryFinder(op as T);
+            K cat = categoryFinder(op);
 
             if (object.Equals(cat, default(K)))
             {
@@ -155,7 +155,7 @@ namespace Velletra.Comm.LiveJournal
                 return;
 
             // Removing an op whose category has no watcher does nothing.
-            K cat = categoryFinder(op as T);
+            K cat = categoryFinder(op);
 
             if (object.Equals(cat, default(K)))
             {

@@ -100,7 +100,7 @@ namespace Velletra.Comm.Prop.StringProp
             // Edit may be null when the property metadata has none.
             return new Comm.LiveTypes.StringPropertyMetadata
             {
-                Base = ((PropertyMetadata)m).ToBasePb(),
+                Base = m.ToBasePb(),
                 Edit = m?.Edit.ToPb()
             };
         }
@@ -112,7 +112,7 @@ namespace Velletra.Comm.Prop.StringProp
 
             return new Comm.LiveTypes.StringGeneratorMetadata
             {
-                Base = ((GeneratorMetadata)m).ToBasePb(),
+                Base = m.ToBasePb(),
                 Edit = m?.Edit.ToPb()
             };
         }

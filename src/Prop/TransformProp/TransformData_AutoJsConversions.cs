@@ -47,11 +47,11 @@ namespace Velletra.Comm.Prop.TransformProp
 	        if (!v.IsObject()) return false;
 	        var j = (ObjectInstance)v;
             if (!j.HasOwnProperty("scale")) return false;
-            if (!Float3_AutoJsConversions.JsIs(((JsValue)j).Get("scale"))) return false;
+            if (!Float3_AutoJsConversions.JsIs(j.Get("scale"))) return false;
             if (!j.HasOwnProperty("euler")) return false;
-            if (!Float3_AutoJsConversions.JsIs(((JsValue)j).Get("euler"))) return false;
+            if (!Float3_AutoJsConversions.JsIs(j.Get("euler"))) return false;
             if (!j.HasOwnProperty("translation")) return false;
-            if (!Float3_AutoJsConversions.JsIs(((JsValue)j).Get("translation"))) return false;
+            if (!Float3_AutoJsConversions.JsIs(j.Get("translation"))) return false;
 	        
             return true;
         }
@@ -71,11 +71,11 @@ namespace Velletra.Comm.Prop.TransformProp
 	        if (!o.HasOwnProperty("scale")) throw new FormatException("Conversion from javascript to TransformDataSRT: Required property 'scale' is not present.");
 	        // Only presence is checked here; whether the value is a valid Float3 is left to
 	        // Float3_AutoJsConversions.FromJs.
-	        rst.scale = Float3_AutoJsConversions.FromJs(((JsValue)o).Get("scale"), e);
+	        rst.scale = Float3_AutoJsConversions.FromJs(o.Get("scale"), e);
 	        if (!o.HasOwnProperty("euler")) throw new FormatException("Conversion from javascript to TransformDataSRT: Required property 'euler' is not present.");
-	        rst.euler = Float3_AutoJsConversions.FromJs(((JsValue)o).Get("euler"), e);
+	        rst.euler = Float3_AutoJsConversions.FromJs(o.Get("euler"), e);
 	        if (!o.HasOwnProperty("translation")) throw new FormatException("Conversion from javascript to TransformDataSRT: Required property 'translation' is not present.");
-	        rst.translation = Float3_AutoJsConversions.FromJs(((JsValue)o).Get("translation"), e);
+	        rst.translation = Float3_AutoJsConversions.FromJs(o.Get("translation"), e);
 	        return rst;
         }
     }
@@ -108,12 +108,12 @@ namespace Velletra.Comm.Prop.TransformProp
 	        if (!v.IsObject()) return false;
 	        var j = (ObjectInstance)v;
             if (!j.HasOwnProperty("scale")) return false;
-            if (!Float3_AutoJsConversions.JsIs(((JsValue)j).Get("scale"))) return false;
+            if (!Float3_AutoJsConversions.JsIs(j.Get("scale"))) return false;
             if (!j.HasOwnProperty("quat")) return false;
             // The quaternion is validated as Float4 while scale and translation remain Float3.
-            if (!Float4_AutoJsConversions.JsIs(((JsValue)j).Get("quat"))) return false;
+            if (!Float4_AutoJsConversions.JsIs(j.Get("quat"))) return false;
             if (!j.HasOwnProperty("translation")) return false;
-            if (!Float3_AutoJsConversions.JsIs(((JsValue)j).Get("translation"))) return false;
+            if (!Float3_AutoJsConversions.JsIs(j.Get("translation"))) return false;
 	        
             return true;
         }
@@ -127,11 +127,11 @@ namespace Velletra.Comm.Prop.TransformProp
 	        var o = (ObjectInstance)v;
 			
 	        if (!o.HasOwnProperty("scale")) throw new FormatException("Conversion from javascript to TransformDataSQT: Required property 'scale' is not present.");
-	        rst.scale = Float3_AutoJsConversions.FromJs(((JsValue)o).Get("scale"), e);
+	        rst.scale = Float3_AutoJsConversions.FromJs(o.Get("scale"), e);
 	        if (!o.HasOwnProperty("quat")) throw new FormatException("Conversion from javascript to TransformDataSQT: Required property 'quat' is not present.");
-	        rst.quat = Float4_AutoJsConversions.FromJs(((JsValue)o).Get("quat"), e);
+	        rst.quat = Float4_AutoJsConversions.FromJs(o.Get("quat"), e);
 	        if (!o.HasOwnProperty("translation")) throw new FormatException("Conversion from javascript to TransformDataSQT: Required property 'translation' is not present.");
-	        rst.translation = Float3_AutoJsConversions.FromJs(((JsValue)o).Get("translation"), e);
+	        rst.translation = Float3_AutoJsConversions.FromJs(o.Get("translation"), e);
 	        return rst;
         }
     }
