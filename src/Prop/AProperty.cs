@@ -744,7 +744,7 @@ namespace Velletra.Comm.Prop
                     if (prop == null)
                     {
                         // No factory set, or no custom function found for T type with matching ID. Just fall back to setting to default value
-                        prop = new Setting<ICustomGeneratorFunction<T>>((ICustomGeneratorFunction<T>)null);
+                        prop = new Setting<ICustomGeneratorFunction<T>>(null);
                     }
 
                     var hook = prop.Hook(() =>

@@ -28,9 +28,9 @@ public class MockSessionCommunicationUser : ISessionCommunicationUser
 
 	public IReadonlySetting<bool> CameraStreamActive { get; } = new Setting<bool>(false);
 
-	public IReadonlySetting<ClientIntegrationInfo> DeviceState { get; } = new Setting<ClientIntegrationInfo>((ClientIntegrationInfo)null);
+	public IReadonlySetting<ClientIntegrationInfo> DeviceState { get; } = new Setting<ClientIntegrationInfo>(null);
 
-	public IReadonlySetting<CoPresenceLive> LatestCoPresence { get; } = new Setting<CoPresenceLive>((CoPresenceLive)null);
+	public IReadonlySetting<CoPresenceLive> LatestCoPresence { get; } = new Setting<CoPresenceLive>(null);
 
 
 	public event EventHandler UserMetadataUpdated;

@@ -92,7 +92,7 @@ namespace Velletra.Comm.Comm.NotifyApi
         public static IReadonlyNotifyDictionary<string, INotifyDataRoom> GetCurrentUserRoomTemplates(this INotifyCommunicationData notify)
         {
             var ids= notify.UsersSystem.ConnectedUser.Translating(
-                    u => (IReadonlyNotifyList<string>)u?.DefaultRoomTemplates ?? new NotifyList<string>());
+                    u => u?.DefaultRoomTemplates ?? new NotifyList<string>());
             return IdsSettingToTemplatesList(notify, ids);
         }
 
@@ -318,7 +318,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         public Task StartListeningAsync()
         {
-            return Taskify<ErrorInfo>.ToTask((Action<Action, Action<ErrorInfo>>)StartListening);
+            return Taskify<ErrorInfo>.ToTask(StartListening);
         }
 
         // Releases the current data and requests it again from the server.

@@ -360,7 +360,7 @@ namespace Velletra.Comm.Prop.ColorProp
             {
                 // Channel sliders run 0..1 unless HDR is allowed, in which case the upper bound is
                 // left open. The same metadata object is shared by all channels.
-                ScalarEditingMetadata channelEditMeta = new ScalarEditingMetadata() { UiRangeMin = 0.0, UiRangeMax = (srcmeta?.Edit?.AllowHdr == true) ? null : (double?)1.0 };
+                ScalarEditingMetadata channelEditMeta = new ScalarEditingMetadata() { UiRangeMin = 0.0, UiRangeMax = (srcmeta?.Edit?.AllowHdr == true) ? null : 1.0 };
                 yield return new GeneratorEditingModel<double, ScalarGeneratorMetadata>(strGen.R, new ScalarGeneratorMetadata() { Name = "Red", Description = $"Red Channel", Edit = channelEditMeta }, ctx, genFactories);
                 yield return new GeneratorEditingModel<double, ScalarGeneratorMetadata>(strGen.G, new ScalarGeneratorMetadata() { Name = "Green", Description = $"Green Channel", Edit = channelEditMeta }, ctx, genFactories);
                 yield return new GeneratorEditingModel<double, ScalarGeneratorMetadata>(strGen.B, new ScalarGeneratorMetadata() { Name = "Blue", Description = $"Blue Channel", Edit = channelEditMeta }, ctx, genFactories);

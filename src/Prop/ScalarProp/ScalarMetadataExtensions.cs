@@ -70,9 +70,9 @@ namespace Velletra.Comm.Prop.ScalarProp
 			
 			return new ScalarEditingMetadata
 			{
-				UiIncrement = pb.HasUiIncrement ? (double?)pb.UiIncrement : null,
-				UiRangeMin = pb.HasUiMinimum ? (double?)pb.UiMinimum : null,
-				UiRangeMax = pb.HasUiMaximum ? (double?)pb.UiMaximum : null,
+				UiIncrement = pb.HasUiIncrement ? pb.UiIncrement : null,
+				UiRangeMin = pb.HasUiMinimum ? pb.UiMinimum : null,
+				UiRangeMax = pb.HasUiMaximum ? pb.UiMaximum : null,
 				PlaybackLengthRef = pb.HasPlaybackLengthRef ? pb.PlaybackLengthRef : null,
 				ScalarType = scalarType
 			};

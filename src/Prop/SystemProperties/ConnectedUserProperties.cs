@@ -145,7 +145,7 @@ namespace Velletra.Comm.Prop.SystemProperties
                 hooks.Add(ru.Rtc.CurrentReceivingVolume.Translating(v => v > 0.005f).Bind(value => cont.GetBooleanProperty("speaking").UpdateValue(WellKnownAssignmentIds.DefaultInitAssigned, WellKnownAssignmentIds.DefaultInitAssignedPriority, new BooleanGeneratorConst(value))));
 
                 //Local -> remote gain
-                hooks.Add(cont.DefineScalarProperty("audioGain", (double)1, UserPropertyDefs.User_AudioGain_Meta));
+                hooks.Add(cont.DefineScalarProperty("audioGain", 1, UserPropertyDefs.User_AudioGain_Meta));
                 // Gain written into "audioGain" by any party is pushed to the remote user's
                 // room-controlled gain. Negative values are clamped to 0; for example -0.3 becomes
                 // 0, while 1.5 passes through unchanged.
