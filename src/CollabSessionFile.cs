@@ -19,8 +19,7 @@ namespace Velletra.Comm
                 try
                 {
                     var file = File.ReadAllText(filename, Encoding.UTF8);
-                    var data = Comm.JsonSerializerHelperVelletraCommTypes.Deserialize<CollabSessionFileInfo>(file);
-                    return data;
+                    return Comm.JsonSerializerHelperVelletraCommTypes.Deserialize<CollabSessionFileInfo>(file);
                 }
                 catch (Exception)
                 {

@@ -39,9 +39,7 @@ namespace Velletra.Comm.Comm.RestApi
             request.AllowAutoRedirect = true;
             request.UserAgent = IntegrationInfo.ComputeUserAgent();
 
-            T response = await request.RunAsyncStream(yieldProcessor, pf);
-            
-            return response;
+            return await request.RunAsyncStream(yieldProcessor, pf);
         }
 
         /// <summary>

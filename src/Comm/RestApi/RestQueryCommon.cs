@@ -46,8 +46,7 @@ namespace Velletra.Comm.Comm.RestApi
 
             // The whole string is escaped at once, so "&" and "=" inside sortBy are not escaped
             // and would split into extra parameters.
-            var retVal = Uri.EscapeUriString($"{string.Join("&", ql)}");
-            return retVal;
+            return Uri.EscapeUriString(string.Join("&", ql));
         }
     }
 

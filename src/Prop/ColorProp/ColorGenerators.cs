@@ -117,8 +117,7 @@ namespace Velletra.Comm.Prop.ColorProp
             }
             else if (pv is IPropertyValue<Color4F> pvColor)
             {
-                var val = pvColor.ValueOrThrow();
-                return val;
+                return pvColor.ValueOrThrow();
             }
             else if (pv is IPropertyValue<Float4> f4color)
             {

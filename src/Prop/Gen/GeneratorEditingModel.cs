@@ -304,8 +304,7 @@ namespace Velletra.Comm.Prop.Gen
             // show up in the result.
             if (fact is ICompositionGeneratorFactory<T, TMetadata> cgf)
             {
-                var rec = cgf.Recompose(SrcGenerator.Value, Meta.Value, childGenerators.ToList());
-                return rec;
+                return cgf.Recompose(SrcGenerator.Value, Meta.Value, childGenerators.ToList());
             }
 
             //If we get down here, return a copy of the current value just in case

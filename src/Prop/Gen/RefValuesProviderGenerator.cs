@@ -440,9 +440,7 @@ public class RefValuesProviderContext : IGeneratorContext
 	            var dg = c.value as IGenerator<double>;
 	            if (dg != null)
 	            {
-	                var res = dg.Generate(wrapped);
-	                var vDg = new LiteralPropertyValue<double>(res);
-	                return vDg;
+	                return new LiteralPropertyValue<double>(dg.Generate(wrapped));
 	            }
 
 	            var str = c.value as IGenerator<string>;

@@ -503,17 +503,13 @@ namespace Velletra.Comm.Prop.JournalInterop
         public static IDisposable DefineKeyword(PropertySetManager container,
              string prop, bool defaultValue, BoolProp.BooleanPropertyMetadata meta)
         {
-            var reg = container.DefineBooleanProperty(prop, defaultValue, meta);
-
-            return reg;
+            return container.DefineBooleanProperty(prop, defaultValue, meta);
         }
 
         public static IDisposable DefineCustom(PropertySetManager container,
             string prop, string defaultValue, StringProp.StringPropertyMetadata meta)
         {
-            var reg = container.DefineStringProperty(prop, defaultValue, meta);
-
-            return reg;
+            return container.DefineStringProperty(prop, defaultValue, meta);
         }
     }
 }
