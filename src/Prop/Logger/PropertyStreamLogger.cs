@@ -29,7 +29,9 @@ namespace Velletra.Comm.Prop.Logger
         {
             outPath = outLog;
 
-            writeThread = new Thread(LogOutputThread);
+            // The queue is handed over here, before Shutdown can null the field.
+            var q = writeQueue;
+            writeThread = new Thread(() => LogOutputThread(q));
             writeThread.Start();
         }
 
@@ -485,11 +487,10 @@ namespace Velletra.Comm.Prop.Logger
             }
         }
 
-        void LogOutputThread()
+        void LogOutputThread(ConcurrentQueue<PropertyStreamLogEntry> q)
         {
-            // The queue is held in a local because Shutdown nulls the field; draining through q
+            // The queue is a parameter because Shutdown nulls the field; draining through q
             // still empties whatever was queued before shutdown.
-            ConcurrentQueue<PropertyStreamLogEntry> q = writeQueue;
 
             // FileMode.Create truncates an existing log; FileShare.Read lets other readers open
             // the file while it is written.
@@ -506,6 +507,9 @@ namespace Velletra.Comm.Prop.Logger
                         // Reset comes before draining, so an entry pushed during the drain sets
                         // the event again and is picked up on the next pass rather than waiting.
                         dataTrigger.Reset();
+                        // Read before draining: entries pushed before Shutdown nulled the queue are
+                        // then all in it, so they are written before the thread exits.
+                        var stopping = writeQueue == null;
 
                         while (q.TryDequeue(out PropertyStreamLogEntry d))
                         {
@@ -515,9 +519,7 @@ namespace Velletra.Comm.Prop.Logger
                         // without closing the file.
                         writer.Flush();
 
-                        // Checked only after draining, so entries queued before Shutdown are
-                        // written before the thread exits.
-                        if (writeQueue == null)
+                        if (stopping)
                             break;
                     }
                 }
