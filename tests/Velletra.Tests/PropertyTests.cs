@@ -287,7 +287,11 @@ namespace Velletra.Tests
             for (var i = 0; i < 50 && a?.valueUpdates.LastOrDefault()?.serializedValue != "7"; i++)
             {
                 Thread.Sleep(100);
-                a = reader.root.properties.FirstOrDefault(p => p.propId.ToString() == "/a");
+                // By index: the reader's task may still be adding properties, which would break an enumeration.
+                var properties = reader.root.properties;
+                for (var k = 0; k < properties.Count && a == null; k++)
+                    if (properties[k].propId.ToString() == "/a")
+                        a = properties[k];
             }
             File.Delete(path);
             Assert.Equal("7", a?.valueUpdates.LastOrDefault()?.serializedValue);
