@@ -35,9 +35,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 
         public NotifyDictionary<string, INotifyDataObject> ObjectsInfo { get; private set; } = new NotifyDictionary<string, INotifyDataObject>();
         private CountedBool requestActive = new CountedBool();
-        private bool requestPending;
-        private Action pendingInitialDataPresent;
-        private Action<ErrorInfo> pendingErrorCb;
+        private PendingStartCallbacks waitingStarts = new PendingStartCallbacks();
         private Dictionary<string, List<ObjectResponseAction>> singularRequestsLive = new Dictionary<string, List<ObjectResponseAction>>();
         private CountedSet<string> singularRequestsActive = new CountedSet<string>();
 
@@ -69,17 +67,10 @@ namespace Velletra.Comm.Comm.NotifyApi
             // the first request has been answered.
             if (requestActive.Set())
             {
-                requestPending = true;
+                waitingStarts.Begin();
                 var m = ConstructRequest(notifyData.GetAndRegisterRequestId(res =>
                 {
-                    lock (this)
-                    {
-                        requestPending = false;
-                        initialDataPresent += pendingInitialDataPresent;
-                        errorCb += pendingErrorCb;
-                        pendingInitialDataPresent = null;
-                        pendingErrorCb = null;
-                    }
+                    waitingStarts.End(ref initialDataPresent, ref errorCb);
                     // A StopListening that ran before the response arrived unset the flag; the
                     // late response is then reported as cancelled instead of announcing data.
                     if (!requestActive.IsSet)
@@ -105,15 +96,8 @@ namespace Velletra.Comm.Comm.NotifyApi
             }
             else
             {
-                lock (this)
-                {
-                    if (requestPending)
-                    {
-                        pendingInitialDataPresent += initialDataPresent;
-                        pendingErrorCb += errorCb;
-                        return;
-                    }
-                }
+                if (waitingStarts.Wait(initialDataPresent, errorCb))
+                    return;
                 initialDataPresent?.Invoke();
             }
         }

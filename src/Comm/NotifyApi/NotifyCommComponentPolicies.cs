@@ -26,9 +26,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 		public IReadonlySetting<bool> IsActive { get => requestActive.IsSetSetting; }
 
 		private ISetting<bool> requestAllIsComplete = new Setting<bool>(false);
-		private bool requestPending;
-		private Action pendingInitialDataPresent;
-		private Action<ErrorInfo> pendingErrorCb;
+		private PendingStartCallbacks waitingStarts = new PendingStartCallbacks();
 		public IReadonlySetting<bool> RequestAllIsComplete => requestAllIsComplete;
 
 		internal void Initialize(INotifyCommunicationDataRequestSys notifyData, Action<CommUpstream> sendFn)
@@ -67,17 +65,10 @@ namespace Velletra.Comm.Comm.NotifyApi
 			// network request and report initial data once the first request has answered.
 			if (requestActive.Set())
 			{
-				requestPending = true;
+				waitingStarts.Begin();
 				var networkRequest = ConstructRequest(notifyData.GetAndRegisterRequestId((res) =>
 				{
-					lock (this)
-					{
-						requestPending = false;
-						initialDataPresent += pendingInitialDataPresent;
-						errorCb += pendingErrorCb;
-						pendingInitialDataPresent = null;
-						pendingErrorCb = null;
-					}
+					waitingStarts.End(ref initialDataPresent, ref errorCb);
 					// The response can arrive after a stop. The error callback then reports
 					// Cancelled with status -1 and RequestAllIsComplete stays false.
 					if (!requestActive.IsSet) //Requested stop before start completed
@@ -101,15 +92,8 @@ namespace Velletra.Comm.Comm.NotifyApi
 			else
 			{
 				// While the first request has not answered yet, the callbacks wait for its answer.
-				lock (this)
-				{
-					if (requestPending)
-					{
-						pendingInitialDataPresent += initialDataPresent;
-						pendingErrorCb += errorCb;
-						return;
-					}
-				}
+				if (waitingStarts.Wait(initialDataPresent, errorCb))
+					return;
 				initialDataPresent?.Invoke();
 			}
 		}

@@ -25,9 +25,7 @@ namespace Velletra.Comm.Comm.NotifyApi
 		public NotifyDictionary<string, Role> AllRoles { get; } = new NotifyDictionary<string, Role>();
 
 		private ISetting<bool> requestAllIsComplete = new Setting<bool>(false);
-		private bool requestPending;
-		private Action pendingInitialDataPresent;
-		private Action<ErrorInfo> pendingErrorCb;
+		private PendingStartCallbacks waitingStarts = new PendingStartCallbacks();
 		public IReadonlySetting<bool> RequestAllIsComplete => requestAllIsComplete;
 
 		internal void Initialize(INotifyCommunicationDataRequestSys notifyData, Action<CommUpstream> sendFn)
@@ -63,17 +61,10 @@ namespace Velletra.Comm.Comm.NotifyApi
 			// matched by a stop.
 			if (requestActive.Set())
 			{
-				requestPending = true;
+				waitingStarts.Begin();
 				var networkRequest = ConstructRequest(notifyData.GetAndRegisterRequestId((res) =>
 				{
-					lock (this)
-					{
-						requestPending = false;
-						initialDataPresent += pendingInitialDataPresent;
-						errorCb += pendingErrorCb;
-						pendingInitialDataPresent = null;
-						pendingErrorCb = null;
-					}
+					waitingStarts.End(ref initialDataPresent, ref errorCb);
 					// A stop that arrives before the response makes the start fail with Cancelled
 					// instead of reporting success.
 					if (!requestActive.IsSet) //Requested stop before start completed
@@ -97,15 +88,8 @@ namespace Velletra.Comm.Comm.NotifyApi
 			else
 			{
 				// While the first request has not answered yet, the callbacks wait for its answer.
-				lock (this)
-				{
-					if (requestPending)
-					{
-						pendingInitialDataPresent += initialDataPresent;
-						pendingErrorCb += errorCb;
-						return;
-					}
-				}
+				if (waitingStarts.Wait(initialDataPresent, errorCb))
+					return;
 				initialDataPresent?.Invoke();
 			}
 		}

@@ -243,9 +243,7 @@ namespace Velletra.Comm.Comm.NotifyApi
         protected LiveContextualRolesMaintainer contextualRoles;
 
         CountedBool requestActive = new CountedBool();
-        bool requestPending;
-        Action pendingInitialDataPresent;
-        Action<ErrorInfo> pendingErrorCb;
+        PendingStartCallbacks waitingStarts = new PendingStartCallbacks();
 
         internal abstract CommUpstream ConstructRequest(int id);
         internal abstract CommUpstream ConstructReleaseAndClear();
@@ -279,14 +277,7 @@ namespace Velletra.Comm.Comm.NotifyApi
             {
                 var req = ConstructRequest(notifyData.GetAndRegisterRequestId(res =>
                 {
-                    lock (this)
-                    {
-                        requestPending = false;
-                        initialDataPresent += pendingInitialDataPresent;
-                        errorCb += pendingErrorCb;
-                        pendingInitialDataPresent = null;
-                        pendingErrorCb = null;
-                    }
+                    waitingStarts.End(ref initialDataPresent, ref errorCb);
                     if (res.StatusCode != NsRequestResponseStatus.Types.ResponseStatusEnum.Success)
                         errorCb?.Invoke(new ErrorInfo { status = (int)res.StatusCode, code = res.StatusCode.ToString(), message = res.ErrorMessage });
                     else
@@ -297,21 +288,14 @@ namespace Velletra.Comm.Comm.NotifyApi
                 // response.
                 if (req != null)
                 {
-                    requestPending = true;
+                    waitingStarts.Begin();
                     sendFn(req);
                 }
             }
             else
             {
-                lock (this)
-                {
-                    if (requestPending)
-                    {
-                        pendingInitialDataPresent += initialDataPresent;
-                        pendingErrorCb += errorCb;
-                        return;
-                    }
-                }
+                if (waitingStarts.Wait(initialDataPresent, errorCb))
+                    return;
                 initialDataPresent?.Invoke();
             }
         }
