@@ -19,6 +19,7 @@ namespace Velletra.Comm
                 return;
             }
             
+            this.evaluatedPolicy?.UnWatch();
             this.evaluatedPolicy = evaluatedPolicy;
             liveValue.BindTo(evaluatedPolicy.liveValue);
             evaluatedPolicy.Watch();

@@ -104,6 +104,22 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void DisposedPolicyHandleStopsEvaluatingAfterAContextChange()
+        {
+            var policies = new NotifyDictionary<string, Policy> { ["editors"] = new Policy { Statements = { Stmt(Statement.Types.Effect.Allow, "room:*") } } };
+            var evaluator = new LivePolicyEvaluator(policies, ConstantSettings.True);
+            var roles = new RoleHash();
+            roles.RolesHash["viewer"] = MakeRole("viewer", null, "viewers");
+            var context = new Setting<PolicyContext>(new PolicyContext(new RoleHash()));
+            var edit = evaluator.EvaluatePolicy("room:edit", context);
+            context.Value = new PolicyContext(roles);
+            edit.Dispose();
+
+            roles.RolesHash["editor"] = MakeRole("editor", null, "editors");
+            Assert.False(edit.LiveValue.Value);
+        }
+
+        [Fact]
         public void RoleLevelsFollowTheRolesResolvedForAContext()
         {
             var allRoles = new NotifyDictionary<string, Role> { ["viewer"] = MakeRole("viewer", 10), ["owner"] = MakeRole("owner", 100) };
