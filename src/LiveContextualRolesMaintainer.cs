@@ -13,7 +13,7 @@ namespace Velletra.Comm
         //String is {userid}-{roomid}
         private NotifyDictionary<string, RoleHash> AllContextRoles = new NotifyDictionary<string, RoleHash>();
 
-        private List<IDisposable> ContextualRoleChangeBindings = new List<IDisposable>();
+        private Dictionary<string, List<IDisposable>> ContextualRoleChangeBindings = new Dictionary<string, List<IDisposable>>();
 
         public LiveContextualRolesMaintainer(NotifyDictionary<string, Role> allRoles)
         {
@@ -63,20 +63,25 @@ namespace Velletra.Comm
 
             });
 
+            //a later call for the same context replaces the bindings of the earlier one
+            if (ContextualRoleChangeBindings.TryGetValue(context, out var previousBindings))
+                previousBindings.ForEach(b => b.Dispose());
+            var bindings = ContextualRoleChangeBindings[context] = new List<IDisposable>();
+
             //all roles changed
             IDisposable orgRolesListener;
             IDisposable allRolesListener = SettingCollectionHelpers.BindAllCompletedChanges(allRoles, resolveContextualRoles);
-            ContextualRoleChangeBindings.Add(allRolesListener);
+            bindings.Add(allRolesListener);
             
             //context changed
             IDisposable ctxRolesListener = SettingCollectionHelpers.BindAllCompletedChanges(rolesForContext, resolveContextualRoles);
-            ContextualRoleChangeBindings.Add(ctxRolesListener);
+            bindings.Add(ctxRolesListener);
 
             //Org changed
             if (orgRoles != null)
             {
                 orgRolesListener = SettingCollectionHelpers.BindAllCompletedChanges(orgRoles.RolesHash, () => { resolveContextualRoles(); });
-                ContextualRoleChangeBindings.Add(orgRolesListener);
+                bindings.Add(orgRolesListener);
             }
         }
 
@@ -109,7 +114,7 @@ namespace Velletra.Comm
         
         public void ClearAllData()
         {
-            foreach (var b in ContextualRoleChangeBindings)
+            foreach (var b in ContextualRoleChangeBindings.Values.SelectMany(l => l))
             {
                 b.Dispose();
             }

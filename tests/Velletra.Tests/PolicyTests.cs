@@ -142,5 +142,18 @@ namespace Velletra.Tests
             Assert.Equal(0, new RoleHash().PermissionLevelOfHash());
             Assert.Equal(10000000, RoleHelpers.UiOrder(allRoles["admin"]));
         }
+
+        [Fact]
+        public void ContextRolesFollowOnlyTheLatestRolesGivenForIt()
+        {
+            var allRoles = new NotifyDictionary<string, Role> { ["viewer"] = MakeRole("viewer", 10), ["owner"] = MakeRole("owner", 100) };
+            var maintainer = new LiveContextualRolesMaintainer(allRoles);
+            var oldRoles = new NotifyDictionary<string, string> { ["viewer"] = "" };
+            maintainer.UpdateRolesForContext(oldRoles, "u1", "r1");
+            maintainer.UpdateRolesForContext(new NotifyDictionary<string, string> { ["viewer"] = "" }, "u1", "r1");
+
+            oldRoles["owner"] = "";
+            Assert.Equal(new[] { "viewer" }, maintainer.GetRolesForContext("u1", "r1").RolesHash.Keys);
+        }
     }
 }
