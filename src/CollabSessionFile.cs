@@ -28,7 +28,7 @@ namespace Velletra.Comm
             return null;
         }
 
-        public static void WriteFile(CollabSessionFileInfo info, string filename)
+        public static bool WriteFile(CollabSessionFileInfo info, string filename)
         {
 
                 try
@@ -40,10 +40,13 @@ namespace Velletra.Comm
                         dataFile.Write(bytes, 0, bytes.Length);
                         dataFile.Close();
                     }
+                    return true;
                 }
                 catch (Exception)
                 {
                 }
+            //if anything goes wrong return false
+            return false;
         }
     }
 }

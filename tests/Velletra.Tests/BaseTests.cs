@@ -64,5 +64,18 @@ namespace Velletra.Tests
             Assert.Equal("second", read[1].message);
             Assert.Equal(stream.Length, stream.Position);
         }
+
+        [Fact]
+        public void SessionFileWriteReportsWhetherItSaved()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            var info = new Velletra.Comm.CollabSessionFileInfo { server = "s", session = "x" };
+
+            Assert.False(Velletra.Comm.CollabSessionFile.WriteFile(info, Path.Combine(dir, "session.json")));
+            Directory.CreateDirectory(dir);
+            Assert.True(Velletra.Comm.CollabSessionFile.WriteFile(info, Path.Combine(dir, "session.json")));
+            Assert.Equal("x", Velletra.Comm.CollabSessionFile.ReadFile(Path.Combine(dir, "session.json")).session);
+            Directory.Delete(dir, true);
+        }
     }
 }
