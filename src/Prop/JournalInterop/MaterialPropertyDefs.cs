@@ -1549,7 +1549,7 @@ namespace Velletra.Comm.Prop.JournalInterop
             Order = 163,
         };
 
-        public const string Materials_AlphaTest = "Alpha Premultiply";
+        public const string Materials_AlphaTest = "Alpha Test";
         public static BooleanPropertyMetadata Materials_AlphaTest_Meta = new BooleanPropertyMetadata()
         {
             Category = WellKnownPropertyCategories.Material,
