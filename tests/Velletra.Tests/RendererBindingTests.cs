@@ -47,6 +47,18 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void TextureViewPolicyIsAskedForByPropertyName()
+        {
+            var stored = new HoloRoot().CreateNewRootComponent<GenericMaterialAssetHoloStreamComponent>();
+            stored.Shader = ShaderAccess.Unlit;
+            var actions = new System.Collections.Generic.List<string>();
+            new MaterialPropertyBindings(new HoloMaterialRenderer(), new MaterialInitDataToProps(stored, "red"),
+                (id, action) => { actions.Add(action); return new EvaluatedPolicyHandle(); }).Setup(NewContainer());
+
+            Assert.Contains("space:viewProperties:MainTex", actions);
+        }
+
+        [Fact]
         public async Task LightPropsBecomeLightComponent()
         {
             var lamp = NewContainer();

@@ -233,7 +233,7 @@ namespace Velletra.Comm.Prop.JournalInterop
             
             // The policy key is built from the sanitized property name, so each texture slot has
             // its own view policy entry.
-            var policyPath = $"space:viewProperties:${prop}";
+            var policyPath = $"space:viewProperties:{prop}";
             var policyRes = genPolicyRes(container.AbsoluteId, policyPath);
 
             // When the policy value is false, the link is pinned to its default in the "policy"
