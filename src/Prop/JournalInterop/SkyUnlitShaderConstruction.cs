@@ -241,7 +241,7 @@ namespace Velletra.Comm.Prop.JournalInterop
     /// </summary>
     public class TerrainShaderDescription : IShaderDescription
     {
-        public string Key { get; }
+        public string Key { get; } = "Velletra/Terrain";
 
         public int CalculateRenderOrder(string[] currKeywords)
         {
