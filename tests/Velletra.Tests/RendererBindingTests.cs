@@ -59,6 +59,18 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void NormalMapUvsSetOnTheStoredMaterialReachTheRenderer()
+        {
+            var stored = new HoloRoot().CreateNewRootComponent<GenericMaterialAssetHoloStreamComponent>();
+            stored.Shader = ShaderAccess.Lit;
+            stored.SetNormalMapUvs(new Float4(2, 2, 0, 0));
+            var renderer = new HoloMaterialRenderer();
+            new MaterialPropertyBindings(renderer, new MaterialInitDataToProps(stored, "red"), (id, action) => new EvaluatedPolicyHandle()).Setup(NewContainer());
+
+            Assert.Equal(new Float4(2, 2, 0, 0), renderer.TextureRects["_NormalMap"]);
+        }
+
+        [Fact]
         public async Task LightPropsBecomeLightComponent()
         {
             var lamp = NewContainer();

@@ -377,7 +377,7 @@ namespace Velletra.Comm.Prop.JournalInterop
 
         public static void SetNormalMapUvs(this GenericMaterialAssetHoloStreamComponent mat, Float4 val)
         {
-
+            mat.VectorParameters["NormalMapUvs"] = val;
         }
 
         public static void SetColor(this GenericMaterialAssetHoloStreamComponent mat, Color4F val)
