@@ -24,19 +24,26 @@ namespace Velletra.Comm.ScriptCore
 
 	    /// <summary>
 	    /// Resolved again on every call rather than cached, so each message goes to whatever writer
-	    /// the factory returns at that moment.
+	    /// the factory returns at that moment. Unless a factory is handed in, messages go to
+	    /// DebugOutput.
 	    /// </summary>
-	    private Func<IMessageWriter> wGet;
+	    private Func<IMessageWriter> wGet = () => DebugOutputWriter.Instance;
         public DebugBindingT(Func<IMessageWriter> wGet, Engine e) : this(e)
 	    {
             this.wGet = wGet;
 	    }
 
         /// <summary>
-        /// This constructor leaves wGet null, and instances built with it are the ones InitStatic
-        /// and InitModule register.
+        /// This constructor keeps the DebugOutput writer, and instances built with it are the ones
+        /// InitStatic and InitModule register.
         /// </summary>
         public DebugBindingT(Engine eng) : base(eng) { }
+
+        private class DebugOutputWriter : IMessageWriter
+        {
+            public static readonly DebugOutputWriter Instance = new DebugOutputWriter();
+            public void Out(string channel, string message) => Velletra.Base.Core.DebugOutput.Out(channel, message);
+        }
 
         public static void InitStatic(Engine e)
         {

@@ -77,6 +77,21 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void OutInstalledByInitStaticWritesTheScriptsMessages()
+        {
+            var ex = new ScriptSystem().BuildScriptExecutor();
+            DebugBindingT.InitStatic(ex.loadedEngine);
+            var was = Console.Error;
+            var err = new System.IO.StringWriter();
+            Console.SetError(err);
+            try { ex.loadedEngine.Execute("out.log('hello'); out.warn(7);"); }
+            finally { Console.SetError(was); }
+
+            Assert.Contains("[log] hello", err.ToString());
+            Assert.Contains("[warning] 7", err.ToString());
+        }
+
+        [Fact]
         public void RunawayScriptsAreStoppedAndTheNextCallRunsAgain()
         {
             var ex = new ScriptSystem().BuildScriptExecutor();
