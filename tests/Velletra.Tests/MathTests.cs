@@ -2,6 +2,7 @@ using System;
 using System.Text.Json;
 using Jint;
 using Velletra.Base.Math;
+using Velletra.Comm.Prop.TransformProp;
 using Xunit;
 
 namespace Velletra.Tests
@@ -87,6 +88,26 @@ namespace Velletra.Tests
 
             Assert.Equal("{\"min\":{\"x\":1,\"y\":2,\"z\":3},\"max\":{\"x\":4,\"y\":5,\"z\":6}}", json);
             Near(new Float3(4, 5, 6), JsonSerializer.Deserialize<AxisAlignedBoundingBox>(json, o).max);
+        }
+
+        [Fact]
+        public void ConvertersKeepTheOrientationOfEveryStartForm()
+        {
+            var srt = new TransformDataSRT { euler = new Float3(30, -50, 20), translation = new Float3(1, 2, 3) };
+            var look = new TransformDataLookAt { eye = new Float3(1, 1, 1), lookAt = new Float3(-2, 3, 5), nominalUp = Float3.YAxis };
+            var sqt = new TransformDataSQT { quat = Quaternion.FromMatrix(Matrix34.Rotation(RotationOrderEnum.EulerZXY, Rad(30), Rad(-50), Rad(20))) };
+
+            foreach (ITransformData start in new ITransformData[] { srt, look, sqt })
+            {
+                var tc = new TransformComplete { startData = start };
+                var m = tc.ResolveIntoBaseMatrix();
+                foreach (var converted in new ITransformData[] { TransformCompleteConverters.CompleteToSqt(tc), TransformCompleteConverters.CompleteToSrt(tc) })
+                {
+                    var back = new TransformComplete { startData = converted }.ResolveIntoBaseMatrix();
+                    Near(m.B, back.B);
+                    Near(m.C, back.C);
+                }
+            }
         }
     }
 }
