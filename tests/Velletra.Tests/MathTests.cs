@@ -109,5 +109,21 @@ namespace Velletra.Tests
                 }
             }
         }
+
+        [Fact]
+        public void RotateToUpdatesTurnForwardAndUpOntoTheTarget()
+        {
+            var start = new TransformDataSRT { euler = new Float3(10, 20, 30) };
+            var target = Matrix34.Rotation(RotationOrderEnum.EulerZXY, Rad(-40), Rad(70), Rad(15));
+
+            foreach (ITransformUpdate update in new ITransformUpdate[] {
+                new TransformUpdateToQuat { percentageToMove = 1, rotateToQuat = Quaternion.FromMatrix(target) },
+                new TransformUpdateToEuler { percentageToMove = 1, rotateToEuler = new Float3(-40, 70, 15) } })
+            {
+                var m = new TransformComplete { startData = start, updates = new() { update } }.ResolveIntoBaseMatrix();
+                Near(target.C, m.C);
+                Near(target.B, m.B);
+            }
+        }
     }
 }

@@ -168,14 +168,14 @@ namespace Velletra.Comm.Prop.TransformProp
                                     Angle.DegreesToRadians(up_euler.rotateToEuler.X), Angle.DegreesToRadians(up_euler.rotateToEuler.Y), Angle.DegreesToRadians(up_euler.rotateToEuler.Z));
 
                             // The forward axis is brought into line first, and the up axis after
-                            // that; each step uses the same percentage.
+                            // that, as turned by the first step; each step uses the same percentage.
                             var zRot = Matrix34.RotationFromTo(-endMatrix.C.Normalize(), -desiredMat.C.Normalize(), (float)up_euler.percentageToMove);
 
-                            var xRot = Matrix34.RotationFromTo(endMatrix.B.Normalize(), desiredMat.B.Normalize(), (float)up_euler.percentageToMove);
+                            var xRot = Matrix34.RotationFromTo((endMatrix * zRot).B.Normalize(), desiredMat.B.Normalize(), (float)up_euler.percentageToMove);
 
-                            // The order of xRot and then zRot decides the final orientation, and
+                            // The order of zRot and then xRot decides the final orientation, and
                             // it matches the quaternion case below.
-                            endMatrix = endMatrix * xRot * zRot;
+                            endMatrix = endMatrix * zRot * xRot;
                             break;
                         }
 
@@ -187,9 +187,9 @@ namespace Velletra.Comm.Prop.TransformProp
                             var zRot = Matrix34.RotationFromTo(-endMatrix.C.Normalize(), -desiredMat.C.Normalize(), (float)up_euler.percentageToMove);
 
                             //2. rotate current to dMat's Y axis (in Z-rot'ed current frame)
-                            var xRot = Matrix34.RotationFromTo(endMatrix.B.Normalize(), desiredMat.B.Normalize(), (float)up_euler.percentageToMove);
+                            var xRot = Matrix34.RotationFromTo((endMatrix * zRot).B.Normalize(), desiredMat.B.Normalize(), (float)up_euler.percentageToMove);
 
-                            endMatrix = endMatrix * xRot * zRot;
+                            endMatrix = endMatrix * zRot * xRot;
                             break;
                         }
 
