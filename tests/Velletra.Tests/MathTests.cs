@@ -125,5 +125,13 @@ namespace Velletra.Tests
                 Near(target.B, m.B);
             }
         }
+
+        [Fact]
+        public void ScalingFactorOfUpdatesWithoutStartData()
+        {
+            var tc = new TransformComplete { updates = new() { new TransformUpdateScaleUniform { scale = 8 } } };
+
+            Assert.Equal(8, tc.ResolveScalingFactor(), 5);
+        }
     }
 }

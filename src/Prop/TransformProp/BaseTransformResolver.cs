@@ -208,7 +208,7 @@ namespace Velletra.Comm.Prop.TransformProp
 
         /// <summary>
         /// Returns one uniform factor: the cube root of each non-uniform scale, multiplied together
-        /// with the uniform updates. Unlike the methods below, null start data throws here.
+        /// with the uniform updates. Null start data counts as a unit scale, as in the methods below.
         /// </summary>
         public static double ResolveScalingFactor(this TransformComplete trans)
         {
@@ -237,6 +237,9 @@ namespace Velletra.Comm.Prop.TransformProp
                         startScale = RootThree(sqt.scale.X * sqt.scale.Y * sqt.scale.Z);
                         break;
                     }
+
+                case null:
+                    break;
 
                 default:
                     throw new NotImplementedException("Unexpected TransformData of type '" + trans.startData.GetType().Name + "'");
