@@ -2,7 +2,10 @@ using System;
 using System.Text.Json;
 using Jint;
 using Velletra.Base.Math;
+using Velletra.Comm.Prop.ColorProp;
+using Velletra.Comm.Prop.ScalarProp;
 using Velletra.Comm.Prop.TransformProp;
+using Velletra.Comm.Prop.VectorProp;
 using Xunit;
 
 namespace Velletra.Tests
@@ -132,6 +135,25 @@ namespace Velletra.Tests
             var tc = new TransformComplete { updates = new() { new TransformUpdateScaleUniform { scale = 8 } } };
 
             Assert.Equal(8, tc.ResolveScalingFactor(), 5);
+        }
+
+        [Fact]
+        public void InterpolatorsWithoutEasesBlendInAStraightLine()
+        {
+            // As the scalar interpolator does: unset eases count as 0, so a quarter of the time is a quarter of the way.
+            var by = new Velletra.Comm.Comm.LiveTypes.Interpolation { Duration = 1 };
+            var t = new ScalarGeneratorConst(0.25);
+            VectorGeneratorConst V(float v) => new VectorGeneratorConst(v, v, v, 1);
+
+            Assert.Equal(1, new ScalarGeneratorInterpolator(t, new ScalarGeneratorConst(0), new ScalarGeneratorConst(4), by).Generate(null), 4);
+            Assert.Equal(1, new VectorGeneratorInterpolator(t, V(0), V(4), by).Generate(null).x, 4);
+            Assert.Equal(1, new ColorGeneratorInterpolator(t, new ColorGeneratorConst(new Color4F(0, 0, 0, 1)), new ColorGeneratorConst(new Color4F(4, 4, 4, 1)), by).Generate(null).r, 4);
+            Near(new Float3(1, 1, 1), ((TransformDataSRT)new TransformSetGeneratorSrtInterpolator(t,
+                new TransformSetGeneratorSrt(V(0), V(0), V(1)), new TransformSetGeneratorSrt(V(4), V(0), V(1)), by).Generate(null).startData).translation);
+            Near(new Float3(1, 1, 1), ((TransformDataSQT)new TransformSetGeneratorSqtInterpolator(t,
+                new TransformSetGeneratorSqt(V(0), V(0), V(1)), new TransformSetGeneratorSqt(V(4), V(0), V(1)), by).Generate(null).startData).translation);
+            Near(new Float3(1, 1, 1), ((TransformDataLookAt)new TransformSetGeneratorLookatInterpolator(t,
+                new TransformSetGeneratorLookat(V(0), V(1), V(1)), new TransformSetGeneratorLookat(V(4), V(1), V(1)), by).Generate(null).startData).eye);
         }
     }
 }

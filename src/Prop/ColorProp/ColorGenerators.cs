@@ -416,9 +416,9 @@ namespace Velletra.Comm.Prop.ColorProp
             var to = To.Generate(context);
 
             var easeOut = 1 - ((By.HasEaseOut == true) ? By.EaseOut : 0);
-            // With no EaseIn set this defaults to 1, giving an easeIn of 0, while a missing
-            // EaseOut gives an easeOut of 1; the two defaults are not symmetric.
-            var easeIn = 1 - ((By.HasEaseIn == true) ? By.EaseIn : 1);
+            // With no EaseIn set this defaults to 0, giving an easeIn of 1, as a missing
+            // EaseOut gives an easeOut of 1.
+            var easeIn = 1 - ((By.HasEaseIn == true) ? By.EaseIn : 0);
 
             return Base.Math.Interp.HermiteLerp(from, to, easeOut, easeIn, t);
         }

@@ -110,9 +110,9 @@ namespace Velletra.Comm.Prop.TransformProp
             var endScale = To.Scale.Generate(context);
 
             // These are Hermite tangent weights taken from the easing settings. With neither ease
-            // set, p0Out is 1 and p1In is 1 - 1 = 0. An ease-out of 0.25 gives p0Out 0.75.
+            // set, p0Out and p1In are 1. An ease-out of 0.25 gives p0Out 0.75.
             var p0Out = 1 - (By.HasEaseOut ? By.EaseOut : 0);
-            var p1In = 1 - (By.HasEaseIn ? By.EaseIn : 1);
+            var p1In = 1 - (By.HasEaseIn ? By.EaseIn : 0);
 
             var ret = Interp.HermiteLerp(start, end, p0Out, p1In, unitT);
             // The quaternion is blended component by component, like the position. The result is
@@ -272,7 +272,7 @@ namespace Velletra.Comm.Prop.TransformProp
             var endUp = To.NominalUp.Generate(context);
 
             var p0Out = 1 - (By.HasEaseOut ? By.EaseOut : 0);
-            var p1In = 1 - (By.HasEaseIn ? By.EaseIn : 1);
+            var p1In = 1 - (By.HasEaseIn ? By.EaseIn : 0);
 
             var retEye = Interp.HermiteLerp(startEye, endEye, p0Out, p1In, unitT);
             var retLook = Interp.HermiteLerp(startLook, endLook, p0Out, p1In, unitT);

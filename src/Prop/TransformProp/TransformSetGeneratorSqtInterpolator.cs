@@ -73,10 +73,9 @@ namespace Velletra.Comm.Prop.TransformProp
             var toPos = To.TransformPos.Generate(context);
             var toScale = To.Scale.Generate(context);
 
-            // Each ease value is inverted before use. An unset ease-out gives 1, but an unset
-            // ease-in also gives 0, so the two defaults differ.
+            // Each ease value is inverted before use. An unset ease-out or ease-in gives 1.
             var easeOut = 1f - (By.HasEaseOut ? By.EaseOut : 0f);
-            var easeIn = 1f - (By.HasEaseIn ? By.EaseIn : 1f);
+            var easeIn = 1f - (By.HasEaseIn ? By.EaseIn : 0f);
 
             var finalPos = Interp.HermiteLerp(fromPos, toPos, easeOut, easeIn, t);
             // The quaternion is blended per component with the same curve as position, and the

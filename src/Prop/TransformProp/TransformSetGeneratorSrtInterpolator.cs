@@ -68,10 +68,9 @@ namespace Velletra.Comm.Prop.TransformProp
             var toEuler = To.RotationEuler.Generate(context);
             var toScale = To.Scale.Generate(context);
 
-            // Each ease value is inverted before use. An unset ease-out gives 1, while an unset
-            // ease-in gives 0.
+            // Each ease value is inverted before use. An unset ease-out or ease-in gives 1.
             var easeOut = 1f - (By.HasEaseOut ? By.EaseOut : 0f);
-            var easeIn = 1f - (By.HasEaseIn ? By.EaseIn : 1f);
+            var easeIn = 1f - (By.HasEaseIn ? By.EaseIn : 0f);
 
             var finalPos = Interp.HermiteLerp(fromPos, toPos, easeOut, easeIn, t);
             // Euler angles are blended numerically, so going from 350 to 10 degrees sweeps back

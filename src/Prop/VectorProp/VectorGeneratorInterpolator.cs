@@ -56,9 +56,9 @@ namespace Velletra.Comm.Prop.VectorProp
             var from = From.Generate(context);
             var to = To.Generate(context);
 
-            // An unset ease-out gives a rate of 1, while an unset ease-in gives a rate of 0.
+            // An unset ease-out or ease-in gives a rate of 1.
             var easeOutRate = 1.0f - (By.HasEaseOut ? By.EaseOut : 0);
-            var easeInRate = 1.0f - (By.HasEaseIn ? By.EaseIn : 1);
+            var easeInRate = 1.0f - (By.HasEaseIn ? By.EaseIn : 0);
             return Interp.HermiteLerp(from, to, easeOutRate, easeInRate, ratio);
         }
 
