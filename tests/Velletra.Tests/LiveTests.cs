@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using Velletra.Base.Scheduler;
 using Velletra.Base.Settings;
 using Velletra.Comm;
 using Velletra.Comm.Comm;
@@ -274,6 +275,33 @@ namespace Velletra.Tests
             ra.Session.SendPeerMessage(msg, rb.Session.LocalCommUser.Value.ConnectionId);
             ra.Session.SendPeerMessage(msg, "");
             await Until(() => fromA == 2);
+        }
+
+        /// <summary>
+        /// Counts the sends that throw when two threads send on each of many new sockets at the same moment.
+        /// </summary>
+        static int ThrownWhenTwoSendAtOnce<T>(Func<T> make, Action<T> send)
+        {
+            var sockets = Enumerable.Range(0, 50000).Select(_ => make()).ToArray();
+            var together = new Barrier(2);
+            var thrown = 0;
+            void Run()
+            {
+                foreach (var socket in sockets)
+                {
+                    together.SignalAndWait();
+                    try { send(socket); } catch (SemaphoreFullException) { Interlocked.Increment(ref thrown); }
+                }
+            }
+            Parallel.Invoke(Run, Run);
+            return thrown;
+        }
+
+        [Fact]
+        public void SocketsSendFromTwoThreadsAtOnceWithoutThrowing()
+        {
+            var scheduler = new ThreadScheduler("sockets");
+            Assert.Equal(0, ThrownWhenTwoSendAtOnce(() => new NotifyWebsocket(scheduler), n => n.SendKeepAlive()));
         }
     }
 }

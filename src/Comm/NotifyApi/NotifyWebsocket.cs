@@ -286,12 +286,12 @@ namespace Velletra.Comm.Comm.NotifyApi
             lock (sendQueue)
             {
                 sendQueue.Enqueue(new ArraySegment<byte>(data));
-            }
 
-            // This check keeps Release from going past the semaphore's maximum of 1. Between the
-            // check and the Release, another caller can still get in.
-            if (dataToSendEvent.CurrentCount == 0) 
-                dataToSendEvent.Release();
+                // This check keeps Release from going past the semaphore's maximum of 1. It runs
+                // under the lock, so no other caller can release between the check and the Release.
+                if (dataToSendEvent.CurrentCount == 0) 
+                    dataToSendEvent.Release();
+            }
         }
 
         public void RecvTestMessage(byte[] data)
