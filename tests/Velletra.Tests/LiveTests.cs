@@ -302,6 +302,8 @@ namespace Velletra.Tests
         {
             var scheduler = new ThreadScheduler("sockets");
             Assert.Equal(0, ThrownWhenTwoSendAtOnce(() => new NotifyWebsocket(scheduler), n => n.SendKeepAlive()));
+            // Without a scheduler the session socket sends each message straight away, from the caller's thread.
+            Assert.Equal(0, ThrownWhenTwoSendAtOnce(() => new Comm.Comm.LiveApi.SessionWebsocket(null), s => s.SendKeepAlive()));
         }
     }
 }

@@ -264,12 +264,13 @@ namespace Velletra.Comm.Comm.LiveApi
             lock (sendQueue)
             {
                 sendQueue.Enqueue(new ArraySegment<byte>(data));
-            }
 
-            // The semaphore has a maximum of one, so release only when it is empty; a second
-            // Release would throw SemaphoreFullException.
-            if (dataToSendEvent.CurrentCount == 0)
-                dataToSendEvent.Release(1);
+                // The semaphore has a maximum of one, so release only when it is empty; a second
+                // Release would throw SemaphoreFullException. The lock keeps another caller from
+                // releasing between the check and the Release.
+                if (dataToSendEvent.CurrentCount == 0)
+                    dataToSendEvent.Release(1);
+            }
         }
 
         public void RecvTestMessage(byte[] garbage)
