@@ -69,6 +69,9 @@ namespace Velletra.Comm.Comm
             socket.Options.KeepAliveInterval = TimeSpan.FromSeconds(20);
 
             localStatus.Value = LiveApi.ConnectionStatusEnum.Connecting;
+            // A token cancelled by an earlier Shutdown is replaced, so the new socket's tasks run.
+            if (socketCancelToken.IsCancellationRequested)
+                socketCancelToken = new CancellationTokenSource();
             // Connecting runs off the caller's thread, so Initialize returns while the status is
             // still Connecting.
             Task.Run(() => DoConnect(uri), socketCancelToken.Token);
@@ -81,7 +84,7 @@ namespace Velletra.Comm.Comm
                 await this.socket.ConnectAsync(uri, CancellationToken.None);
 
                 // The send and receive loops start only once the handshake leaves the socket Open;
-                // a failed connect is logged and leaves the status at Connecting.
+                // a failed connect is reported through ErrorEvent and a Closed status.
                 if (this.socket.State == WebSocketState.Open)
                 {
                     localStatus.Value = LiveApi.ConnectionStatusEnum.Connected;
@@ -96,10 +99,14 @@ namespace Velletra.Comm.Comm
             catch (WebSocketException wse)
             {
                 DebugOutput.Out("logerror", "NotifySocket failed to connect (wse): " + wse.ToString());
+                ErrorEvent?.Invoke($"Socket connection failed [{wse.ErrorCode}]: {wse.Message}");
+                localStatus.Value = LiveApi.ConnectionStatusEnum.Closed;
             }
             catch (Exception ex)
             {
                 DebugOutput.Out("logerror", "NotifySocket failed to connect: " + ex.ToString());
+                ErrorEvent?.Invoke("Socket connection failed: " + ex.Message);
+                localStatus.Value = LiveApi.ConnectionStatusEnum.Closed;
             }
         }
 
@@ -248,11 +255,12 @@ namespace Velletra.Comm.Comm
             lock (sendQueue)
             {
                 sendQueue.Enqueue(new ArraySegment<byte>(data));
+                // Release is skipped while a count is pending, because a second Release on a
+                // semaphore with a maximum of one throws; the lock keeps another caller from
+                // releasing between the check and the Release.
+                if (dataToSendEvent.CurrentCount == 0)
+                    dataToSendEvent.Release(1);
             }
-            // Release is skipped while a count is pending, because a second Release on a semaphore
-            // with a maximum of one throws.
-            if (dataToSendEvent.CurrentCount == 0)
-                dataToSendEvent.Release(1);
         }
     }
 }

@@ -277,6 +277,23 @@ namespace Velletra.Tests
             await Until(() => fromA == 2);
         }
 
+        [Fact]
+        public async Task AHelperSocketReportsARefusedConnectAndConnectsAgainAfterShutdown()
+        {
+            var helper = new HelperWebsocketNet();
+            string error = null;
+            helper.ErrorEvent += e => error = e;
+            helper.Initialize(Velletra.Comm.RestApiEndpoint.ParseFromHostname(server.Urls.First()), "api/notify"); // no token
+            await Until(() => error != null && helper.LocalStatus.Value == Comm.Comm.LiveApi.ConnectionStatusEnum.Closed);
+
+            helper.Initialize(a.Endpoint, "api/notify");
+            await Until(() => helper.LocalStatus.Value == Comm.Comm.LiveApi.ConnectionStatusEnum.Connected);
+            helper.Shutdown();
+            helper.Initialize(a.Endpoint, "api/notify");
+            await Until(() => helper.LocalStatus.Value == Comm.Comm.LiveApi.ConnectionStatusEnum.Connected);
+            helper.Shutdown();
+        }
+
         /// <summary>
         /// Counts the sends that throw when two threads send on each of many new sockets at the same moment.
         /// </summary>
@@ -304,6 +321,7 @@ namespace Velletra.Tests
             Assert.Equal(0, ThrownWhenTwoSendAtOnce(() => new NotifyWebsocket(scheduler), n => n.SendKeepAlive()));
             // Without a scheduler the session socket sends each message straight away, from the caller's thread.
             Assert.Equal(0, ThrownWhenTwoSendAtOnce(() => new Comm.Comm.LiveApi.SessionWebsocket(null), s => s.SendKeepAlive()));
+            Assert.Equal(0, ThrownWhenTwoSendAtOnce(() => new HelperWebsocketNet(), h => h.SendData([1])));
         }
     }
 }
