@@ -22,9 +22,8 @@ namespace Velletra.Comm.Comm.RestApi
         public static string PathMemberMetadataGet => PathMemberMetadataSet;
         public static string PathMemberMetadataRemove => PathMemberMetadataSet;
         /// <summary>
-        /// PathMemberMetadataSet already ends with "/", so this path comes out with "//" before
-        /// "kick/".
+        /// PathMemberMetadataSet already ends with "/", so "kick/" follows it directly.
         /// </summary>
-        public static string PathMemberMetadataRequestKick => PathMemberMetadataSet + "/kick/";
+        public static string PathMemberMetadataRequestKick => PathMemberMetadataSet + "kick/";
     }
 }
