@@ -278,6 +278,13 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void AUserAuthorityStepSentAsTransientCarriesItsId()
+        {
+            var op = new OpUserAuthorityDataLive(new OpUserAuthorityData { V1 = new OpUserAuthorityData.Types.V1 { AuthorityRequestedKey = "k" } });
+            Assert.Equal("t1", op.ToTransientOp("t1").TransientJournalUpdate.V1.UniqueId);
+        }
+
+        [Fact]
         public async Task AHelperSocketReportsARefusedConnectAndConnectsAgainAfterShutdown()
         {
             var helper = new HelperWebsocketNet();

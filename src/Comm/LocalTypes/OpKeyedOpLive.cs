@@ -87,6 +87,7 @@ namespace Velletra.Comm.Comm.LocalTypes
                 {
                     V1 = new EvTransientJournalUpdate.Types.V1()
                     {
+                        UniqueId = transId,
                         UserAuthorityData = new OpUserAuthorityData()
                         {
                             V1 = new OpUserAuthorityData.Types.V1
