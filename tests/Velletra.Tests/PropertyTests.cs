@@ -202,6 +202,15 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void ZeroTangentKeyframesWithOnlyAnOutTangentEvaluate()
+        {
+            var ctx = new GeneratorContext(NewTree(out _));
+
+            Assert.Equal(0.5f, new ColorGeneratorKeyframes(new ScalarGeneratorConst(0.5), new[] { new ColorGeneratorKeyframes.ColorGeneratorKeyframe { t = 0, val = new ColorGeneratorConst(Color4F.Clear) }, new ColorGeneratorKeyframes.ColorGeneratorKeyframe { t = 1, val = new ColorGeneratorConst(Color4F.White), tangentOut = Color4F.Clear } },
+                ColorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, ColorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Zero).Generate(ctx).r);
+        }
+
+        [Fact]
         public void KeyframesWithoutKeysCanBeCloned()
         {
             Assert.NotNull(new BooleanGeneratorKeyframeFactory().Clone(new BooleanGeneratorKeyframes(null, null, BooleanGeneratorKeyframes.KeyframeLoopingEnum.Clamp)));

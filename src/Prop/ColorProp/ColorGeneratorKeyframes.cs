@@ -76,9 +76,9 @@ namespace Velletra.Comm.Prop.ColorProp
             {
                 var key = Keyframes[i];
 
-                // A key with only an out tangent is left untouched. Its in tangent is then worked
-                // out at evaluation time instead.
-                if (key.tangentIn == null && key.tangentOut != null)
+                // A key with only an out tangent is left untouched, except under Zero. Its in
+                // tangent is then worked out at evaluation time instead.
+                if (key.tangentIn == null && key.tangentOut != null && tangentGenMethod != TangentsAutocomputeMethodEnum.Zero)
                     continue;
 
                 if (tangentGenMethod == TangentsAutocomputeMethodEnum.Zero)
@@ -394,9 +394,8 @@ namespace Velletra.Comm.Prop.ColorProp
             }
             else if (TangentGenMethod == TangentsAutocomputeMethodEnum.Zero)
             {
-                // Zero tangents are precomputed in the constructor. The only exception is a key
-                // that had an out tangent but no in tangent, which is skipped there and so can
-                // reach this branch.
+                // Zero tangents are precomputed in the constructor, including the in tangent of a
+                // key that had only an out tangent, so this branch is not reached.
                 throw new ApplicationException("This should not happen, because this tangency should have been precomputed and not queried at eval-time.");
             }
 
