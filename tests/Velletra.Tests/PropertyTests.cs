@@ -208,6 +208,8 @@ namespace Velletra.Tests
 
             Assert.Equal(0.5f, new ColorGeneratorKeyframes(new ScalarGeneratorConst(0.5), new[] { new ColorGeneratorKeyframes.ColorGeneratorKeyframe { t = 0, val = new ColorGeneratorConst(Color4F.Clear) }, new ColorGeneratorKeyframes.ColorGeneratorKeyframe { t = 1, val = new ColorGeneratorConst(Color4F.White), tangentOut = Color4F.Clear } },
                 ColorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, ColorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Zero).Generate(ctx).r);
+            Assert.Equal(new Float4(0.5f, 0, 0, 0), new VectorGeneratorKeyframes(new ScalarGeneratorConst(0.5), new[] { new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 0, val = new VectorGeneratorConst(0, 0, 0, 0) }, new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 1, val = new VectorGeneratorConst(1, 0, 0, 0), tangentOut = Float4.Origin } },
+                VectorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, VectorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Zero, VectorGeneratorKeyframes.VectorInterpolationMethod.Cartesian).Generate(ctx));
         }
 
         [Fact]

@@ -100,8 +100,8 @@ namespace Velletra.Comm.Prop.VectorProp
 					var keyframe = Keyframes [i];
 
 					// A key that has only an outgoing tangent is left exactly as given, and its
-					// missing incoming tangent is never filled in here.
-					if (keyframe.tangentIn == null && keyframe.tangentOut != null)
+					// missing incoming tangent is filled in here only under Zero.
+					if (keyframe.tangentIn == null && keyframe.tangentOut != null && tangentGenMethod != TangentsAutocomputeMethodEnum.Zero)
 						continue;
 
 					// Zero fills both missing tangents, so the evaluation-time tangent methods
