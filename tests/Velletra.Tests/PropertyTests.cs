@@ -210,6 +210,8 @@ namespace Velletra.Tests
                 ColorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, ColorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Zero).Generate(ctx).r);
             Assert.Equal(new Float4(0.5f, 0, 0, 0), new VectorGeneratorKeyframes(new ScalarGeneratorConst(0.5), new[] { new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 0, val = new VectorGeneratorConst(0, 0, 0, 0) }, new VectorGeneratorKeyframes.VectorGeneratorKeyframe { t = 1, val = new VectorGeneratorConst(1, 0, 0, 0), tangentOut = Float4.Origin } },
                 VectorGeneratorKeyframes.KeyframeLoopingEnum.Clamp, VectorGeneratorKeyframes.TangentsAutocomputeMethodEnum.Zero, VectorGeneratorKeyframes.VectorInterpolationMethod.Cartesian).Generate(ctx));
+            Assert.Equal(0.5, new Keyframes(new ScalarGeneratorConst(0.5), new[] { new Keyframes.ScalarGeneratorKeyframe { t = 0, val = new ScalarGeneratorConst(0) }, new Keyframes.ScalarGeneratorKeyframe { t = 1, val = new ScalarGeneratorConst(1), tangentOut = 0 } },
+                Keyframes.KeyframeLoopingEnum.Clamp, Keyframes.TangentsAutocomputeMethodEnum.Zero).Generate(ctx));
         }
 
         [Fact]

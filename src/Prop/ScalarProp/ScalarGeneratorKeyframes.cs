@@ -71,9 +71,9 @@ namespace Velletra.Comm.Prop.ScalarProp
             for (var i = 0; i < this.Keyframes.Length; ++i)
             {
                 var k = this.Keyframes[i];
-                // A key with only tangentOut given is left untouched, so its missing tangentIn is
-                // computed at evaluation time instead.
-                if (!k.tangentIn.HasValue && k.tangentOut.HasValue) continue; // Only tangent out specified: nothing to correct here
+                // A key with only tangentOut given is left untouched, except under Zero, so its
+                // missing tangentIn is computed at evaluation time instead.
+                if (!k.tangentIn.HasValue && k.tangentOut.HasValue && tangentGenMethod != TangentsAutocomputeMethodEnum.Zero) continue; // Only tangent out specified: nothing to correct here
                 
                 if (tangentGenMethod == TangentsAutocomputeMethodEnum.Zero)
                 {
@@ -388,8 +388,8 @@ namespace Velletra.Comm.Prop.ScalarProp
             }
             else if (this.TangentGenMethod == TangentsAutocomputeMethodEnum.Zero)
             {
-                // Zero mode fills every tangent in the constructor, except a missing tangentIn on
-                // a key that was given only tangentOut.
+                // Zero mode fills every tangent in the constructor, including a missing tangentIn
+                // on a key that was given only tangentOut.
                 throw new System.ApplicationException("This should not happen, because this tangency should have been precomputed and not queried at eval-time.");
             }
 
