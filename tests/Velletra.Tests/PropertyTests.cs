@@ -260,6 +260,17 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void InterpolatorsSurviveProtobufRoundTrip()
+        {
+            var by = new Velletra.Comm.Comm.LiveTypes.Interpolation { Duration = 2 };
+            var color = new ColorGeneratorInterpolator(new ScalarGeneratorConst(1), new ColorGeneratorConst(Color4F.Clear), new ColorGeneratorConst(Color4F.White), by);
+
+            var back = Velletra.Comm.Comm.LiveTypes.ColorPropertyValue.Parser.ParseFrom(color.ToPb().ToByteArray()).ToGenerator();
+
+            Assert.Equal(color.Generate(null), Assert.IsType<ColorGeneratorInterpolator>(back).Generate(null));
+        }
+
+        [Fact]
         public void StreamLoggerWritesValuesThatTheReaderLoadsBack()
         {
             var path = Path.GetTempFileName();

@@ -87,6 +87,8 @@ namespace Velletra.Comm.Prop.ColorProp
                 }};
 
             if (gen is ColorGeneratorExpression expr) return new ColorPropertyValue { Expr = expr.JsFunction };
+            if (gen is ColorGeneratorInterpolator interp)
+                return new ColorPropertyValue { Interp = new ColorPropertyInterpolator { T = interp.TSource?.ToPb(mappingFn), From = interp.From?.ToPb(mappingFn), To = interp.To?.ToPb(mappingFn), By = interp.By } };
             if (gen is CustomCompositeGenerator<Color4F, ColorGeneratorMetadata> custom) return new ColorPropertyValue { Custom = custom.CustomToPb(mappingFn) };
 
             if (gen is ColorGeneratorApproach approach)
