@@ -268,6 +268,10 @@ namespace Velletra.Tests
             var back = Velletra.Comm.Comm.LiveTypes.ColorPropertyValue.Parser.ParseFrom(color.ToPb().ToByteArray()).ToGenerator();
 
             Assert.Equal(color.Generate(null), Assert.IsType<ColorGeneratorInterpolator>(back).Generate(null));
+
+            var vector = new VectorGeneratorInterpolator(new ScalarGeneratorConst(1), new VectorGeneratorConst(0, 0, 0, 0), new VectorGeneratorConst(1, 1, 1, 1), by);
+            var backVector = Velletra.Comm.Comm.LiveTypes.VectorPropertyValue.Parser.ParseFrom(vector.ToPb().ToByteArray()).ToGenerator();
+            Assert.Equal(vector.Generate(null), Assert.IsType<VectorGeneratorInterpolator>(backVector).Generate(null));
         }
 
         [Fact]

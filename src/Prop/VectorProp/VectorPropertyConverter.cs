@@ -131,6 +131,13 @@ namespace Velletra.Comm.Prop.VectorProp
                 return ret;
             }
             if (g is VectorGeneratorExpression expr) { return new VectorPropertyValue() {Expr = expr.JsFunction}; }
+            if (g is VectorGeneratorInterpolator interp) { return new VectorPropertyValue() {Interp = new VectorPropertyInterpolator()
+            {
+                T = interp.TSource?.ToPb(mappingFn),
+                From = interp.From?.ToPb(mappingFn),
+                To = interp.To?.ToPb(mappingFn),
+                By = interp.By
+            }}; }
             if (g is CustomCompositeGenerator<Float4, VectorGeneratorMetadata> custom) { return new VectorPropertyValue() {Custom = custom.CustomToPb(mappingFn)}; }
             if (g is VectorGeneratorQuadratic quadratic) { return new VectorPropertyValue() {Quadratic = new VectorPropertyQuadratic()
             {
