@@ -181,6 +181,23 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void RecomposedSubGeneratorOfAnotherTypeThanTheDefaultKeepsItsOwnMetadata()
+        {
+            var root = NewTree(out _);
+            root.FactorySet.Scalar.DefineCustomFunction("a", new DelegatedCustomGeneratorFunctionFactory<double, ScalarGeneratorMetadata>((subs, ctx) => 0, m => true,
+                new List<CustomGeneratorSubGenEntry> { new CustomGeneratorSubGenEntry { generator = new ScalarGeneratorConst(1), meta = new ScalarGeneratorMetadata { Name = "x" } } }, new GeneratorTypeMetadata { Name = "a" }));
+            root.FactorySet.Scalar.DefineCustomFunction("b", new DelegatedCustomGeneratorFunctionFactory<double, ScalarGeneratorMetadata>((subs, ctx) => 0, m => true,
+                new List<CustomGeneratorSubGenEntry> { new CustomGeneratorSubGenEntry { generator = new ColorGeneratorConst(Color4F.White), meta = new ColorGeneratorMetadata { Name = "x" } } }, new GeneratorTypeMetadata { Name = "b" }));
+            var ctx = new GeneratorContext(root);
+            var model = new GeneratorEditingModel<double, ScalarGeneratorMetadata>(root.FactorySet.Scalar.FindFactory("a").ConstructDefault(0), new ScalarGeneratorMetadata(), ctx, root.FactorySet);
+
+            model.ChangeGenerator("b");
+
+            var reopened = new GeneratorEditingModel<double, ScalarGeneratorMetadata>(model.Construct(), new ScalarGeneratorMetadata(), ctx, root.FactorySet);
+            Assert.Equal("x", reopened.ChildGenerators[0].BaseMeta.Value?.Name);
+        }
+
+        [Fact]
         public void KeyframesWithTwoKeysAtOneTimeGiveTheLaterKey()
         {
             var ctx = new GeneratorContext(NewTree(out _));

@@ -93,7 +93,7 @@ namespace Velletra.Comm.Prop.CustomGen
                 // Reached only when i < constituents.Count, so the later checks on that bound
                 // always pass.
                 var constituentGen = constituents[i].ConstructGeneric();
-                // Both branches keep the original entry's meta at index i, which assumes the
+                // The first branch keeps the original entry's meta at index i, which assumes the
                 // original has at least as many entries as the constituents.
                 if (i < constituents.Count && i < defaultSubgens.Count && PropertyHelpers.AreGeneratorsOfSameProducedType(constituentGen, defaultSubgens[i].generator))
                 {
@@ -110,7 +110,7 @@ namespace Velletra.Comm.Prop.CustomGen
                     return new CustomGeneratorSubGenEntry
                     {
                         generator = constituentGen,
-                        meta = scg.ScriptedSubGens[i].meta
+                        meta = constituents[i].BaseMeta.Value
                     };
                 }
                 else if (i < defaultSubgens.Count)
