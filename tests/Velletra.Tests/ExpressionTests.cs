@@ -11,8 +11,15 @@ using Xunit;
 
 namespace Velletra.Tests
 {
+    /// <summary>
+    /// One collection with RendererBindingTests: both evaluate on the one shared expression engine.
+    /// </summary>
+    [Collection(nameof(ExpressionTests))]
     public class ExpressionTests
     {
+        [CollectionDefinition(nameof(ExpressionTests))]
+        public class SharedEngine { }
+
         static PropertySetManager Root(params (string id, double value)[] scalars)
         {
             var factories = new GeneratorFactorySet();

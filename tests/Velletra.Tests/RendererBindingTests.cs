@@ -15,6 +15,7 @@ using Tex = Velletra.Comm.Prop.JournalInterop.TexturePropertyDefs;
 
 namespace Velletra.Tests
 {
+    [Collection(nameof(ExpressionTests))]
     public class RendererBindingTests
     {
         static PropertySetManager NewContainer()
