@@ -95,7 +95,7 @@ namespace Velletra.Comm.Prop.TransformProp
 			{
 				// Euler angles come out in XZY factor order, so they must be rebuilt with the
 				// matching order. They are stored in degrees.
-				Float3 euler = Matrix34.FactorXZY(Matrix34.FromQuaternion(sqt.quat)) * 180f / 3.1415927f;
+				Float3 euler = TransformRotator.MatrixEuler(Matrix34.FromQuaternion(sqt.quat));
 
 				return new TransformDataSRT
 				{
@@ -109,7 +109,7 @@ namespace Velletra.Comm.Prop.TransformProp
 				// A look-at pose has no scale of its own, so scale falls back to ones and the eye
 				// becomes the translation.
 				Matrix34 mat = Matrix34.LookAt(lookat.eye, lookat.lookAt, lookat.nominalUp);
-				Float3 euler = Matrix34.FactorXZY(mat) * 180f / 3.1415927f;
+				Float3 euler = TransformRotator.MatrixEuler(mat);
 
 				return new TransformDataSRT
 				{
@@ -129,11 +129,7 @@ namespace Velletra.Comm.Prop.TransformProp
 				{
 					translation = srt.translation,
 					scale = srt.scale,
-					quat = Quaternion.FromMatrix(Matrix34.Rotation(
-						RotationOrderEnum.EulerZXY,
-						Angle.DegreesToRadians(srt.euler.X),
-						Angle.DegreesToRadians(srt.euler.Y),
-						Angle.DegreesToRadians(srt.euler.Z)))
+					quat = Quaternion.FromMatrix(TransformRotator.EulerMatrix(srt.euler))
 				};
 			else if (tc.startData is TransformDataSQT sqt)
 				return sqt;

@@ -206,10 +206,10 @@ namespace Velletra.Comm.Prop.TransformProp
 		public static Float4 ZUpToYUp_Quaternion(Float4 quat)
 			=> new Float4(quat.Y, quat.Z, quat.X, quat.W);
 
-		static Matrix34 EulerMatrix(Float3 eul)
+		internal static Matrix34 EulerMatrix(Float3 eul)
 			=> Matrix34.Rotation(RotationOrderEnum.EulerZXY, Angle.DegreesToRadians(eul.X), Angle.DegreesToRadians(eul.Y), Angle.DegreesToRadians(eul.Z));
 
-		static Float3 MatrixEuler(Matrix34 m)
+		internal static Float3 MatrixEuler(Matrix34 m)
 		{
 			var eul = Matrix34.FactorXZY(m);
 			return new Float3(Angle.RadiansToDegrees(eul.X), Angle.RadiansToDegrees(eul.Y), Angle.RadiansToDegrees(eul.Z));
