@@ -114,6 +114,21 @@ namespace Velletra.Tests
         }
 
         [Fact]
+        public void AxisConversionsMoveEveryPartOfATransformWithTheAxes()
+        {
+            var tc = new TransformComplete
+            {
+                startData = new TransformDataSRT { euler = new Float3(30, -50, 20), scale = new Float3(1, 2, 3), translation = new Float3(1, 2, 3) },
+                updates = new() { new TransformUpdateScaleNonuniform { scale = new Float3(1, 4, 2) }, new TransformUpdateShift { moveBy = new Float3(0, 1, 0) } }
+            };
+            var m = tc.ResolveIntoBaseMatrix();
+            var p = new Float3(0.5f, -1, 2);
+
+            Near(TransformRotator.YUpToZUp_Point(m.Transform(p)), TransformRotator.YUpToZUp(tc).ResolveIntoBaseMatrix().Transform(TransformRotator.YUpToZUp_Point(p)));
+            Near(TransformRotator.ZUpToYUp_Point(m.Transform(p)), TransformRotator.ZUpToYUp(tc).ResolveIntoBaseMatrix().Transform(TransformRotator.ZUpToYUp_Point(p)));
+        }
+
+        [Fact]
         public void RotateToUpdatesTurnForwardAndUpOntoTheTarget()
         {
             var start = new TransformDataSRT { euler = new Float3(10, 20, 30) };

@@ -5,8 +5,8 @@ using Velletra.Base.Math;
 namespace Velletra.Comm.Prop.TransformProp
 {
 	/// <summary>
-	/// Converts between axis conventions by cyclic component permutation. Scale and scale updates
-	/// pass through unchanged.
+	/// Converts between axis conventions by cyclic component permutation. Per-axis scales are
+	/// cycled like points; a uniform scale passes through unchanged.
 	/// </summary>
 	public static class TransformRotator
 	{
@@ -25,7 +25,7 @@ namespace Velletra.Comm.Prop.TransformProp
 				return new TransformDataSRT
 				{
 					euler = YUpToZUp_Euler(srt.euler),
-					scale = srt.scale,
+					scale = YUpToZUp_Point(srt.scale),
 					translation = YUpToZUp_Point(srt.translation)
 				};
 			else if(td is TransformDataLookAt lookat)
@@ -38,7 +38,7 @@ namespace Velletra.Comm.Prop.TransformProp
 			else if (td is TransformDataSQT sqt)
 				return new TransformDataSQT
 				{
-					scale = sqt.scale,
+					scale = YUpToZUp_Point(sqt.scale),
 					translation = YUpToZUp_Point(sqt.translation),
 					quat = YUpToZUp_Quaternion(sqt.quat)
 				};
@@ -62,7 +62,10 @@ namespace Velletra.Comm.Prop.TransformProp
 			else if(tu is TransformUpdateScaleUniform tsu)
 				return tsu;
 			else if (tu is TransformUpdateScaleNonuniform tsnu)
-				return tsnu;
+				return new TransformUpdateScaleNonuniform
+				{
+					scale = YUpToZUp_Point(tsnu.scale)
+				};
 			else if (tu is TransformUpdateToEuler tue)
 				return new TransformUpdateToEuler
 				{
@@ -126,7 +129,7 @@ namespace Velletra.Comm.Prop.TransformProp
 				return new TransformDataSRT
 				{
 					euler = ZUpToYUp_Euler(srt.euler),
-					scale = srt.scale,
+					scale = ZUpToYUp_Point(srt.scale),
 					translation = ZUpToYUp_Point(srt.translation)
 				};
 			else if (td is TransformDataLookAt lookat)
@@ -139,7 +142,7 @@ namespace Velletra.Comm.Prop.TransformProp
 			else if (td is TransformDataSQT sqt)
 				return new TransformDataSQT
 				{
-					scale = sqt.scale,
+					scale = ZUpToYUp_Point(sqt.scale),
 					translation = ZUpToYUp_Point(sqt.translation),
 					quat = ZUpToYUp_Quaternion(sqt.quat)
 				};
@@ -163,7 +166,10 @@ namespace Velletra.Comm.Prop.TransformProp
 			else if (tu is TransformUpdateScaleUniform tsu)
 				return tsu;
 			else if (tu is TransformUpdateScaleNonuniform tsnu)
-				return tsnu;
+				return new TransformUpdateScaleNonuniform
+				{
+					scale = ZUpToYUp_Point(tsnu.scale)
+				};
 			else if (tu is TransformUpdateToEuler tue)
 				return new TransformUpdateToEuler
 				{
